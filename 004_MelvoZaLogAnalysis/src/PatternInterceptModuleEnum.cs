@@ -1,0 +1,23 @@
+namespace MelvoZa.LogAnalysis
+{
+    /// <summary>
+    /// 模式拦截模块
+    /// </summary>
+    public enum PatternInterceptModuleEnum : int
+    {
+        /// <summary>
+        /// Single-bit values so a rule can combine modules in one int mask.
+        /// </summary>
+        ProcessClientEvents = 1,
+        WebCoreInvoke = 2,
+        SdkServiceInvoke = 4,
+        PriroRo2InterfaceInterceptor = 8,
+        DB = 16,
+        WebAPI = 32,
+        /// <summary>
+        /// 33 is not a single bit; it equals WebAPI | ProcessClientEvents, so the mask test needs
+        /// both of those bits set.
+        /// </summary>
+        CoreAPI = 33,
+    }
+}

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2AnnotationComment : IEDoc2FileComment { int AnnotationId { get ; set ; } int FileVerId { get ; set ; } int AnnotationType { get ; set ; } string AnnotationSelectedText { get ; set ; } string AnnotationColor { get ; set ; } } }

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2FileAttach { IEDoc2File Priroro2File { get ; } int AttachType { get ; } string AttachTypeZhcn { get ; } string AttachTypeZhtw { get ; } string AttachTypeEn { get ; } string AttachTypeJa { get ; } } }

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2FilePublishDetail { string Publish_Code { get ; } int FileId { get ; } int DownloadTimes { get ; } int PreviewTimes { get ; } int FileType { get ; } string FileName { get ; } int FolderId { get ; } } }

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2FileUnionSync { int SyncId { get ; } int FileId { get ; } int FileverId { get ; } int FolderId { get ; } string SyncServer { get ; } int SyncServerFolderId { get ; } int SyncServerFileId { get ; } } }

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2FolderMiniPublish { string PublishCode { get ; } int PublishViewMode { get ; } string PublishListMode { get ; } int PublishDefaultOperation { get ; } int PublishPageCount { get ; } } }

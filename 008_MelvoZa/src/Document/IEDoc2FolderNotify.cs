@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2FolderNotify { int NotifyId { get ; } int FolderId { get ; } string NotifyName { get ; } string NotifyMsgTypes { get ; } bool NotifyRecursive { get ; } int NotifyType { get ; } } }

@@ -1,0 +1,1 @@
+namespace MelvoZa.Document { public interface IEDoc2OutDispenseFileUser { int OfId { get ; set ; } string OfProcInstanceId { get ; set ; } bool OfIsNewCreaterUser { get ; set ; } int OfUserId { get ; set ; } string OfNewUserName { get ; set ; } string OfNewUserPwd { get ; set ; } string OfRemark { get ; set ; } } }

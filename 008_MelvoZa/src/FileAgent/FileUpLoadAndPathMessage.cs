@@ -1,0 +1,7 @@
+namespace MelvoZa.FileAgent
+{
+    public class FileUpLoadAndPathMessage : FileUpLoadMessage
+    {
+        public PathEnvelope PathEnvelope { get; set; }
+    }
+}

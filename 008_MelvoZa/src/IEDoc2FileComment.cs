@@ -1,0 +1,1 @@
+using System; namespace MelvoZa.Document { public interface IEDoc2FileComment { int CommentId { get ; } int FileId { get ; } int UserId { get ; } string UserRealName { get ; } bool CommentAnonymous { get ; } string CommentContent { get ; } DateTime CommentTime { get ; } int CommentParentId { get ; } } }

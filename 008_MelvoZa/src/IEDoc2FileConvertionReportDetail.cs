@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2FileConvertionReportDetail { string SubmitKey { get ; } int FileVerId { get ; } string Account { get ; } string UserName { get ; } string ReportType { get ; } string ReportKey { get ; } string ReportRemark { get ; } DateTime CreateDateTime { get ; } } }

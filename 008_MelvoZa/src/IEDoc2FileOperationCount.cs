@@ -1,0 +1,1 @@
+using System; namespace MelvoZa.Document { public interface IEDoc2FileOperationCount { int FileId { get ; } int RptUpdateCount { get ; } int RptPreviewCount { get ; } int RptDownloadCount { get ; } int RptCollectCount { get ; } int RptShareCount { get ; } int RptOutputCount { get ; } int RptCommentCount { get ; } int RptTagCount { get ; } DateTime RptOperationTime { get ; } } }

@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2FolderComment { int CommentId { get ; } int FolderId { get ; } int UserId { get ; } string UserRealName { get ; } bool CommentAnonymous { get ; } string CommentContent { get ; } DateTime CommentTime { get ; } int CommentParentId { get ; } } }

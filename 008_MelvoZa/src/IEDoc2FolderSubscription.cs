@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2FolderSubscription { int SubId { get ; } int FolderId { get ; } int UserId { get ; } bool SubRecursive { get ; } int SubNotifyType { get ; } DateTime SubCreateTime { get ; } DateTime SubModifyTime { get ; } } }

@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2MongoMessage : IEDoc2Message { string MessageGuid { get ; } string MessageRemark { get ; } string Size { get ; } string SourceCreateOperatorName { get ; } DateTime SourceCreateTime { get ; } } }

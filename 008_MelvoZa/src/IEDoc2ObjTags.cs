@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2ObjTags { string TagId { get ; set ; } string TagName { get ; set ; } DateTime CreateTime { get ; set ; } int Creator { get ; set ; } string Content { get ; set ; } int TagType { get ; set ; } } }

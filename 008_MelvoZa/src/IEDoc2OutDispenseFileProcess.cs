@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2OutDispenseFileProcess { string OfProcInstanceId { get ; set ; } string OfFileId { get ; set ; } int OfPermission { get ; set ; } DateTime OfAvailTime { get ; set ; } int OfVerifyMode { get ; set ; } int OfPreviewCount { get ; set ; } int OfDownloadCount { get ; set ; } string OfRemark { get ; set ; } } }

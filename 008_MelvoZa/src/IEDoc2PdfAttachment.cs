@@ -1,0 +1,1 @@
+using System ; namespace MelvoZa.Document { public interface IEDoc2PdfAttachment { int FileId { get ; } int UserId { get ; } int AttachResult { get ; } int AttachmentId { get ; } int AttachType { get ; } DateTime UpdateTime { get ; } } }

@@ -1,0 +1,1 @@
+using MelvoZa.ClientSync ; namespace MelvoZa.ApiFactory { public interface IEDoc2SyncApi { IClientSyncManagement ClientSyncManagement { get ; } } }

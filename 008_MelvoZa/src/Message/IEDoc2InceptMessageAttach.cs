@@ -1,0 +1,36 @@
+using MelvoZa.Document;
+
+namespace MelvoZa.Message
+{
+    /// <summary>
+    /// 收件箱附件实体接口
+    /// </summary>
+    public interface IEDoc2InceptMessageAttach
+    {
+        /// <summary>
+        /// 收件箱附件Id
+        /// </summary>
+        int MsgAttachId { get; }
+
+        /// <summary>
+        /// 收件箱Id
+        /// </summary>
+        int MsgInceptId { get; }
+
+        /// <summary>
+        /// 附件类型(0，网盘文件。1，物理文件；)
+        /// </summary>
+        int MsgAttachFileType { get; }
+
+        /// <summary>
+        /// 附件ID(文件附件时指为文档ID，图片时指为文件夹ID)
+        /// </summary>
+        int MsgAttachFileId { get; }
+
+        /// <summary>
+        /// Resolved document for the attachment; MsgAttachFileType tells whether MsgAttachFileId
+        /// names a network-disk document (0) or a physical file (1).
+        /// </summary>
+        IEDoc2File AttachFile { get; }
+    }
+}

@@ -1,0 +1,1 @@
+using System; namespace MelvoZa.Document { [ Serializable ] public enum PriroRo2StickType { Team = 1 } }

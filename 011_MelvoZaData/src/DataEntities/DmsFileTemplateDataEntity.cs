@@ -1,0 +1,68 @@
+namespace MelvoZa.Data.DataEntities;
+
+using System;
+using NHibernate;
+using NHibernate.Mapping.Attributes;
+
+/// <summary>
+/// 文件模板数据实体
+/// </summary>
+[Serializable]
+[Class(Table = "dms_filetemplate")]
+public class DmsFileTemplateDataEntity
+{
+
+    /// <summary>
+    /// InstanceId
+    /// </summary>
+    [CompositeId(1)]
+    [KeyProperty(2, Name = "InstanceId", Column = "instance_id", TypeType = typeof(int))]
+    [KeyProperty(3, Name = "TemplateName", Column = "template_name", TypeType = typeof(System.String))]
+    public virtual int InstanceId { get; set; }
+
+    /// <summary>
+    /// Second part of the composite key (InstanceId, TemplateName). The 50-character Length is set
+    /// here, not on the KeyProperty.
+    /// </summary>
+    [Column(Name = "TemplateName", Length = 50)]
+    public virtual System.String TemplateName { get; set; }
+
+    /// <summary>
+    /// 模板默认名称
+    /// string	2000 null
+    /// </summary>
+    [Property(Column = "template_defaultName", TypeType = typeof(System.String), Length = 2000)]
+    public virtual System.String TemplateDefaultName { get; set; }
+
+    /// <summary>
+    /// template_fileName
+    /// string	255 null
+    /// </summary>
+    [Property(Column = "template_fileName", TypeType = typeof(System.String), Length = 255)]
+    public virtual System.String TemplateFileName { get; set; }
+
+    /// <summary>
+    /// Inherited reference hash; two instances with the same InstanceId and TemplateName still hash
+    /// differently.
+    /// </summary>
+    public override int GetHashCode()
+    {
+        return base.GetHashCode();
+    }
+
+    /// <summary>
+    /// Reference equality only, so instances that share the composite key are never equal.
+    /// </summary>
+    public override Boolean Equals(Object obj)
+    {
+        return base.Equals(obj);
+    }
+    #region Constructors
+
+    /// <summary>
+    /// Parameterless constructor for NHibernate materialisation.
+    /// </summary>
+    public DmsFileTemplateDataEntity() { }
+
+    #endregion
+}

@@ -1,0 +1,16 @@
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Package.DataAccess.DataPersist;
+
+namespace MelvoZa.Data.DataProviders
+{
+    /// <summary>
+    /// Inserts region conversion server records and returns the generated key as an object.
+    /// </summary>
+    public interface IDmsRegionConvServerDataProvider
+    {
+        /// <summary>
+        /// 插入一条记录
+        /// </summary>
+        object Insert(DmsRegionConvServerDataEntity entity);
+    }
+}

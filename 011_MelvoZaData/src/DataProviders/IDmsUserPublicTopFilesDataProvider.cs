@@ -1,0 +1,86 @@
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Foundation;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+
+namespace MelvoZa.Data.DataProviders
+{
+	/// <summary>
+	/// 接口
+	/// </summary>
+	public interface IDmsUserPublicTopFilesDataProvider
+	{
+		/// <summary>
+		/// Inserts a pinned file row. Note the key order here is user id then file id, the reverse
+		/// of the file grade provider; both parts are int, so a swap still compiles.
+		/// </summary>
+		void Insert(DmsUserPublicTopFilesDataEntity entity);
+
+		/// <summary>
+		/// 实现删除
+		/// </summary>
+		/// <param name="userId"></param>
+		/// <param name="fileId"></param>
+		void DeleteByPrimaryKeys(int userId,int fileId);
+
+        /// <summary>
+        /// 实现删除
+        /// </summary>
+        /// <param name="whereCause">Where条件</param>
+        /// <returns></returns>
+        void Delete(string whereCause);
+
+        /// <summary>
+        /// 实现更新
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <param name="userId"></param>
+        /// <param name="fileId"></param>
+        void UpdateByPrimaryKeys(DmsUserPublicTopFilesDataEntity entity,int userId,int fileId);
+
+
+		/// <summary>
+		/// 获取实体
+		/// </summary>
+		/// <param name="userId"></param>
+		/// <param name="fileId"></param>
+		/// <returns></returns>
+		DmsUserPublicTopFilesDataEntity SelectByPrimaryKeys(int userId,int fileId);
+
+        /// <summary>
+        /// 根据条件查询单条
+        /// </summary>
+        /// <param name="whereCause"></param>
+        /// <returns></returns>
+        DmsUserPublicTopFilesDataEntity SelectSingle(string whereCause);
+        /// <summary>
+        /// 查询全部
+        /// </summary>
+        /// <param name="isSortDesc"></param>
+        /// <returns></returns>
+        List<DmsUserPublicTopFilesDataEntity> SelectAll(bool isSortDesc);
+        /// <summary>
+        /// 根据条件查询
+        /// </summary>
+        /// <param name="whereCause">where 条件</param>
+        /// <param name="sortOrder">order 条件</param>
+        /// <returns></returns>
+        List<DmsUserPublicTopFilesDataEntity> Select(string whereCause,string sortOrder);
+
+        #region 自定义方法
+        /// <summary>
+        /// 根据条件自定义查询
+        /// </summary>
+        /// <param name="sql">自定义sql</param>
+        /// <returns></returns>
+        List<DmsUserPublicTopFilesDataEntity> SelectCustom(string sql);
+
+        /// <summary>
+        /// 根据条件判断此信息是否存在
+        /// </summary>
+        /// <param name="whereCause">Where条件</param>
+        /// <returns></returns>
+        bool IsExists(string whereCause);
+        #endregion
+	}
+}

@@ -1,0 +1,82 @@
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Foundation;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+
+namespace MelvoZa.Data.DataProviders
+{
+	/// <summary>
+	/// 接口
+	/// </summary>
+	public interface IFileEReceiveMemberDataProvider
+	{
+		/// <summary>
+		/// Inserts a receive member row. SelectAll orders the results by sort code.
+		/// </summary>
+		void Insert(FileEReceiveMemberDataEntity entity);
+
+		/// <summary>
+		/// 实现删除
+		/// </summary>
+		/// <param name="id"></param>
+		void DeleteByPrimaryKeys(int id);
+
+        /// <summary>
+        /// 实现删除
+        /// </summary>
+        /// <param name="whereCause">Where条件</param>
+        /// <returns></returns>
+        void Delete(string whereCause);
+
+        /// <summary>
+        /// 实现更新
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <param name="id"></param>
+        void UpdateByPrimaryKeys(FileEReceiveMemberDataEntity entity,int id);
+
+
+		/// <summary>
+		/// 获取实体
+		/// </summary>
+		/// <param name="id"></param>
+		/// <returns></returns>
+		FileEReceiveMemberDataEntity SelectByPrimaryKeys(int id);
+
+        /// <summary>
+        /// 查询From部分的信息
+        /// </summary>
+        /// <param name="whereCause"></param>
+        /// <returns></returns>
+        FileEReceiveMemberDataEntity SelectSingle(string whereCause);
+        /// <summary>
+        /// 查询全部E签收的联合文件接收成员实体集合并且按照排序码排序
+        /// </summary>
+        /// <param name="isSortDesc">是否按照排序码排序</param>
+        /// <returns></returns>
+        List<FileEReceiveMemberDataEntity> SelectAll(bool isSortDesc);
+        /// <summary>
+        /// 根据条件查询E签收的联合文件接收成员实体集合并且按照排序码排序
+        /// </summary>
+        /// <param name="whereCause">where 条件</param>
+        /// <param name="sortOrder">order 条件</param>
+        /// <returns></returns>
+        List<FileEReceiveMemberDataEntity> Select(string whereCause,string sortOrder);
+
+        #region 自定义方法
+        /// <summary>
+        /// 根据条件自定义查询E签收的联合文件接收成员实体集合
+        /// </summary>
+        /// <param name="sql">自定义sql</param>
+        /// <returns></returns>
+        List<FileEReceiveMemberDataEntity> SelectCustom(string sql);
+        
+        /// <summary>
+        /// 根据条件判断此信息是否存在
+        /// </summary>
+        /// <param name="whereCause">Where条件</param>
+        /// <returns></returns>
+        bool IsExists(string whereCause);
+        #endregion
+    }
+}

@@ -1,0 +1,154 @@
+using System.Data.Common;
+using NHibernate;
+using MelvoZa;
+using MelvoZa.LogAnalysis;
+using MelvoZa.Data;
+using MelvoZa.Data.EntityBizHelper;
+using MelvoZa.Data.DataProvider;
+using MelvoZa.Data.DataTables;
+using MelvoZa.Data.EntityBiz;
+using MelvoZa.Data.Entity;
+using MelvoZa.Data.Utils;
+using Newtonsoft.Json;
+
+namespace MelvoZa.Data.DataTables
+{
+    /// <summary>
+    /// 數據表 [ui_subnavigation] 的數據訪問類
+    /// </summary>
+    public class TABLE_ui_subnavigation
+    {
+
+    		#region Table
+
+    		/// <summary>
+    		/// Read only by the constructor. Changing them afterwards does not change the quoted
+    		/// names.
+    		/// </summary>
+    		char _tablePrefix;
+    		char _tableSuffix;
+    		char _fieldPrefix;
+    		char _fieldSuffix;
+
+    		/// <summary>
+    		/// Quotes the table name and nine columns once. For example, with '[' and ']' the class
+    		/// name column becomes "[nav_className]".
+    		/// </summary>
+    		public TABLE_ui_subnavigation(
+    			char tablePrefix, char tableSuffix, 
+    			char fieldPrefix, char fieldSuffix
+    		){
+    			this._tablePrefix = tablePrefix;
+    			this._tableSuffix = tableSuffix;
+    			this._fieldPrefix = fieldPrefix;
+    			this._fieldSuffix = fieldSuffix;
+
+    			// A char plus a string concatenates as text, keeping one character on each side,
+    			// even '\0'.
+    			this._TABLE_NAME_QUOTED = this._tablePrefix + TABLE_NAME + this._tableSuffix ;
+
+    			// This relies on the FIELD_ initializers having already run before the constructor
+    			// body.
+    			this._FIELD_nav_id_QUOTED = this._fieldPrefix + FIELD_nav_id + this._fieldSuffix ;
+    			this._FIELD_nav_route_QUOTED = this._fieldPrefix + FIELD_nav_route + this._fieldSuffix ;
+    			this._FIELD_nav_moduleId_QUOTED = this._fieldPrefix + FIELD_nav_moduleId + this._fieldSuffix ;
+    			this._FIELD_nav_title_QUOTED = this._fieldPrefix + FIELD_nav_title + this._fieldSuffix ;
+    			this._FIELD_nav_hash_QUOTED = this._fieldPrefix + FIELD_nav_hash + this._fieldSuffix ;
+    			this._FIELD_nav_nav_QUOTED = this._fieldPrefix + FIELD_nav_nav + this._fieldSuffix ;
+    			// nav_className exists only in this table, not in the quick navigation table.
+    			// Shared query code must not expect it there.
+    			this._FIELD_nav_className_QUOTED = this._fieldPrefix + FIELD_nav_className + this._fieldSuffix ;
+    			this._FIELD_nav_activity_QUOTED = this._fieldPrefix + FIELD_nav_activity + this._fieldSuffix ;
+    			this._FIELD_nav_sort_QUOTED = this._fieldPrefix + FIELD_nav_sort + this._fieldSuffix ;
+    		}
+
+    		/// <summary>
+    		/// This must match the stored table name exactly.
+    		/// </summary>
+    		string TABLE_NAME { get { return "ui_subnavigation"; } }
+
+    		string _TABLE_NAME_QUOTED;
+    		public string TABLE_NAME_QUOTED
+    		{
+    			get { return _TABLE_NAME_QUOTED; }
+    		}
+
+    		#endregion
+
+    		#region Field
+
+    		/// <summary>
+    		/// Raw column names must match the table's columns. Most are shared with the quick
+    		/// navigation table.
+    		/// </summary>
+    		string FIELD_nav_id = "nav_id";
+    		string FIELD_nav_route = "nav_route";
+    		string FIELD_nav_moduleId = "nav_moduleId";
+    		string FIELD_nav_title = "nav_title";
+    		string FIELD_nav_hash = "nav_hash";
+    		string FIELD_nav_nav = "nav_nav";
+    		string FIELD_nav_className = "nav_className";
+    		string FIELD_nav_activity = "nav_activity";
+    		string FIELD_nav_sort = "nav_sort";
+
+    		/// <summary>
+    		/// Assigned only in the constructor. The value is null if its assignment line is
+    		/// missing.
+    		/// </summary>
+    		string _FIELD_nav_id_QUOTED;
+    		public string FIELD_nav_id_QUOTED
+    		{
+    			get { return _FIELD_nav_id_QUOTED; }
+    		}
+
+    		string _FIELD_nav_route_QUOTED;
+    		public string FIELD_nav_route_QUOTED
+    		{
+    			get { return _FIELD_nav_route_QUOTED; }
+    		}
+
+    		string _FIELD_nav_moduleId_QUOTED;
+    		public string FIELD_nav_moduleId_QUOTED
+    		{
+    			get { return _FIELD_nav_moduleId_QUOTED; }
+    		}
+
+    		string _FIELD_nav_title_QUOTED;
+    		public string FIELD_nav_title_QUOTED
+    		{
+    			get { return _FIELD_nav_title_QUOTED; }
+    		}
+
+    		string _FIELD_nav_hash_QUOTED;
+    		public string FIELD_nav_hash_QUOTED
+    		{
+    			get { return _FIELD_nav_hash_QUOTED; }
+    		}
+
+    		string _FIELD_nav_nav_QUOTED;
+    		public string FIELD_nav_nav_QUOTED
+    		{
+    			get { return _FIELD_nav_nav_QUOTED; }
+    		}
+
+    		string _FIELD_nav_className_QUOTED;
+    		public string FIELD_nav_className_QUOTED
+    		{
+    			get { return _FIELD_nav_className_QUOTED; }
+    		}
+
+    		string _FIELD_nav_activity_QUOTED;
+    		public string FIELD_nav_activity_QUOTED
+    		{
+    			get { return _FIELD_nav_activity_QUOTED; }
+    		}
+
+    		string _FIELD_nav_sort_QUOTED;
+    		public string FIELD_nav_sort_QUOTED
+    		{
+    			get { return _FIELD_nav_sort_QUOTED; }
+    		}
+
+    		#endregion
+    }
+}

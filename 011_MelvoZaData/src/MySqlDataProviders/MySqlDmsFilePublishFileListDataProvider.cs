@@ -1,0 +1,103 @@
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Data.DataProviders;
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+namespace MelvoZa.Data.MySqlDataProviders
+{
+  public class MySqlDmsFilePublishFileListDataProvider : AccessBase<DmsFilePublishFileListDataEntity>, IDmsFilePublishFileListDataProvider
+  {
+    protected DataProviderFactory _dataProviderFactory;
+    public MySqlDmsFilePublishFileListDataProvider(DataProviderFactory dataProviderFactory)
+    {
+      this._dataProviderFactory = dataProviderFactory;
+    }
+    public void UpdateDownloadTimesByPrimaryKeys(string fileIds, string publishCode, int downloadTimes)
+    {
+      string item1 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.DownloadTimes));
+      string item2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.PublishCode));
+      string property = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.FileId));
+      string hql = "UPDATE " + this.TableName + " a set a." + item1 + "=:" + item1 + " where a." + item2 + "=:" + item2;
+      IDictionary parameters = (IDictionary) new Dictionary<string, object>();
+      parameters.Add((object) item1, (object) downloadTimes);
+      parameters.Add((object) item2, (object) publishCode);
+      if (!string.IsNullOrEmpty(fileIds))
+      {
+        hql = hql + " and a." + property + " in (:" + property + ") ";
+        parameters.Add((object) property, (object) fileIds);
+      }
+      this.UpdateBYHQL(hql, parameters);
+    }
+    public DmsFilePublishFileListDataEntity SelectByPrimaryKeys(string PublishCode, int FileId)
+    {
+      var list = new List<NHibernate.Criterion.ICriterion>()
+      {
+        (NHibernate.Criterion.ICriterion) NHibernate.Criterion.Restrictions.Eq(this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity, object>>) (p => (object) p.PublishCode)), (object) PublishCode),
+        (NHibernate.Criterion.ICriterion) NHibernate.Criterion.Restrictions.Eq(this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity, object>>) (p => (object) p.FileId)), (object) FileId)
+      };
+      return this.SelectOne((IList<NHibernate.Criterion.ICriterion>) list);
+    }
+    public List<DmsFilePublishFileListDataEntity> Select(string whereCause, string sortOrder, IDictionary parameters)
+    {
+      string hql;
+      if (string.IsNullOrEmpty(sortOrder))
+      {
+        hql = "FROM " + this.TableName + " WHERE " + whereCause;
+        return Enumerable.ToList<DmsFilePublishFileListDataEntity>(this.SelectByHQL(hql, parameters));
+      }
+      hql = "FROM " + this.TableName + " WHERE " + whereCause + " ORDER BY " + sortOrder;
+      return Enumerable.ToList<DmsFilePublishFileListDataEntity>(this.SelectByHQL(hql, parameters));
+    }
+    public List<DmsFilePublishFileListDataEntity> SelectAll(string PublishCode)
+    {
+      string hql = "from " + this.TableName + " where " + this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (c => (object) c.PublishCode)) + "=:PublishCode";
+      Dictionary<string, object> dictionary = new Dictionary<string, object>()
+      {
+        {
+          "PublishCode",
+          (object) PublishCode
+        }
+      };
+      return Enumerable.ToList<DmsFilePublishFileListDataEntity>(this.SelectByHQL(hql, (IDictionary) dictionary));
+    }
+    public List<string> SelectPublishCodeByFileIds(List<int> fileIds)
+    {
+      string str1 = Enumerable.Aggregate<string>(Enumerable.Select<int, string>((IEnumerable<int>) fileIds, (Func<int, string>) (d => d.ToString())), (Func<string, string, string>) ((a, b) => a + "," + b));
+      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string str3 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
+      string sql = "select " + str2 + " from " + this.TableName + " where " + str3 + " in (" + str1 + ")";
+      return this.SelectPublishCodeByHQL(sql);
+    }
+    public List<string> SelectPublishCodeByPublishCode(List<string> publishCodes)
+    {
+      string str1 = Enumerable.Aggregate<string>(Enumerable.Select<string, string>((IEnumerable<string>) publishCodes, (Func<string, string>) (d => "'" + d?.Replace("'", "''") + "'")), (Func<string, string, string>) ((a, b) => a + "," + b));
+      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string sql = "select " + str2 + " from " + this.TableName + " where " + str2 + " in (" + str1 + ")";
+      return this.SelectPublishCodeByHQL(sql);
+    }
+    public List<string> SelectPublishCodeByHQL(string hql)
+    {
+      IList<object> objResults = this.SelectOneListCustomByHQL(hql, (IDictionary) null);
+      ConcurrentDictionary<string, string> files = new ConcurrentDictionary<string, string>();
+      Parallel.For(0, objResults.Count, new ParallelOptions()
+      {
+        MaxDegreeOfParallelism = Environment.ProcessorCount
+      }, (Action<int, ParallelLoopState>) ((i, parallelLoopState) =>
+      {
+        string index = objResults[i].ToString();
+        files.TryAdd(index, index);
+      }));
+      return Enumerable.ToList<string>((IEnumerable<string>) files.Keys);
+    }
+    public List<string> SelectPublishCodeByFileId(int fileId)
+    {
+      string str1 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
+      string hql = string.Format("select {0} from {1} where {2}={3}", (object) str1, (object) this.TableName, (object) str2, (object) fileId);
+      return this.SelectPublishCodeByHQL(hql);
+    }
+  }
+}
