@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 
-using MelvoZa.Package.PriroRo2Utility;
 
 namespace MelvoZa.Package.DataAccess
 {

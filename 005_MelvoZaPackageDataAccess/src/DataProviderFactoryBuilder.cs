@@ -1,5 +1,4 @@
 using System;
-using MelvoZa.Package.PriroRo2Utility;
 
 namespace MelvoZa.Package.DataAccess
 {
@@ -115,7 +114,7 @@ namespace MelvoZa.Package.DataAccess
                     // The connection string is taken from the database settings as they stand at
                     // this moment. Set DatabaseType, server, name, user and password before this
                     // property; later changes to them are not reflected.
-                    _connectionString = PriroRo2Utility.PriroRo2Utility.GenerateConnectionString(DatabaseType, DatabaseServerName, DatabaseName, DatabaseUserName, DatabasePassword, false);
+                    _connectionString = PriroRo2Utility.GenerateConnectionString(DatabaseType, DatabaseServerName, DatabaseName, DatabaseUserName, DatabasePassword, false);
                 }
             }
         }

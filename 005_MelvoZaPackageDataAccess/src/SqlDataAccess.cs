@@ -1,6 +1,5 @@
 using MelvoZa.LogAnalysis;
 using MelvoZa.Package.Log;
-using MelvoZa.Package.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using MelvoZa.ClientSync;
-using MelvoZa.BusinessRule;
 using MelvoZa.MetaData;
 using MelvoZa.Services;
 using System;

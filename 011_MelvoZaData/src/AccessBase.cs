@@ -8,11 +8,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using MelvoZa.HS.DotNet4.Utility;
 using MelvoZa.Package.Log;
 using NHibernate.Collection;
 using Newtonsoft.Json;
-using MelvoZa.Common.Utility;
 using MelvoZa.LogAnalysis;
 
 namespace MelvoZa.Data

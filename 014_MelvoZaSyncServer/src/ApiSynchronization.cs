@@ -1,6 +1,5 @@
 using MelvoZa;
 using MelvoZa.Api;
-using MelvoZa.Dto.DomainDto;
 using MelvoZa.Dto.Org;
 using MelvoZa.Package.Log;
 using MelvoZa.SyncApi;

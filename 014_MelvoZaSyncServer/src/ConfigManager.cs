@@ -1,7 +1,4 @@
 using System;
-using MelvoZa.Api.Identity;
-using MelvoZa.Dto.Identity;
-using MelvoZa.Utility;
 using System.Net;
 using System.Net.Sockets;
 

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using MelvoZa.SyncApi;
 using MelvoZa.SyncManager;
 using MelvoZa.SyncData.Model;
-using MelvoZa.SyncServer.Work;
 using MelvoZa.SyncComm;
 namespace MelvoZa.SyncServer
 {

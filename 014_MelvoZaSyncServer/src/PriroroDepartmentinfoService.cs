@@ -1,5 +1,3 @@
-using MelvoZa.Api.Identity;
-using MelvoZa.Dto.Identity;
 using MelvoZa.Data;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
-using MelvoZa.Api.Identity;
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data._jc.MySqlDataProviders.Organization;
-using MelvoZa.Dto.Identity;
 using MelvoZa.Package.Log;
 using MelvoZa.SyncApi;
 using MelvoZa.SyncApi.Model;

@@ -2,11 +2,7 @@ using System;
 using System.Threading.Tasks;
 using MelvoZa.Scheduler;
 using MelvoZa.UnionSync.Core.HttpRequest;
-using MelvoZa.Package.Model;
-using MelvoZa.Package.Utils;
 using MelvoZa.Package.Log;
-using MelvoZa.Package.HttpClient;
-using MelvoZa.UnionSync.Core.ViewModel.Sync;
 
 namespace MelvoZa.UnionSync.Core
 {

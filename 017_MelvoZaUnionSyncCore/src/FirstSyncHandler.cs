@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
 using System.Threading.Tasks;
-using MelvoZa.Api.Document.OPath;
-using MelvoZa.Api.OPath;
 using MelvoZa.Package.Log;
 using MelvoZa.Scheduler;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.UnionSync.Core.SyncHandler;
 
 namespace MelvoZa.UnionSync.Core
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MelvoZa.ObjectReflection;
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.UnionSync.Core.SyncHandler;
 
 namespace MelvoZa.UnionSync.Core
 {

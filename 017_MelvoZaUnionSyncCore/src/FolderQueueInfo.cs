@@ -1,5 +1,3 @@
-using MelvoZa.Api.Document.OPath;
-using MelvoZa.Api.OPath;
 using MelvoZa.Document;
 using MelvoZa.Package.Log;
 using System;

@@ -1,5 +1,4 @@
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.UnionSync.Core.SyncHandler;
 using System;
 
 namespace MelvoZa.UnionSync.Core

@@ -1,9 +1,7 @@
 using MelvoZa.Api;
-using MelvoZa.Api.OPath;
 using MelvoZa.Document;
 using MelvoZa.Package.Log;
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.Web;
 using System;
 using System.Collections;
 using System.Collections.Generic;

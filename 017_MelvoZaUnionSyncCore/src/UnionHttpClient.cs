@@ -1,5 +1,3 @@
-using MelvoZa.Package.Model;
-using MelvoZa.Package.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

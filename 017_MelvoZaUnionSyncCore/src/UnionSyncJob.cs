@@ -2,13 +2,9 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using MelvoZa.Scheduler;
-using MelvoZa.Package.HttpClient;
 using MelvoZa.Package.Log;
 
-using MelvoZa.UnionSync.Core.ViewModel.Config;
-using MelvoZa.UnionSync.Core.Sevice;
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.Package.Model;
 using MelvoZa.UnionSync.Core.HttpRequest;
 
 namespace MelvoZa.UnionSync.Core

@@ -1,4 +1,3 @@
-using MelvoZa.Tools;
 
 namespace MelvoZa.Encryption
 {

@@ -1,4 +1,3 @@
-using MelvoZa.RuleDto;
 using System;
 
 namespace MelvoZa.FDFS

@@ -1,4 +1,3 @@
-using MelvoZa.Sql;
 
 namespace MelvoZa.MetaData
 {

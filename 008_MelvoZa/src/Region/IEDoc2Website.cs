@@ -1,4 +1,3 @@
-using MelvoZa.NMCO.Web;
 using System;
 
 namespace MelvoZa.Region

@@ -1,5 +1,4 @@
 using MelvoZa.FDFS;
-using MelvoZa.RemoteDotNetServices;
 using MelvoZa.Region;
 using System;
 

@@ -1,8 +1,4 @@
 using MelvoZa.Data;
-using MelvoZa.FileServer;
-using MelvoZa.FileVer;
-using MelvoZa.User;
-using MelvoZa.Folder;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using MelvoZa.Dto.Org;
 using MelvoZa.Mail;
 using MelvoZa.MailTemplate;
 using MelvoZa.Share;
-using MelvoZa.WebApi.Rest;
 using System.Collections.Generic;
 
 namespace MelvoZa.Services

@@ -1,9 +1,7 @@
 using MelvoZa.Services;
 using System;
 using System.Collections.Generic;
-using MelvoZa.Priroro2Exception;
 using MelvoZa.PluginInstall;
-using MelvoZa.Collections;
 
 namespace MelvoZa.Services
 {

@@ -1,4 +1,3 @@
-using MelvoZa.Collections;
 using MelvoZa.Region;
 using System.Collections.Generic;
 

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using MelvoZa.Collections;
-using MelvoZa.Priroro2Exception;
 using MelvoZa.Region;
 using MelvoZa.FDFS;
 

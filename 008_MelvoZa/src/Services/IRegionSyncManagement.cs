@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelvoZa.Collections;
 using MelvoZa.RegionSync;
 
 namespace MelvoZa.Services

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MelvoZa.Rule;
 using MelvoZa.RuleEngine;
-using MelvoZa.RuleEngine.Input;
 
 namespace MelvoZa.Services
 {

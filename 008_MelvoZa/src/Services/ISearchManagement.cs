@@ -1,6 +1,4 @@
-using MelvoZa.Collections;
 using MelvoZa.Document;
-using MelvoZa.Query;
 using MelvoZa.Search;
 using System.Collections.Generic;
 using MelvoZa.Api;

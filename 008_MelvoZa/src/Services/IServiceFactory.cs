@@ -1,7 +1,6 @@
 using MelvoZa.Api.Services;
 using MelvoZa.ClientSync;
 using MelvoZa.Region;
-using MelvoZa.Workflow;
 using MelvoZa.MetaData;
 using MelvoZa.Document;
 

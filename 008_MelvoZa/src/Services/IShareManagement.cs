@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MelvoZa.Document;
 using MelvoZa.Api.Security;
 using MelvoZa.Share;
-using ShareData;
 namespace MelvoZa.Services
 {
     /// <summary>

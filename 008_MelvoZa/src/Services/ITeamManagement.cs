@@ -3,26 +3,14 @@ using System.Text.Json;
 using MelvoZa.Document;
 using MelvoZa.Dto;
 using MelvoZa.Dto.Org;
-using MelvoZa.Dto.UserGroup;
-using MelvoZa.InstantMessage;
 using MelvoZa.PermCtrl;
 using MelvoZa.PermCtrl.DocPerm;
-using MelvoZa.Rsutil.Communication;
 using MelvoZa.Security;
-using MelvoZa.Strategy;
 using MelvoZa.Storage;
-using MelvoZa.Strategy.DocPerm;
-using MelvoZa.Strategy.Org;
-using MelvoZa.Strategy.UserGroup;
 using MelvoZa.TaskPlan;
 using MelvoZa.Team;
-using MelvoZa.Team.Util;
-using MelvoZa.ThemeStylemanagerment;
 using MelvoZa.ThemeStymanagerment;
 using MelvoZa.UnionSync;
-using MelvoZa.Util;
-using MelvoZa.Util.Sdms;
-using MelvoZa.Util.Sdms.Exception;
 using Newtonsoft.Json;
 
 namespace MelvoZa.Services

@@ -1,6 +1,3 @@
-using MelvoZa.Interface;
-using MelvoZa.ThemeStyLogManagement;
-using MelvoZa.ThemeStylemanagerment;
 using MelvoZa.ThemeStymanagerment;
 
 namespace MelvoZa.Services

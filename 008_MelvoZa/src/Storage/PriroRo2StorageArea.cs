@@ -1,6 +1,4 @@
 using System;
-using MelvoZa.Dto.Entry;
-using MelvoZa.Dto.Storage;
 using Newtonsoft.Json;
 
 namespace MelvoZa.Storage

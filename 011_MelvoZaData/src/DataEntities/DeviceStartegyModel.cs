@@ -2,7 +2,6 @@ using System;
 
 using NHibernate.Mapping.Attributes;
 using MelvoZa.Dto.Org;
-using MelvoZa.Utils;
 
 namespace MelvoZa.Data.DataEntities
 {

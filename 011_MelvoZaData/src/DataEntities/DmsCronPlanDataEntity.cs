@@ -6,10 +6,6 @@ using NHibernate.Cfg;
 using NHibernate.Mapping.Attributes;
 
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.QueryBuilders.Hql;
-using MelvoZa.Data.TypeConvert;
-using MelvoZa.Data.QueryBuilders.Hql.Clauses;
-using MelvoZa.Data.TypeUtilities;
 namespace MelvoZa.Data.DataEntities
 {
     /// <summary>

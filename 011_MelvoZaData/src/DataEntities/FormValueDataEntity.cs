@@ -1,5 +1,4 @@
 using System;
-using MelvoZa.Utility.ModelUtility;
 
 namespace MelvoZa.Data.DataEntities
 {

@@ -1,7 +1,4 @@
 using System;
-using MelvoZa.IO.DataFilters;
-using MelvoZa.IO.DataViews;
-using MelvoZa.IO.SortExpressions;
 using NHibernate.Id;
 
 #region NHibernate Source attributes

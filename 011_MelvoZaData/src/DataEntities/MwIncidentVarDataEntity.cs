@@ -1,9 +1,5 @@
 using System;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.IO;
-using MelvoZa.IO.DataViews;
-using MelvoZa.IO.DataFilters;
-using MelvoZa.IO.SortExpressions;
 
 #region NHibernate Source attributes
 

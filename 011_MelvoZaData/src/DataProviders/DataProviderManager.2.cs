@@ -1,7 +1,5 @@
 using System.Transactions;
 using System.Data.SqlClient;
-using MelvoZa.Data.DataModel;
-using MelvoZa.Service;
 using MelvoZa.Dto;
 using MelvoZa;
 #region NHibernate usings
@@ -11,25 +9,10 @@ using NHibernate.Mapping;
 using NHibernate.Cfg;
 using NHibernate.SqlCommand;
 #endregion
-using MelvoZa.Utils;
-using MelvoZa.Dto.UserEntities;
-using MelvoZa.Dto.EntityEntities;
 using MelvoZa.Package.DataAccess;
-using MelvoZa.LogAnalysis.LogAnalysisDao;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
-using DmDialect.TaskHandlers;
-using MelvoZa.Data.Tasks;
-using MelvoZa.Dto.EntityEntities.DataModel;
-using DmDialect.Utils;
-using MelvoZa.Dto.ClassifyEntities;
-using MelvoZa.Dto.ReportEntities;
-using MelvoZa.Dto.UserEntities.UserExpntities;
-using MelvoZa.Dto.EntityEntities.EntityExpands;
-using MelvoZa.ConfigInfo;
-using MelvoZa.Dto.County;
 using MelvoZa.Package.Log;
-using MelvoZa.ComputeEvaluation.EvaluationEntity;
 
 namespace MelvoZa.Data.DataProviders
 {

@@ -1,5 +1,4 @@
 using MelvoZa.Data.MySqlDataProviders;
-using MelvoZa.Enums;
 using System.Data.SqlClient;
 
 namespace MelvoZa.Data.DataProviders

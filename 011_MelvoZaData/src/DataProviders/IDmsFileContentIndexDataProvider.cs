@@ -5,7 +5,6 @@ using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Schema;
 
 namespace MelvoZa.Data.DataProviders
 {

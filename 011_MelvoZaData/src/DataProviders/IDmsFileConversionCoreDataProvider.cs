@@ -5,8 +5,6 @@ using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Data.CustDto;
-using MelvoZa.Schema;
 
 namespace MelvoZa.Data.DataProviders
 {

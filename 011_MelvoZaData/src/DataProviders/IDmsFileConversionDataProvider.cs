@@ -2,13 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using MelvoZa.Conversion;
-using MelvoZa.Data.CustDto;
 using NHibernate.Criterion;
 using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Schema;
 using MelvoZa.Package.Log;
 
 namespace MelvoZa.Data.DataProviders

@@ -7,12 +7,9 @@ using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Schema;
 using MelvoZa.Document;
 using MelvoZa.Api.Document.Fto;
-using MelvoZa.Document.CustDtos;
 using MelvoZa.Dto.Org;
-using MelvoZa.Query;
 
 namespace MelvoZa.Data.DataProviders
 {

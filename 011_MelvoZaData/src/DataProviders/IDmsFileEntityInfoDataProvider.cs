@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using MelvoZa.Api.Applibrary;
 using MelvoZa.Api.Document.Fto;
 using NHibernate.Criterion;
 using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Schema;
 
 namespace MelvoZa.Data.DataProviders
 {

@@ -6,8 +6,6 @@ using NHibernate.Persister.Entity;
 
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Schema;
-using MelvoZa.Data.CustDto;
 
 namespace MelvoZa.Data.DataProviders
 {

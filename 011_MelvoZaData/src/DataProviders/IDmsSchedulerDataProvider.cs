@@ -1,5 +1,4 @@
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Package.DataAccess.DataPersist;
 using System.Collections.Generic;
 
 namespace MelvoZa.Data.DataProviders

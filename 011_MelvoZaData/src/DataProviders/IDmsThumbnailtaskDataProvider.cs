@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DmDialect;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Foundation;
 using NHibernate.Criterion;
 using MelvoZa.Conversion;
 

@@ -1,5 +1,4 @@
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Foundation;
 using NHibernate.Criterion;
 using System;
 using System.Collections.Generic;

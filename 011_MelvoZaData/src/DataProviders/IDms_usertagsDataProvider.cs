@@ -1,5 +1,4 @@
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Foundation;
 using System.Linq.Expressions;
 
 namespace MelvoZa.Data.DataProviders

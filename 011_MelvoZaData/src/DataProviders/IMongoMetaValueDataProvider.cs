@@ -1,5 +1,4 @@
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Data.Mongo;
 using MelvoZa.MetaData;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using MelvoZa;
 using MelvoZa.Api;
-using DmDialect;
 using MelvoZa.Package.DataAccess;
 
 namespace MelvoZa.Data.DataTables

@@ -1,6 +1,4 @@
 using MelvoZa.Package.DataAccess;
-using MelvoZa.Package.DataAccess.DataTables;
-using DmDialect;
 
 namespace MelvoZa.Data.DataTables
 {

@@ -3,12 +3,7 @@ using NHibernate;
 using MelvoZa;
 using MelvoZa.LogAnalysis;
 using MelvoZa.Data;
-using MelvoZa.Data.EntityBizHelper;
-using MelvoZa.Data.DataProvider;
 using MelvoZa.Data.DataTables;
-using MelvoZa.Data.EntityBiz;
-using MelvoZa.Data.Entity;
-using MelvoZa.Data.Utils;
 using Newtonsoft.Json;
 
 namespace MelvoZa.Data.DataTables

@@ -4,7 +4,6 @@ using System.Data;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Package.DataAccess; 
-using MelvoZa.Package.DataAccess.Filters;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -6,13 +6,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using MelvoZa.Data.MySqlDataProviders.NHibernateExpress;
 using System.Text.RegularExpressions;
 using MySql.Data.MySqlClient;
 using NHibernate.Exceptions;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
-using MelvoZa.Data.Criterion;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -1,6 +1,5 @@
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.UnitOfWorks;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

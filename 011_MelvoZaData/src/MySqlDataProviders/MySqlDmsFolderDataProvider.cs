@@ -12,12 +12,10 @@ using System.Reflection;
 using System.Data;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Document;
-using MelvoZa.Basic;
 using System.Collections.Concurrent;
 using System.Text.RegularExpressions;
 using MelvoZa.Api.Document;
 using MelvoZa.Common;
-using MelvoZa.Data.Entity;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -3,18 +3,12 @@ using NHibernate.Criterion;
 using NHibernate;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.Access;
 using System.Linq;
-using MelvoZa.Data.Support;
 using System.Linq.Expressions;
-using MelvoZa.Utility;
-using MelvoZa.DmDialect.Enums;
 using NHibernate.Criterion.Lambda;
 using MelvoZa.Data;
-using MelvoZa.DmDialect.InternalModels;
 using NHibernate.Transform;
 using System.Collections;
-using MelvoZa.DmsPermissions;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

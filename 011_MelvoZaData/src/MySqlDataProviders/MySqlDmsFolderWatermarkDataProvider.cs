@@ -1,8 +1,5 @@
-using MelvoZa.Data.Access;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.DmDialect.InternalModels;
-using MelvoZa.Utility;
 using NHibernate;
 using System;
 using System.Collections.Generic;

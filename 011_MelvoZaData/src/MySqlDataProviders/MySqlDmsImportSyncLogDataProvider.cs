@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelvoZa.Data.DataAccessors;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using NHibernate;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
-using MelvoZa.Data.DataAccessors;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 

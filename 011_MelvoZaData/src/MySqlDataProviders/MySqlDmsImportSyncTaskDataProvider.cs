@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelvoZa.Data.DataAccessors;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using NHibernate.Transform;

@@ -1,7 +1,5 @@
-using MelvoZa.Data.DataAccessor;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.SqlDataProviders;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -9,7 +7,6 @@ using System.Linq;
 using System.Text;
 using NHibernate.Criterion;
 using NHibernate;
-using MelvoZa.Data.Common.Extention;
 using MelvoZa.Package.Log;
 
 namespace MelvoZa.Data.MySqlDataProviders

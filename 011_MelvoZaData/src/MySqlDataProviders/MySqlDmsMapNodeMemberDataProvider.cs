@@ -3,7 +3,6 @@
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Package.DataAccess;
-using MelvoZa.Package.DataAccess.Exceptions;
 using MySql.Data.MySqlClient;
 using System.Collections.Generic;
 using System.Data;

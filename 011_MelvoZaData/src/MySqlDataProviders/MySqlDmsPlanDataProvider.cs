@@ -4,9 +4,7 @@ using System.Linq.Expressions;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Package.DataAccess;
-using MelvoZa.Package.DataAccess.NHibernateImplements;
 using NHibernate.Criterion;
-using MelvoZa.Package.DataAccess.NHibernateHandler;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Data;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Package.AccessControl;
 using MelvoZa.Package.DataAccess;
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -1,10 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Extends;
 using MelvoZa.LogAnalysis;
 using NHibernate.Criterion;
 using MelvoZa.Data.DataEntities;

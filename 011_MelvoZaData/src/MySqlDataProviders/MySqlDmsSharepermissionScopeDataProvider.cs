@@ -2,10 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using MelvoZa;
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Extends;
 using MySql.Data.MySqlClient;
 using NHibernate;
 using NHibernate.Criterion;
@@ -14,8 +12,6 @@ using MelvoZa.Data.DataProviders;
 using System.Collections.Generic;
 using System.Linq;
 using MelvoZa;
-using MelvoZa.Data.DataAccess;
-using MelvoZa.Extends;
 using MySql.Data.MySqlClient;
 
 namespace MelvoZa.Data.MySqlDataProviders

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data;
@@ -13,7 +12,6 @@ using MelvoZa.Data.DataProviders;
 using System.Collections.Generic;
 using System.Linq;
 
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 

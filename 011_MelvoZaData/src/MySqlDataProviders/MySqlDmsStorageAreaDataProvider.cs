@@ -1,10 +1,7 @@
 using System.Collections.Generic;
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Extends;
 using MySql.Data.MySqlClient;
-using MelvoZa.Extends;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using System.Collections.Generic;

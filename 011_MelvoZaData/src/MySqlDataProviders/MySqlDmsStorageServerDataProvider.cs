@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Extends;
 using MySql.Data.MySqlClient;
 using NHibernate.Criterion;
-using MelvoZa.Extends;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using System.Collections.Generic;

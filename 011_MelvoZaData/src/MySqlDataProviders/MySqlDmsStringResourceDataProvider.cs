@@ -1,13 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using MelvoZa.Data.DataAccess;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Extends;
 using MySql.Data.MySqlClient;
 using NHibernate.Criterion;
-using MelvoZa.Extends;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using System.Collections.Generic;

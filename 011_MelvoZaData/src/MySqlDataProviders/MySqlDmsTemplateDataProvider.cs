@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using NHibernate.Criterion;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Package.OrmHelper.Nhibernate;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

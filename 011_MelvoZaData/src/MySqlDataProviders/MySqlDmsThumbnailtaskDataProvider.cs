@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using MelvoZa.Conversion;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Package.OrmHelper.Nhibernate;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Text;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Package.OrmHelper.Nhibernate;
 namespace MelvoZa.Data.MySqlDataProviders
 {
     /// <summary>

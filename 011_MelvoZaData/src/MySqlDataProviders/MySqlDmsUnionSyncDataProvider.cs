@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Package.OrmHelper.Nhibernate;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

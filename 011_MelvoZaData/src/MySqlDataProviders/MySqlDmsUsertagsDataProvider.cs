@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelvoZa.TypeClasses;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data.DataEntities;
 using NHibernate.Criterion;

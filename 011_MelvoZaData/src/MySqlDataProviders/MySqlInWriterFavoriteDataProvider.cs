@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq;
 using System.Linq.Expressions;
-using MelvoZa.Data.DataAccessor;
-using MelvoZa.Data.SqlDataProviders;
 using MelvoZa.Data.DataEntities;
 using Newtonsoft.Json;
 using MelvoZa.Data.DataProviders;
 using NHibernate.Criterion;
 using NHibernate.Transform;
 using NHibernate;
-using MelvoZa.Data.Common.Extention;
-using MelvoZa.InWriter.Dir.Dto;
 
 namespace MelvoZa.Data.MySqlDataProviders
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MelvoZa.Data.DataAccessor;
-using MelvoZa.Data.SqlDataProviders;
 using MelvoZa.Data.DataEntities;
 using Newtonsoft.Json;
 using MelvoZa.Data.DataProviders;

@@ -1,6 +1,5 @@
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.QueryParameters;
 using NHibernate.Criterion;
 
 namespace MelvoZa.Data.MySqlDataProviders

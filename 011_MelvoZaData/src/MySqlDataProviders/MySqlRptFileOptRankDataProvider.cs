@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.QueryParameters;
-using MelvoZa.Data.SelectParameters;
 using NHibernate.Criterion;
-using MelvoZa.Data.Parameters;
 using System.Collections;
 
 namespace MelvoZa.Data.MySqlDataProviders

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Data.QueryParameters;
 using NHibernate.Criterion;
 
 namespace MelvoZa.Data.MySqlDataProviders

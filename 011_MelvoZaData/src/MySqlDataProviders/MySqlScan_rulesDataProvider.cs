@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Data.DataHandlers;
 using NHibernate;
 using NHibernate.Criterion;
 

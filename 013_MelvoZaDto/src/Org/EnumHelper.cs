@@ -1,5 +1,4 @@
 using System;
-using MelvoZa.Dto.Org.Attributes;
 
 namespace MelvoZa.Dto.Org
 {

@@ -1,4 +1,3 @@
-using MelvoZa.Dto.Org.Attributes;
 
 namespace MelvoZa.Dto.Org
 {

@@ -1,4 +1,3 @@
-using MelvoZa.Dto.Org.Attributes;
 using System;
 
 namespace MelvoZa.Dto.Org

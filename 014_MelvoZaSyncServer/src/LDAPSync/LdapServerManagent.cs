@@ -1,5 +1,4 @@
 using MelvoZa;
-using MelvoZa.Dto.Com;
 using MelvoZa.Dto.Org;
 using MelvoZa.SyncApi;
 using MelvoZa.SyncComm;

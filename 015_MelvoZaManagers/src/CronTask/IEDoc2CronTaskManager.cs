@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Scripting.Enums;
 
 namespace MelvoZa.Managers.CronTask
 {

@@ -1,5 +1,4 @@
 using System;
-using MelvoZa.Scripting.Entities;
 using Newtonsoft.Json;
 
 namespace MelvoZa

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Data.obvato.DataEntities;
 
 namespace MelvoZa.Managers.Share
 {

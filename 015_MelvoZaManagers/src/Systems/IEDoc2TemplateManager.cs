@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using MelvoZa.Exceptions;
 
 using MelvoZa.Data.DataEntities;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelvoZa.Data.DataEntities;
-using MelvoZa.Exceptions;
 
 namespace MelvoZa.Managers.Systems
 {

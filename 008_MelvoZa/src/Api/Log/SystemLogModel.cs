@@ -1,6 +1,5 @@
 using System;
 using MelvoZa.Log;
-using MelvoZa.Utility;
 using Newtonsoft.Json;
 
 namespace MelvoZa.Api.Log

@@ -2,7 +2,6 @@
 using System;
 using System.Xml.Serialization;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Runtime.ServiceHost;
 #endregion
 namespace MelvoZa.Document.Iso
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Xml.Serialization;
 using MelvoZa.Data.DataProviders;
-using MelvoZa.Runtime.ServiceHost;
 
 #endregion
 

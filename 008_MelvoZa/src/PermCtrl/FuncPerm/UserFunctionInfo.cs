@@ -2,7 +2,6 @@ using System;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data;
 using MelvoZa.PermCtrl.FuncPerm;
-using MelvoZa.User;
 
 namespace MelvoZa.PermCtrl.FuncPerm
 {

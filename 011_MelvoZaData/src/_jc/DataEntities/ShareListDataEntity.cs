@@ -1,7 +1,6 @@
 using System;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Share;
-using MelvoZa.Data.TypeConvert;
 namespace MelvoZa.Data._jc.DataEntities
 {
     /// <description>

@@ -1,4 +1,3 @@
-using MelvoZa.Api.DataProviders.MySql;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data._jc.DataProviders;
 using NHibernate.Criterion;

@@ -1,9 +1,7 @@
 using MelvoZa.Package.Log;
-using MelvoZa.Package.Scheduler;
 using MelvoZa.Scheduler;
 using MelvoZa.UnionSync.Core;
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.UnionSync.Core.Sevice;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;

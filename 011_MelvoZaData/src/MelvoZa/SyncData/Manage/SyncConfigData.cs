@@ -1,6 +1,5 @@
 using MelvoZa.Data;
 using MelvoZa.Dto.Common;
-using MelvoZa.Dto.Manage;
 using MelvoZa.SyncData.Model;
 using NHibernate;
 using NHibernate.Criterion;

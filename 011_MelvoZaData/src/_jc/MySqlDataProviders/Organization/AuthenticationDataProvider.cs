@@ -1,8 +1,6 @@
-using MelvoZa.Api.DataProviders.MySql;
 using MelvoZa.Data._jc.DataProviders.Organization;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.MySqlDataProviders;
-using MelvoZa.Exceptions.Authentication;
 using NHibernate.Mapping;
 using System;
 using System.Collections.Generic;

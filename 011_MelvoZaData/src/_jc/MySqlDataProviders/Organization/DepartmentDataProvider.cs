@@ -3,8 +3,6 @@ using MelvoZa.Data.DataProviders;
 using MelvoZa.Dto.Org;
 using MelvoZa.Dto.Org.Exceptions;
 using MelvoZa.Package.DataAccess;
-using MelvoZa.Package.Extension;
-using MelvoZa.Package.JsonHelper;
 using MelvoZa.Package.Log;
 using NHibernate;
 using NHibernate.Criterion;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using MelvoZa.Data.Common;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Dto.Org;
 using MelvoZa.Data._jc.DataProviders.Organization;

@@ -14,7 +14,6 @@ using MelvoZa.Data.DataProviders;
 using MelvoZa.Dto.Org.Exceptions;
 using MelvoZa.Package.Log;
 using System.Transactions;
-using MelvoZa.Data._jc.Interface.Organization;
 
 namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 {

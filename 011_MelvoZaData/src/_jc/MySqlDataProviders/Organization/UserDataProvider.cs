@@ -1,7 +1,6 @@
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.Data.MySqlDataProviders;
-using MelvoZa.Dto.Fsm;
 using MelvoZa.Dto.Org;
 using MelvoZa.Dto.Org.Exceptions;
 using MelvoZa.Package.Log;

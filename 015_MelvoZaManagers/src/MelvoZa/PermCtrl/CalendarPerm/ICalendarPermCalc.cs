@@ -1,4 +1,3 @@
-using MelvoZa.Exceptions;
 
 namespace MelvoZa.PermCtrl.CalendarPerm
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelvoZa.Exceptions;
 
 namespace MelvoZa.PermCtrl.DocPerm
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MelvoZa.Api.PermCtrl.DocPerm;
 using MelvoZa.Dto.Org.Api;
-using MelvoZa.Exceptions;
 
 namespace MelvoZa.PermCtrl.DocPerm
 {

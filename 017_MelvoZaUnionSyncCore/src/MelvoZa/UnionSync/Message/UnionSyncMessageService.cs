@@ -2,13 +2,10 @@ using System;
 using System.Threading.Tasks;
 using MelvoZa.Scheduler;
 using MelvoZa.UnionSync.Core;
-using MelvoZa.UnionSync.Core.ViewModel.Config;
 
 using MsgType = MelvoZa.Scheduler.SchedulerMessageType;
 using MelvoZa.UnionSync.Core.Model;
 using MelvoZa.Package.Log;
-using MelvoZa.Package.HttpClient;
-using MelvoZa.Package.Model;
 
 using Newtonsoft.Json;
 
