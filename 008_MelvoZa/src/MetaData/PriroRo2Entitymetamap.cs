@@ -431,7 +431,7 @@ namespace MelvoZa.MetaData
         /// <summary>
         /// 操作类型
         /// </summary>
-        public Api.Dto.OperationType OperationType { get; set; }
+        public OperationType OperationType { get; set; }
     }
 
     [Serializable]

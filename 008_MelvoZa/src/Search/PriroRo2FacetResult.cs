@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using EasyNet.Solr;
+using MelvoZa.Dto.Search;
 
 // ReSharper disable CheckNamespace
 namespace MelvoZa.Search

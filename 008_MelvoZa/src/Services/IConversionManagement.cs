@@ -311,21 +311,21 @@ namespace MelvoZa.Services
         /// <param name="conversion">文件转换信息</param>
         /// <param name="isPreview">是否预览查看</param>
         /// <returns></returns>
-        int UpdateFileConversion(PriroRo2FileConversionInfo conversion, bool isPreview = false);
+        int UpdateFileConversion(IEDoc2FileConversion conversion, bool isPreview = false);
 
         /// <summary>
         /// 添加文件转换
         /// </summary>
         /// <param name="addConversions">转换列表</param>
         /// <returns></returns>
-        int AddFileConversions(List<PriroRo2FileConversionInfo> addConversions);
+        int AddFileConversions(List<IEDoc2FileConversion> addConversions);
 
         /// <summary>
         /// 更新文件转换项
         /// </summary>
         /// <param name="fileConversionItem">文件信息</param>
         /// <returns></returns>
-        int UpdateFileConversionItem(PriroRo2FileConversionItemInfo fileConversionItem);
+        int UpdateFileConversionItem(IEDoc2FileConversionItem fileConversionItem);
 
         /// <summary>
         /// 添加缩略图抽取包转换任务
@@ -395,7 +395,7 @@ namespace MelvoZa.Services
         /// Returns every conversion record that matches the MD5 in the region and conversion type,
         /// so more than one record can come back for the same content.
         /// </summary>
-        int GetFileConversionByMD5(int regionId, string fileMd5, string convType, out IList<PriroRo2FileConversionInfo> priroro2FileConversions);
+        int GetFileConversionByMD5(int regionId, string fileMd5, string convType, out IList<IEDoc2FileConversion> priroro2FileConversions);
 
         /// <summary>
         /// Thumbnail counterpart of GetFileConversionByMD5; it returns every matching thumbnail

@@ -12,6 +12,7 @@ using MelvoZa.Operation;
 using MelvoZa.PermCtrl.DocPerm;
 using MelvoZa.Statistics;
 using MelvoZa.Team;
+using OperationType = MelvoZa.Operation.OperationType;
 
 
 namespace MelvoZa.Services

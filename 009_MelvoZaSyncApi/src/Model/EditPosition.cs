@@ -2,13 +2,13 @@ using System;
 
 namespace MelvoZa.SyncApi.Model {
 	/// <summary>
-	/// Update body built from a fetched Positioninfo; DeptId is not copied and stays null.
+	/// Update body built from a fetched PositionInfo; DeptId is not copied and stays null.
 	/// </summary>
 	public class EditPosition {
 		/// <summary>
 		/// The positioninfo argument must not be null; the read-only server fields are dropped.
 		/// </summary>
-		public EditPosition(Positioninfo positioninfo) {
+		public EditPosition(MelvoZa.Dto.Org.PositionInfo positioninfo) {
 			this.Id = positioninfo.ID;
 			this.Sort = positioninfo.Sort;
 			this.OperationUserId = positioninfo.OperationUserId;

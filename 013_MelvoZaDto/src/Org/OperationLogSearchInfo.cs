@@ -24,7 +24,7 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 操作类型
         /// </summary>
-        public List<OperationType> OperationType { get; set; }
+        public List<SyncOperationType> OperationType { get; set; }
         /// <summary>
         /// 操作开始时间
         /// </summary>

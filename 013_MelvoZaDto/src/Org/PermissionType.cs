@@ -6,6 +6,11 @@ namespace MelvoZa.Dto.Org
     public enum PermissionType
     {
         /// <summary>
+        /// 未指定
+        /// </summary>
+        None = -1,
+
+        /// <summary>
         /// 部门
         /// </summary>
         Department = 0,

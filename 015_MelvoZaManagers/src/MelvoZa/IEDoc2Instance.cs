@@ -4,6 +4,7 @@ using MelvoZa.Message;
 using MelvoZa.Region;
 using MelvoZa.Services;
 using MelvoZa.PermCtrl;
+using MelvoZa.Dto.Org;
 
 using MelvoZa.MetaData;
 

@@ -9,7 +9,7 @@ namespace MelvoZa.Managers.Report
     /// <summary>
     /// Team folder report contract, with a quota setter.
     /// </summary>
-    public interface IEDoc2TeamFolderManager
+    public partial interface IEDoc2TeamFolderManager
     {
         /// <summary>
         /// Includes teams the user has quit; use GetTeamFolderListExceptQuited to leave them out.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
+using MelvoZa.Data._jc.DataEntities;
 
 namespace MelvoZa.Managers.Share
 {

@@ -1,10 +1,18 @@
 using System;
 
-namespace MelvoZa.SyncApi.Model {
+namespace MelvoZa.Dto.Org {
 	/// <summary>
 	/// Create payload for a position; virtual members as in DepartmentCreateinfo.
 	/// </summary>
-	public class PositionCreateinfo {
+	public class PositionCreateInfo {
+		/// <summary>
+		/// 唯一Id
+		/// </summary>
+		public virtual String ID { get; set; }
+		/// <summary>
+		/// 标识编码
+		/// </summary>
+		public virtual Int32 IdentityId { get; set; }
 		/// <summary>
 		/// 编码
 		/// </summary>
@@ -29,6 +37,10 @@ namespace MelvoZa.SyncApi.Model {
 		/// 备注
 		/// </summary>
 		public virtual String Remark { get; set; }
+		/// <summary>
+		/// 排序
+		/// </summary>
+		public virtual Int32 Sort { get; set; }
 		/// <summary>
 		/// 部门ID
 		/// </summary>

@@ -1,0 +1,9 @@
+namespace MelvoZa.Services
+{
+    /// <summary>
+    /// 收藏管理
+    /// </summary>
+    public interface IFavoritManagement : IBaseManagement
+    {
+    }
+}
