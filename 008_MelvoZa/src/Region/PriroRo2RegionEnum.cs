@@ -11,7 +11,11 @@ public enum RegionTypes : ushort
     /// <summary>
     /// 分支机构
     /// </summary>
-    Branch
+    Branch,
+    /// <summary>
+    /// 本地 (the primary region)
+    /// </summary>
+    Local = Primary
 }
 
 /// <summary>

@@ -23,6 +23,14 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 按月统计
         /// </summary>
-        Month = 3
+        Month = 3,
+        /// <summary>
+        /// 按小时统计 (same as Hours)
+        /// </summary>
+        Hour = Hours,
+        /// <summary>
+        /// 按分钟: each stored sample on its own, as Sampling
+        /// </summary>
+        Minute = Sampling
     }
 }

@@ -12,6 +12,7 @@ namespace MelvoZa.Dto.Org
         /// 未知
         /// </summary>
         Unkown = 0,
+        Unknown = Unkown,
 
         /// <summary>
         /// 男性

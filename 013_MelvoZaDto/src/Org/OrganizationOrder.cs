@@ -88,6 +88,18 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 修改时间
         /// </summary>
-        LastChangeTime = 16
+        LastChangeTime = 16,
+        /// <summary>
+        /// 文件柜大小 (same as MaxFolderSize)
+        /// </summary>
+        OnlineLimitSize = MaxFolderSize,
+        /// <summary>
+        /// 有效期 (same as ExpirationTime)
+        /// </summary>
+        ValidityDate = ExpirationTime,
+        /// <summary>
+        /// 修改时间 (same as LastChangeTime)
+        /// </summary>
+        ModifyDateTime = LastChangeTime
     }
 }

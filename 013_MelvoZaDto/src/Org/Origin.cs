@@ -29,6 +29,14 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 用户来源：第三方LDAP服务器
         /// </summary>
-        Other = 4
+        Other = 4,
+        Ldap = LDAP,
+        /// <summary>
+        /// The org sync stores these for MySQL, Oracle, SQL Server and any other source.
+        /// </summary>
+        Collaboration = 5,
+        IPersonal = 6,
+        ThirdParty = 7,
+        Email = 8
     }
 }

@@ -10,5 +10,8 @@ namespace MelvoZa.Dto.Org
         SignInTime = 2,
         ClientInfo =3,
         IP = 4,
+        SignInResult = Result,
+        ClientType = ClientInfo,
+        TenantID = 5,
 	}
 }

@@ -12,7 +12,11 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 系统-涉密系统扫描敏感文件管理员
         /// </summary>
-        External = 3
+        External = 3,
+        Normal = User,
+        Aadmin = Administrator,
+        Sadmin = System,
+        ExternalUser = External
     }
 
 }

@@ -21,5 +21,17 @@ namespace MelvoZa.Dto.Org
         /// 登陆锁
         /// </summary>
         LoginLock = 5,
+        /// <summary>
+        /// 启用 (same as Normal)
+        /// </summary>
+        Actived = Normal,
+        /// <summary>
+        /// 停用 (same as Logoff)
+        /// </summary>
+        Unactived = Logoff,
+        /// <summary>
+        /// 禁止登录 (same as Lock)
+        /// </summary>
+        Disabled = Lock,
     }
 }
