@@ -126,11 +126,7 @@ namespace MelvoZa.Conversion
         [XmlArray("ExtraAttributes"), XmlArrayItem("Add", typeof(ExtraAttribute))]
         public List<ExtraAttribute> ExtraAttributes = new List<ExtraAttribute>();
 
-        /// <summary>
-        /// XmlAttribute cannot hold a list, so XmlSerializer may reject this member when it builds
-        /// the serializer for this type.
-        /// </summary>
-        [XmlAttribute("RegionPreviewUrls"), XmlArrayItem("Add", typeof(ConverterRegionPreviewUrl))]
+        [XmlArray("RegionPreviewUrls"), XmlArrayItem("Add", typeof(ConverterRegionPreviewUrl))]
         public List<ConverterRegionPreviewUrl> RegionPreviewUrls = new List<ConverterRegionPreviewUrl>();
 
 
