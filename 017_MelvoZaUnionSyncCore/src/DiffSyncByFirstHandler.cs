@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using MelvoZa.Scheduler;
-using MelvoZa.UnionSync.Core.HttpRequest;
 using MelvoZa.Package.Log;
 
 namespace MelvoZa.UnionSync.Core
@@ -41,8 +40,8 @@ namespace MelvoZa.UnionSync.Core
         {
             string sourceToken = UnionUtil.Instance.SourceToken;
 
-            string targetFolderId = Plan.TargetFolderId;
-            string sourceFolderId = Plan.SourceFolderId;
+            int targetFolderId = Plan.TargetFolderId;
+            int sourceFolderId = Plan.SourceFolderId;
             string baseRelativePath = Plan.SourceFolderRelativePath;
             int planId = Plan.PlanId;
             SyncResult result = new SyncResult();

@@ -50,9 +50,9 @@ namespace MelvoZa.UnionSync.Core
                 var lastLog = UnionUtil.Instance.PriroRo2Api.GetLastLogByPlanId(token, planId);
                 // A plan with no successful log leaves lastOuid empty and falls through to a first
                 // sync.
-                if (lastLog.fileLog != null)
+                if (lastLog.Item2 != null)
                 {
-                    lastOuid = lastLog.fileLog.OperationId;
+                    lastOuid = lastLog.Item2.OperationId;
                 }
                 if (string.IsNullOrEmpty(lastOuid))
                 {
@@ -66,7 +66,7 @@ namespace MelvoZa.UnionSync.Core
                     };
                     // The first-sync handler takes over the task, plan and target token, and its
                     // task is returned without FinishedTask being called here.
-                    return diffSyncByFirstHandler.Sync();
+                    return diffSyncByFirstHandler.Sync(null);
                 }
                 else
                 {

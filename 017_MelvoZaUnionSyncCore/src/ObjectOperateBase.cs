@@ -1,3 +1,4 @@
+using MelvoZa.ObjectReflection;
 using MelvoZa.UnionSync.Core.Model;
 using System;
 

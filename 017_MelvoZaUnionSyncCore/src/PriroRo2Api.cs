@@ -1,5 +1,6 @@
 using MelvoZa.Common;
 using MelvoZa.Common.HttpRequest;
+using HttpRequest = MelvoZa.Common.HttpRequest;
 using MelvoZa.Document;
 using MelvoZa.Package.Log;
 using MelvoZa.UnionSync.Core.Model;
@@ -805,12 +806,12 @@ namespace MelvoZa.UnionSync.Core
 
             // The hash input is account, secret and timestamp joined with no separator, in that
             // order; changing the order or adding a separator changes the digest.
-            string secretkey = SHA1Encrypt($"{"APP_ACCOUNT_PLACEHOLDER"}{"APP_SECRET_PLACEHOLDER"}{timestamp}", Encoding.UTF8);
+            string secretkey = SHA1Encrypt($"{PageHelper.GetSetting("AppAccount")}{PageHelper.GetSetting("AppSecret")}{timestamp}", Encoding.UTF8);
 
             IDictionary<string, string> param = new Dictionary<string, string>();
             param.Add("module", "OrgnizationManager");
             param.Add("fun", "GetAppintegrationToken");
-            param.Add("account", "APP_ACCOUNT_PLACEHOLDER");
+            param.Add("account", PageHelper.GetSetting("AppAccount"));
             param.Add("secretkey", secretkey);
             param.Add("timestamp", timestamp);
             var result = Post(param,server);

@@ -5,7 +5,6 @@ using MelvoZa.Scheduler;
 using MelvoZa.Package.Log;
 
 using MelvoZa.UnionSync.Core.Model;
-using MelvoZa.UnionSync.Core.HttpRequest;
 
 namespace MelvoZa.UnionSync.Core
 {

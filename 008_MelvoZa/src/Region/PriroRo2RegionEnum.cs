@@ -5,6 +5,10 @@ namespace MelvoZa.Region;
 public enum RegionTypes : ushort
 {
     /// <summary>
+    /// 本地（未指定区域，下载走本机传输服务）
+    /// </summary>
+    Local = 0,
+    /// <summary>
     /// 主机构
     /// </summary>
     Primary = 1,

@@ -15,4 +15,14 @@ public enum JobType
     /// 被动任务
     /// </summary>
     Passive,
+
+    /// <summary>
+    /// Names the sync code uses: a scheduled plan (Plan, PriroRo2Job) is an initiative job; a
+    /// file-approval job (FileApproval, PriroRo2SolutionJob), whose target comes with each
+    /// request, is a passive one.
+    /// </summary>
+    Plan = Initiative,
+    PriroRo2Job = Initiative,
+    FileApproval = Passive,
+    PriroRo2SolutionJob = Passive,
 }

@@ -39,5 +39,13 @@ public enum SchedulerMessageType
     /// <summary>
     /// 关闭任务
     /// </summary>
-    Disable
+    Disable,
+
+    /// <summary>
+    /// Names the sync messages use: New is Add, Modify is Update, Del is Delete, Start is Trigger.
+    /// </summary>
+    New = Add,
+    Modify = Update,
+    Del = Delete,
+    Start = Trigger
 }

@@ -16,7 +16,11 @@ namespace MelvoZa.UnionSync
         /// <summary>
         /// 删除
         /// </summary>
-        Delete = 1
+        Delete = 1,
+        /// <summary>
+        /// 保留（同 Reserved）
+        /// </summary>
+        Save = Reserved
     }
     /// <summary>
     /// 更新策略
@@ -59,7 +63,16 @@ namespace MelvoZa.UnionSync
         /// <summary>
         /// 跳过
         /// </summary>
-        [Description("未同步")] Skip = 3
+        [Description("未同步")] Skip = 3,
+        /// <summary>
+        /// Names the sync code writes and reads for the states above: Finished is Success,
+        /// Failed and Failure are Error, Processing is Syncing, Skiped is Skip.
+        /// </summary>
+        Finished = Success,
+        Failed = Error,
+        Failure = Error,
+        Processing = Syncing,
+        Skiped = Skip
     }
 
     /// <summary>
@@ -87,5 +100,16 @@ namespace MelvoZa.UnionSync
         /// </summary>
         [Description("任务被终止")] Stop = 3,
         [Description("文件已跳过")] Skip = 4,
+        /// <summary>
+        /// Names the sync code writes and reads for the states above: a task is created Waiting
+        /// and checked as Syncing, stopped as Terminate and checked as Stop, closed as Finished
+        /// (Success); Failed, and NotCompleted (a task with failed entries), are Error.
+        /// </summary>
+        Waiting = Syncing,
+        Terminate = Stop,
+        Finished = Success,
+        Failed = Error,
+        NotCompleted = Error,
+        Skiped = Skip,
     }
 }

@@ -12,7 +12,7 @@ namespace MelvoZa.Common.HttpRequest
         /// <summary>
         /// api json格式返回结果转换的Dictionary
         /// </summary>
-        public Dictionary<string, dynamic> Dict { get; set; }
+        public Dictionary<string, object> Dict { get; set; }
 
         /// <summary>
         /// On failure this holds the exception text instead.
