@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using MelvoZa.Api.UnionSync;
 using MelvoZa.Scheduler;
-using MelvoZa.UnionSync.Api;
 using MelvoZa.UnionSync.Message;
 
 namespace MelvoZa.UnionSyncService.Controllers
