@@ -36,5 +36,6 @@ app.MapGet("/state", () => Answer.Json(state.Snapshot()));
 app.MapPost("/WebCore", WebCore.Dispatch);
 
 OrgSyncCalls.Map(app, state);
+UnionSyncCalls.Map(app, state);
 
 app.Run();
