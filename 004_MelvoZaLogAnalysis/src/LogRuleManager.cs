@@ -1,4 +1,4 @@
-using MelvoZa.Common.Cache;
+using MelvoZa.Package.Cache;
 using System;
 using System.Xml;
 using System.Text.RegularExpressions;

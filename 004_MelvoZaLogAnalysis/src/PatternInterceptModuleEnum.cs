@@ -13,11 +13,21 @@ namespace MelvoZa.LogAnalysis
         SdkServiceInvoke = 4,
         PriroRo2InterfaceInterceptor = 8,
         DB = 16,
+        /// <summary>
+        /// The ADO.NET accessors (005) log their SQL as database calls.
+        /// </summary>
+        MySql = DB,
+        Data = DB,
+        OracleDataAccess = DB,
         WebAPI = 32,
         /// <summary>
         /// 33 is not a single bit; it equals WebAPI | ProcessClientEvents, so the mask test needs
         /// both of those bits set.
         /// </summary>
         CoreAPI = 33,
+        /// <summary>
+        /// NHibernate calls through AccessBase.
+        /// </summary>
+        NHibernate = 64,
     }
 }

@@ -103,7 +103,7 @@ namespace MelvoZa.Package.DataAccess
                     _factory = System.Data.SqlClient.SqlClientFactory.Instance;
                     break;
                 case "System.Data.OracleClient":
-                    _factory = System.Data.OracleClient.OracleClientFactory.Instance;
+                    _factory = Oracle.ManagedDataAccess.Client.OracleClientFactory.Instance;
                     break;
                 default:
                     _factory = System.Data.SqlClient.SqlClientFactory.Instance;

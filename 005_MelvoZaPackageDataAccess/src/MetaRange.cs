@@ -7,6 +7,10 @@ namespace MelvoZa.Package.DataAccess
     public enum MetaRange
     {
         /// <summary>
+        /// The metadata in use (the default range of the metadata value providers); no stored code
+        /// </summary>
+        InUseMetaData = 0,
+        /// <summary>
         /// The doc
         /// </summary>
         DOC = 10,

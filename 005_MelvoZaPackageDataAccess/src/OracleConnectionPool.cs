@@ -1,4 +1,4 @@
-using System.Data.OracleClient;
+using Oracle.ManagedDataAccess.Client;
 
 namespace MelvoZa.Package.DataAccess
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OracleClient;
+using Oracle.ManagedDataAccess.Client;
 using System.Collections.Generic;
 using MelvoZa.LogAnalysis;
 
@@ -191,11 +191,11 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="command">执行命令的实例</param>
         /// <param name="parameterName">参数名称</param>
         /// <param name="dbType">参数类型</param>
-        protected OracleParameter AddParameter(OracleCommand command, string parameterName, OracleType dbType)
+        protected OracleParameter AddParameter(OracleCommand command, string parameterName, OracleDbType dbType)
         {
             OracleParameter parameter = command.CreateParameter();
             parameter.ParameterName = parameterName;
-            parameter.OracleType = dbType;
+            parameter.OracleDbType = dbType;
 
             AddParameter(command, parameter);
             return parameter;
@@ -208,7 +208,7 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="parameterName">参数名</param>
         /// <param name="dbType">参数类型</param>
         /// <param name="Value">参数值</param>
-        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleType dbType, object value)
+        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleDbType dbType, object value)
         {
             OracleParameter parameter = AddParameter(command, parameterName, dbType);
             // A null value is sent as DBNull.Value so the parameter still binds as NULL.
@@ -223,7 +223,7 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="parameterName">参数名</param>
         /// <param name="dbType">参数类型</param>
         /// <param name="value">参数值</param>
-        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleType dbType, DateTime value)
+        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleDbType dbType, DateTime value)
         {
             OracleParameter parameter = AddParameter(command, parameterName, dbType);
             // The date part of DateTime.MinValue stands for NULL, matching the default that
@@ -247,7 +247,7 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="dbType">参数类型</param>
         /// <param name="value">参数值</param>
         /// <param name="notNull">是否不为空</param>
-        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleType dbType, object value, bool notNull)
+        public OracleParameter AddInputParameter(OracleCommand command, string parameterName, OracleDbType dbType, object value, bool notNull)
         {
             OracleParameter parameter = AddParameter(command, parameterName, dbType);
             // When notNull is false, the value is ignored and NULL is always sent.
@@ -273,7 +273,7 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="parameterName">参数名</param>
         /// <param name="dbType">参数类型</param>
         /// <param name="size">参数长度</param>
-        public OracleParameter AddOutputParameter(OracleCommand command, string parameterName, OracleType dbType, int size)
+        public OracleParameter AddOutputParameter(OracleCommand command, string parameterName, OracleDbType dbType, int size)
         {
             OracleParameter parameter = AddParameter(command, parameterName, dbType);
             // Size caps how much of an output value is returned. For string types it must be at
@@ -292,7 +292,7 @@ namespace MelvoZa.Package.DataAccess
         {
             // Return values are always typed as Int32. Read the result from command.Parameters by
             // the same name after the call.
-            OracleParameter parameter = AddParameter(command, parameterName, OracleType.Int32);
+            OracleParameter parameter = AddParameter(command, parameterName, OracleDbType.Int32);
             parameter.Direction = ParameterDirection.ReturnValue;
             return parameter;
         }
@@ -309,7 +309,7 @@ namespace MelvoZa.Package.DataAccess
         private void OracleException(OracleException ex)
         {
             //提示网络异常，需要重启程序
-            if (ex.Code == -2146232008 || ex.Code == 12541)
+            if (ex.Number == -2146232008 || ex.Number == 12541)
             {
                 //销毁连接池
                 _sqlConnectionPool.Dispose();

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OracleClient;
+using Oracle.ManagedDataAccess.Client;
 using System.Data.SqlTypes;
 using System.IO;
 namespace MelvoZa.Package.DataAccess

@@ -12,7 +12,7 @@ namespace MelvoZa.Data
 			// Each value has the form "type name,assembly name".
 			_factoryNameDict.Add(PriroRo2DbType.MSSQL, "MelvoZa.Data.SqlDataProviders.DataProviderFactory,MelvoZa.Data");
 			_factoryNameDict.Add(PriroRo2DbType.ORACLE, "MelvoZa.Data.OracleDataProviders.DataProviderFactory,MelvoZa.Data");
-			_factoryNameDict.Add(PriroRo2DbType.MY_SQL, "MelvoZa.Data.MySqlDataProviders.DataProviderFactory,MelvoZa.Data");
+			_factoryNameDict.Add(PriroRo2DbType.MY_SQL, "MelvoZa.Data.MySqlDataProviders.DataProviderFactory,MelvoZa");
 		}
 
 		public static string GetFactoryNameByDatabaseType(PriroRo2DbType databaseType)

@@ -13,7 +13,7 @@ namespace MelvoZa.Data.Helper
         public MySQL56Dialect()
         {
             RegisterColumnType(DbType.String, 2000, "VARCHAR($l)");
-            if (PriroRo2Utility.DatabaseType == DatabaseType.MySql5)
+            if (PriroRo2Utility.DatabaseType == (int)DatabaseType.MySql5)
             {
                 RegisterColumnType(System.Data.DbType.DateTime, "datetime(3)");
             }

@@ -154,7 +154,7 @@ namespace MelvoZa.SyncData.Manage
             count = 0;
             using (ISession session = new MelvoZa.Data.DataAccessor().OpenSession())
             {
-                IQueryOver<SyncRecordModel> querySyncLog = session.QueryOver<SyncRecordModel>();
+                var querySyncLog = session.QueryOver<SyncRecordModel>();
                 if (querySyncLog != null)
                 {
                     //首先依据同步类型查询

@@ -1,0 +1,11 @@
+namespace MelvoZa.Data
+{
+    /// <summary>
+    /// 数据库类型（设置 DatabaseType 的取值）
+    /// </summary>
+    public enum BaseDbType
+    {
+        SqlServer = 1,
+        MySql = 3
+    }
+}
