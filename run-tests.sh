@@ -8,6 +8,23 @@ for host in melvoza docserver.example transport unionsync; do
   grep -qE "^127\.0\.0\.1\s+$host\$" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
 done
 
+# MariaDB for the data layer: installed from Debian's packages when missing, started when not
+# running, and the account of the settings DatabaseUser / DatabasePassword (README) created.
+if ! command -v mariadbd >/dev/null; then
+  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mariadb-server || exit 1
+fi
+if ! mariadb-admin ping >/dev/null 2>&1; then
+  service mariadb start || { mkdir -p /run/mysqld && chown mysql: /run/mysqld && (mysqld_safe >/dev/null 2>&1 &); }
+  for _ in $(seq 60); do mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+db_user=${DatabaseUser:-root}
+db_password=${DatabasePassword:-}
+for db_host in localhost 127.0.0.1; do
+  mariadb -e "CREATE USER IF NOT EXISTS '$db_user'@'$db_host';
+    ALTER USER '$db_user'@'$db_host' IDENTIFIED VIA unix_socket OR mysql_native_password USING PASSWORD('$db_password');
+    GRANT ALL ON *.* TO '$db_user'@'$db_host' WITH GRANT OPTION;" || exit 1
+done
+
 dotnet build MelvoZa.slnx -v q -clp:NoSummary || exit 1
 dotnet test MelvoZa.slnx --no-build -v q 2>&1 | tee /tmp/melvoza-test.log
 exit "${PIPESTATUS[0]}"
