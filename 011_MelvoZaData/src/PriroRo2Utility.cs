@@ -34,13 +34,41 @@ namespace MelvoZa
             get { return PageHelper.GetConfigurationSettingsValue("IsMeInitOrUpdate", true); }
         }
 
+        /// <summary>
+        /// 数据库服务器（MySQL 可写 host:port）
+        /// </summary>
+        public static string DatabaseServer
+        {
+            get { return PageHelper.GetConfigurationSettingsValue("DatabaseServer", "127.0.0.1"); }
+        }
+
+        /// <summary>
+        /// 数据库名
+        /// </summary>
+        public static string DatabaseName
+        {
+            get { return PageHelper.GetConfigurationSettingsValue("DatabaseName", "melvoza"); }
+        }
+
+        /// <summary>
+        /// 数据库用户
+        /// </summary>
+        public static string DatabaseUser
+        {
+            get { return PageHelper.GetConfigurationSettingsValue("DatabaseUser", "root"); }
+        }
+
+        /// <summary>
+        /// 数据库密码
+        /// </summary>
+        public static string DatabasePassword
+        {
+            get { return PageHelper.GetConfigurationSettingsValue("DatabasePassword", ""); }
+        }
+
         public static string GenerateConnectionString()
         {
-            return GenerateConnectionString(DatabaseType,
-                PageHelper.GetConfigurationSettingsValue("DatabaseServer", "127.0.0.1"),
-                PageHelper.GetConfigurationSettingsValue("DatabaseName", "melvoza"),
-                PageHelper.GetConfigurationSettingsValue("DatabaseUser", "root"),
-                PageHelper.GetConfigurationSettingsValue("DatabasePassword", ""), true);
+            return GenerateConnectionString(DatabaseType, DatabaseServer, DatabaseName, DatabaseUser, DatabasePassword, true);
         }
 
         public static string GenerateConnectionString(int dbType, string server, string database, string user, string password, bool pooling)

@@ -1,4 +1,5 @@
 using MelvoZa.Data.MySqlDataProviders;
+using MelvoZa.Package.DataAccess;
 using System.Data.SqlClient;
 
 namespace MelvoZa.Data.DataProviders
@@ -16,11 +17,20 @@ namespace MelvoZa.Data.DataProviders
         public DataProviderManager()
         {
             //获取所有数据库数据处理工厂
-            IDataProviderFactory libDataProviderFactory = new DataProviderFactory();
+            var dataProviderFactoryBuilder = new DataProviderFactoryBuilder
+            {
+                DatabaseType = PriroRo2Utility.DatabaseType,
+                DatabaseServerName = PriroRo2Utility.DatabaseServer,
+                DatabaseName = PriroRo2Utility.DatabaseName,
+                DatabaseUserName = PriroRo2Utility.DatabaseUser,
+                DatabasePassword = PriroRo2Utility.DatabasePassword,
+                FactoryProviderTypeName = DataProviderFactoryNameLookup.GetFactoryNameByDatabaseType((PriroRo2DbType)PriroRo2Utility.DatabaseType)
+            };
+            IDataProviderFactory libDataProviderFactory = (IDataProviderFactory)dataProviderFactoryBuilder.GetDataProviderFactory();
 
             // Every assignment uses the same factory instance created just above. Which database
             // the returned objects talk to depends only on the concrete DataProviderFactory chosen
-            // there. Switching databases means changing that one line, not the assignments below.
+            // there, by the DatabaseType setting, not by the assignments below.
             _dms_fileConvertion_ReportTypeDataProvider = libDataProviderFactory.CreateDms_fileConvertion_ReportTypeDataProvider();
 
             _dms_fileConvertion_ReportDataProvider = libDataProviderFactory.CreateDms_fileConvertion_ReportDataProvider();
