@@ -4,69 +4,11 @@ namespace MelvoZa.Data.DataProviders
     /// Central holder for the data providers of each store; callers reach a store through the
     /// read-only properties below rather than creating providers themselves.
     /// </summary>
-    public class DataProviderManager
+    public partial class DataProviderManager
     {
         /// <summary>
-        /// The fields are protected so that a derived class can assign them; this class has no
-        /// constructor or setup code, so each property returns null until a subclass fills its
-        /// field.
-        /// </summary>
-        protected _jc.MySqlDataProviders.Organization.PositionDataProvider _positionDataProvider;
-        protected _jc.MySqlDataProviders.Organization.AppintegrationDataProvider _appintegrationDataProvider;
-        protected _jc.MySqlDataProviders.Organization.GroupDataProvider _groupDataProvider;
-        protected _jc.MySqlDataProviders.Organization.FunctionDataProvider _functionDataProvider;
-        protected _jc.MySqlDataProviders.Organization.GridViewDataProvider _gridViewDataProvider;
-        protected _jc.MySqlDataProviders.Organization.GroupMemberDataProvider _groupMemberDataProvider;
-        protected _jc.MySqlDataProviders.Organization.LeaderPositionDataProvider _leaderPositionDataProvider;
-        /// <summary>
-        /// This is the only organisation field typed by an interface, so any provider that
-        /// implements it can be plugged in here.
-        /// </summary>
-        protected _jc.DataProviders.Organization.IloginstatisticsDataProvider _loginstatisticsDataProvider;
-        protected _jc.MySqlDataProviders.Organization.MetadataDataProvider _metadataDataProvider;
-        protected _jc.MySqlDataProviders.Organization.SampDataProvider _sampDataProvider;
-        protected _jc.MySqlDataProviders.Organization.SecretDataProvider _secretDataProvider;
-        protected _jc.MySqlDataProviders.Organization.UserPositionDataProvider _userPositionDataProvider;
-        protected _jc.MySqlDataProviders.Organization.AuthenticationDataProvider _authenticationDataProvider;
-        protected _jc.MySqlDataProviders.Organization.SignInLogDataProvider _signInLogDataProvider;
-        /// <summary>
-        /// Two of these stores are exposed as data entity types rather than provider types, and
-        /// their property names keep that suffix.
-        /// </summary>
-        protected _jc.MySqlDataProviders.MySqlDmsFolderIPLimitDataEntity _folderIPLimitDataEntity;
-        protected _jc.MySqlDataProviders.MySqlDmsDocPermissionDataProvider _dmsDocPermissionDataProvider;
-        protected _jc.MySqlDataProviders.MySqlDmsRightSidePanelDataEntity _dmsRightSidePanelDataEntity;
-        protected _jc.MySqlDataProviders.LogDumpDataProvider _logDumpDataProvider;
-        /// <summary>
-        /// The sync stores are grouped together and are reached through the Sync*DataProvider
-        /// properties below.
-        /// </summary>
-        protected SyncData.Manage.SyncConfigData _syncConfigDataProvider;
-        protected SyncData.Manage.SyncDepartmentData _syncDepartmentDataProvider;
-        protected SyncData.Manage.SyncLogData _syncLogDataProvider;
-        protected SyncData.Manage.SyncOrganizationRecordData _syncOrganizationRecordDataProvider;
-        protected SyncData.Manage.SyncPositionData _syncPositionDataProvider;
-        protected SyncData.Manage.SyncRecordData _syncRecordDataProvider;
-        protected SyncData.Manage.SyncUserData _syncUserDataProvider;
-        protected SyncData.Manage.SyncUserPositionData _syncUserPositionDataProvider;
-        protected SyncData.Manage.SyncUserGroupData _syncUserGroupDataProvider;
-        /// <summary>
-        /// The product configuration store is typed by an interface, unlike the neighbouring
-        /// concrete MySQL providers.
-        /// </summary>
-        protected IDmsProductConfigDataProvider _dmsProductConfigDataProvider;
-        protected MySqlDataProviders.MySqlDmsFileConflictDataProvider _dmsFileConflictDataProvider;
-        /// <summary>
-        /// This holds a table definition rather than a provider and is exposed unchanged through
-        /// TABLE_dms_ProductConfig.
-        /// </summary>
-        protected DataTables.TABLE_dms_ProductConfig _TABLE_dms_ProductConfig;
-        protected MySqlDataProviders.MySqlDmsSecurityLoginStrategyDataProvider _dmsSecurityLoginStrategyDataProvider;
-        protected MySqlDataProviders.MySqlDmsArchiveRecordDataProvider _dmsArchiveRecordDataProvider;
-        
-        /// <summary>
-        /// Every property in this block only returns its backing field, so it exposes whatever a
-        /// subclass has assigned, including null.
+        /// Every property in this block only returns its backing field, as the constructor filled
+        /// it.
         /// </summary>
         public _jc.MySqlDataProviders.Organization.PositionDataProvider PositionDataProvider => _positionDataProvider;
         public _jc.MySqlDataProviders.Organization.AppintegrationDataProvider AppintegrationDataProvider => _appintegrationDataProvider;
