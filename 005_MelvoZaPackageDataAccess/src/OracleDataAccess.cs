@@ -401,7 +401,7 @@ namespace MelvoZa.Package.DataAccess
                     //6.2 设置返回值
                     logAnalysisMessageModel.MethodReturn = retVal;
                     //6.3 输出到日志分析组件
-                    LogAnalysisHelper.WriteLog(logAnalysisMessageModel, requireSendImmediately: false);
+                    LogAnalysisHelper.WriteLog(logAnalysisMessageModel, false);
                 }
             }
             catch

@@ -597,16 +597,16 @@ namespace MelvoZa.Data
             }
         }
 
-        public void DeleteByHQL(string hqlWhere, IDictionary parameters)
+        public void DeleteByHQL(string hql, IDictionary criterion)
         {
             var isReade = LogAnalysisHelper.CheckRule(PatternInterceptModuleEnum.NHibernate, MethodBase.GetCurrentMethod().Name + "." + TableName, DateTime.Now, string.Empty, out var logMsg);
-            // hqlWhere goes after WHERE as it stands. The values come from the named parameters.
-            var hql = string.Format("DELETE FROM {0} WHERE {1}", TableName, hqlWhere);
-            new DataAccessor().DeleteByHQL(hql, parameters);
+            // hql goes after WHERE as it stands. The values come from the named parameters.
+            var deleteHql = string.Format("DELETE FROM {0} WHERE {1}", TableName, hql);
+            new DataAccessor().DeleteByHQL(deleteHql, criterion);
             if (isReade)
             {
                 logMsg.CallEndTime = DateTime.Now;
-                logMsg.Message = hql;
+                logMsg.Message = deleteHql;
                 LogAnalysisHelper.WriteLog(logMsg);
             }
         }
@@ -1099,6 +1099,15 @@ namespace MelvoZa.Data
         }
 
         /// <summary>
+        /// 根据条件查询自定义多列的列表（行为 object[]，TResult 不改变结果）
+        /// </summary>
+        public IList<object[]> SelectCustomList<TResult>(Expression<Func<T, object>> expression,
+            NHibernateQueryParameter queryParameter, string sortName = "")
+        {
+            return SelectCustomList(expression, queryParameter, sortName);
+        }
+
+        /// <summary>
         /// 根据条件查询一列自定义列表。
         /// </summary>
         /// <param name="expression"></param>
@@ -1223,6 +1232,11 @@ namespace MelvoZa.Data
                 LogAnalysisHelper.WriteLog(logMsg);
             }
             return result;
+        }
+
+        public object SelectExecuteScalar<TEntity>(Expression<Func<TEntity, object>> expression, NHibernateQueryParameter queryParameter)
+        {
+            return SelectExecuteScalarGetIdCustom(Projections.Property(expression), queryParameter);
         }
 
         public object SelectExecuteScalar(NHibernateQueryParameter queryParameter)
@@ -1372,7 +1386,7 @@ namespace MelvoZa.Data
         #endregion
 
         #region 根据SQL语句查询
-        public IList<object[]> SelectCustomByHQL(string hql, IDictionary parameters)
+        public IList<object[]> SelectCustomByHQL(string hql, IDictionary parameters = null)
         {
             var isReade = LogAnalysisHelper.CheckRule(PatternInterceptModuleEnum.NHibernate, MethodBase.GetCurrentMethod().Name + "." + TableName, DateTime.Now, hql, out var logMsg);
 
@@ -1384,7 +1398,7 @@ namespace MelvoZa.Data
             }
             return result;
         }
-        public IList<object> SelectOneListCustomByHQL(string hql, IDictionary parameters)
+        public IList<object> SelectOneListCustomByHQL(string hql, IDictionary parameters = null)
         {
             var isReade = LogAnalysisHelper.CheckRule(PatternInterceptModuleEnum.NHibernate, MethodBase.GetCurrentMethod().Name + "." + TableName, DateTime.Now, hql, out var logMsg);
 
@@ -2374,6 +2388,11 @@ namespace MelvoZa.Data
         /// <param name="expression"></param>
         /// <returns></returns>
         public IProjection GetProjection(Expression<Func<T, object>> expression)
+        {
+            return Projections.Property(expression);
+        }
+
+        public IProjection GetProjection<TEntity>(Expression<Func<TEntity, object>> expression)
         {
             return Projections.Property(expression);
         }

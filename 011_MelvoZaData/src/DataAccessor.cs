@@ -1,11 +1,11 @@
 using NHibernate;
-using NHibernate.Cfg;
 using NHibernate.Criterion;
 using NHibernate.Mapping.Attributes;
 using NHibernate.Tool.hbm2ddl;
 using NHibernate.Transform;
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Transactions;
 using MelvoZa.Data.Helper;
@@ -19,34 +19,36 @@ namespace MelvoZa.Data
     /// </summary>
     public class DataAccessor : IDataAccessor
     {
-        private static ISessionFactory _sessionFactory;
+        private static readonly ConcurrentDictionary<string, ISessionFactory> _sessionFactories = new ConcurrentDictionary<string, ISessionFactory>();
         private static readonly object _lock = new object();
 
         /// <summary>
-        /// 会话工厂：方言和驱动由 PriroRo2Utility.DatabaseType 决定，映射来自本程序集的实体特性；
-        /// 数据库新建时由映射创建表。
+        /// 会话工厂，每个数据库（由设置生成的连接串）一个：方言和驱动由 PriroRo2Utility.DatabaseType 决定，
+        /// 映射来自本程序集的实体特性；数据库新建时由映射创建表。
         /// </summary>
         public static ISessionFactory SessionFactory
         {
             get
             {
-                if (_sessionFactory == null)
+                var connectionString = PriroRo2Utility.GenerateConnectionString();
+                if (!_sessionFactories.TryGetValue(connectionString, out var sessionFactory))
                 {
                     lock (_lock)
                     {
-                        if (_sessionFactory == null)
+                        if (!_sessionFactories.TryGetValue(connectionString, out sessionFactory))
                         {
-                            _sessionFactory = BuildSessionFactory();
+                            sessionFactory = BuildSessionFactory(connectionString);
+                            _sessionFactories[connectionString] = sessionFactory;
                         }
                     }
                 }
-                return _sessionFactory;
+                return sessionFactory;
             }
         }
 
-        private static ISessionFactory BuildSessionFactory()
+        private static ISessionFactory BuildSessionFactory(string connectionString)
         {
-            var cfg = new Configuration();
+            var cfg = new NHibernate.Cfg.Configuration();
             switch (PriroRo2Utility.DatabaseType)
             {
                 case (int)PriroRo2DbType.MSSQL:
@@ -63,11 +65,11 @@ namespace MelvoZa.Data
                     break;
             }
             cfg.SetProperty(NHEnvironment.ConnectionProvider, typeof(PriroRo2ConnectionProvider).AssemblyQualifiedName);
-            cfg.SetProperty(NHEnvironment.ConnectionString, PriroRo2Utility.GenerateConnectionString());
+            cfg.SetProperty(NHEnvironment.ConnectionString, connectionString);
             cfg.AddInputStream(HbmSerializer.Default.Serialize(typeof(DataAccessor).Assembly));
-            var sessionFactory = cfg.BuildSessionFactory();
-
             // 打开一次连接：数据库不存在时连接提供程序会创建它并设置 DbUtils.DatabaseIsNewCreated
+            DbUtils.DatabaseIsNewCreated = false;
+            var sessionFactory = cfg.BuildSessionFactory();
             using (var session = sessionFactory.OpenSession())
             {
                 session.Connection.Close();

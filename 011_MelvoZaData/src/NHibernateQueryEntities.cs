@@ -29,7 +29,7 @@ namespace MelvoZa.Data
         /// </summary>
         private string _current = "";
 
-        public IncrKeyGenerator(string prefix, int seed)
+        public IncrKeyGenerator(string prefix, int seed = 1)
         {
             _prefix = prefix;
             _seed = seed;

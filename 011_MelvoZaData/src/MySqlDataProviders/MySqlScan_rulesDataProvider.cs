@@ -33,7 +33,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             string columnsId = P(p => p.Id);
             string whereId = string.Format("{0}=:{1}", columnsId, columnsId);
-            IDictionary<string, object> parms = new Dictionary<string, object>();
+            var parms = new Dictionary<string, object>();
             parms.Add(columnsId, id);
             DeleteByHQL(whereId, parms);
         }
@@ -62,7 +62,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             string columnsPlans = P(p => p.Plans);
             string columnsId = P(p => p.Id);
             string hql = string.Format("update {0} set {1}=:{2} where {3}=:{4}", typeof(Scan_rulesDataEntity).Name, columnsPlans, columnsPlans, columnsId, columnsId);
-            IDictionary<string, object> parms = new Dictionary<string, object>();
+            var parms = new Dictionary<string, object>();
             parms.Add(columnsPlans, plans);
             parms.Add(columnsId, id);
             UpdateBYHQL(hql, parms);
@@ -79,7 +79,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             string columnsStatus = P(p => p.Status);
             string columnsId = P(p => p.Id);
             string hql = "update " + typeof(Scan_rulesDataEntity).Name + " set " + columnsStatus + "=(case when " + columnsStatus + "<=0 then 1 else 0 end) where " + columnsId + "=:" + columnsId;
-            IDictionary<string, object> parms = new Dictionary<string, object>();
+            var parms = new Dictionary<string, object>();
             parms.Add(columnsId, id);
             UpdateBYHQL(hql, parms);
         }
