@@ -15,7 +15,7 @@ using NHEnvironment = NHibernate.Cfg.Environment;
 namespace MelvoZa.Data
 {
     /// <summary>
-    /// NHibernate数据访问：一个进程共用一个SessionFactory，每次调用打开自己的会话。
+    /// NHibernate数据访问：每个数据库一个SessionFactory，每次调用打开自己的会话。
     /// </summary>
     public class DataAccessor : IDataAccessor
     {
@@ -66,6 +66,8 @@ namespace MelvoZa.Data
             }
             cfg.SetProperty(NHEnvironment.ConnectionProvider, typeof(PriroRo2ConnectionProvider).AssemblyQualifiedName);
             cfg.SetProperty(NHEnvironment.ConnectionString, connectionString);
+            // 列名可能是保留字（如 Describe），由方言加引号
+            cfg.SetProperty(NHEnvironment.Hbm2ddlKeyWords, "auto-quote");
             cfg.AddInputStream(HbmSerializer.Default.Serialize(typeof(DataAccessor).Assembly));
             // 打开一次连接：数据库不存在时连接提供程序会创建它并设置 DbUtils.DatabaseIsNewCreated
             DbUtils.DatabaseIsNewCreated = false;
@@ -77,7 +79,13 @@ namespace MelvoZa.Data
             if (DbUtils.DatabaseIsNewCreated)
             {
                 LogManager.Info("Init", "CREATE TABLES ......");
-                new SchemaExport(cfg).Create(false, true);
+                // 建表语句逐条执行，失败的一条记入日志，其余照建
+                var schemaUpdate = new SchemaUpdate(cfg);
+                schemaUpdate.Execute(false, true);
+                foreach (var exception in schemaUpdate.Exceptions)
+                {
+                    LogManager.Error("Init", exception.Message);
+                }
             }
             return sessionFactory;
         }
