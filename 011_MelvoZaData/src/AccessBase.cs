@@ -1431,7 +1431,7 @@ namespace MelvoZa.Data
             return result;
         }
 
-        public IList<T> SelectByHQL(string hql, IDictionary parameters)
+        public IList<T> SelectByHQL(string hql, IDictionary parameters = null)
         {
             var isReade = LogAnalysisHelper.CheckRule(PatternInterceptModuleEnum.NHibernate, MethodBase.GetCurrentMethod().Name + "." + TableName, DateTime.Now, hql, out var logMsg);
 
