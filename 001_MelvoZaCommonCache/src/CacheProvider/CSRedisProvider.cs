@@ -1,6 +1,8 @@
 using System;
 using Newtonsoft.Json;
 using MelvoZa.Common.Cache.CacheDependency;
+using MelvoZa.Package.Cache;
+using MelvoZa.Package.Cache.CacheProvider;
 using System.Collections.Generic;
 using CSRedis;
 using System.Diagnostics;

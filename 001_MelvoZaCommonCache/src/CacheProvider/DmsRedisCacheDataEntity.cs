@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using NHibernate;
 using MelvoZa.Package.Log;
+using MelvoZa.Data;
 
 namespace MelvoZa.Common.Cache.CacheProvider
 {

@@ -1,4 +1,5 @@
 using MelvoZa.Common.Cache.CacheDependency;
+using MelvoZa.Package.Cache;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,5 @@
 using MelvoZa.Common.Cache.CacheDependency;
+using MelvoZa.Package.Cache;
 using MelvoZa.Package.Log;
 using System;
 using System.Collections;

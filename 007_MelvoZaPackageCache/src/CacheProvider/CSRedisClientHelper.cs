@@ -311,7 +311,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
             {
                 return false;
             }
-            return RedisHelper.IsConnected();
+            return RedisHelper.Ping();
         }
     }
 

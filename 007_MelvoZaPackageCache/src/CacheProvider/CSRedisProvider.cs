@@ -1,4 +1,5 @@
 using CSRedis;
+using MelvoZa.Common.Cache.CacheDependency;
 using MelvoZa.Package.Log;
 using Newtonsoft.Json;
 using System;
@@ -78,7 +79,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
             set { Add(key, value); }
         }
 
-        public object this[string key, Cache.CacheDependency.ICacheDependency cacheDependency]
+        public object this[string key, ICacheDependency cacheDependency]
         {
             set { Add(key, value, cacheDependency); }
         }
@@ -88,7 +89,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
         /// </summary>
         public void Add(string key, object value)
         {
-            Add(key, value, new Cache.CacheDependency.NullCacheDependency());
+            Add(key, value, new NullCacheDependency());
         }
 
         /// <summary>
@@ -97,7 +98,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
         /// <param name="key"></param>
         /// <param name="value"></param>
         /// <param name="cacheDependency"></param>
-        public void Add(string key, object value, Cache.CacheDependency.ICacheDependency cacheDependency)
+        public void Add(string key, object value, ICacheDependency cacheDependency)
         {
             try
             {
@@ -158,7 +159,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
                 if (EnableCSC && item != null && rtnValue != null)
                 {
                     item.Value = rtnValue;
-                    _clientSideCache.Add(key, item, new Cache.CacheDependency.ExpirationCacheDependency(DateTime.Now.AddSeconds(ExpiredSeconds)));
+                    _clientSideCache.Add(key, item, new ExpirationCacheDependency(DateTime.Now.AddSeconds(ExpiredSeconds)));
                 }
                 return rtnValue;
             }
@@ -181,7 +182,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
                 {
                     // Sliding items get their TTL restarted on every read by rewriting the same
                     // JSON.
-                    if (item.Expiration == Cache.CacheDependency.ExpirationMode.Sliding)
+                    if (item.Expiration == ExpirationMode.Sliding)
                     {
                         RedisHelper.Set(_key, str, (int)item.ExpirationTime.TotalSeconds);
                     }
@@ -285,7 +286,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
         /// The TTL is ExpirationTime truncated to whole seconds. For example, 90.9 s becomes 90,
         /// and NullCacheDependency gives 7200.
         /// </summary>
-        public virtual void InternalAdd(string key, object value, Cache.CacheDependency.ICacheDependency _cacheDependency, Type type)
+        public virtual void InternalAdd(string key, object value, ICacheDependency _cacheDependency, Type type)
         {
             var item = new RedisCacheItem()
             {
@@ -308,7 +309,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
                     RedisHelper.Publish(_region, key);
                 }
                 // The local copy lives ExpiredSeconds, independent of the Redis TTL.
-                _clientSideCache.Add(key, item, new Cache.CacheDependency.ExpirationCacheDependency(DateTime.Now.AddSeconds(ExpiredSeconds)));
+                _clientSideCache.Add(key, item, new ExpirationCacheDependency(DateTime.Now.AddSeconds(ExpiredSeconds)));
             }
         }
 
@@ -634,7 +635,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
     {
         public string Key { get; set; }
         public object Value { get; set; }
-        public Cache.CacheDependency.ExpirationMode Expiration { get; set; }
+        public ExpirationMode Expiration { get; set; }
         public TimeSpan ExpirationTime { get; set; }
 
         public DateTime AbsoluteExperation { get; set; }

@@ -1,4 +1,4 @@
-using MelvoZa.Package.Cache.CacheDependency;
+using MelvoZa.Common.Cache.CacheDependency;
 using System;
 using System.Collections.Generic;
 

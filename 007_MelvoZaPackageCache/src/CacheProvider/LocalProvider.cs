@@ -1,4 +1,4 @@
-using MelvoZa.Package.Cache.CacheDependency;
+using MelvoZa.Common.Cache.CacheDependency;
 using MelvoZa.Package.Log;
 using System;
 using System.Collections;
@@ -147,12 +147,12 @@ namespace MelvoZa.Package.Cache.CacheProvider
             set { Add(key, value, new NullCacheDependency()); }
         }
 
-        public object this[string key, Cache.CacheDependency.ICacheDependency cacheDependency]
+        public object this[string key, ICacheDependency cacheDependency]
         {
             set { Add(key, value, cacheDependency); }
         }
 
-        public void Add(string key, object value, Cache.CacheDependency.ICacheDependency cacheDependency)
+        public void Add(string key, object value, ICacheDependency cacheDependency)
         {
             rwl.EnterWriteLock();
             try
