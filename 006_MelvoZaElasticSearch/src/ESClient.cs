@@ -144,7 +144,7 @@ namespace MelvoZa.ElasticSearch
                     // Every document gets the "_doc" type, and property names are lowercased. For
                     // example, FileName is sent as "filename", which is the key the highlight
                     // handling in Search reads.
-                    _connectionSettings = _connectionSettings.DefaultTypeName(DOCUMENTTYPE)
+                    _connectionSettings = _connectionSettings
                         .DefaultFieldNameInferrer(p => p.ToLower());
                 }
                 else
@@ -261,7 +261,7 @@ namespace MelvoZa.ElasticSearch
         /// <returns></returns>
         public bool ClusterHealth()
         {
-            var response = this._elasticClient.ClusterHealth();
+            var response = this._elasticClient.Cluster.Health();
 
             this.LogInfo($"{response.ApiCall.Success},{response.DebugInformation}", response);
 
@@ -270,7 +270,7 @@ namespace MelvoZa.ElasticSearch
 
         public async Task<bool> ClusterHealthAsync()
         {
-            var response = await this._elasticClient.ClusterHealthAsync();
+            var response = await this._elasticClient.Cluster.HealthAsync();
 
             this.LogInfo($"{response.ApiCall.Success},{response.DebugInformation}", response);
 
@@ -317,7 +317,7 @@ namespace MelvoZa.ElasticSearch
 
             if (existings != null && existings.Count > 0)
             {
-                var response = _elasticClient.DeleteIndex(Indices.Index(existings.First()));
+                var response = _elasticClient.Indices.Delete(Indices.Index(existings.First()));
 
                 // The name is taken out of the cache only when the delete succeeded, so the next
                 // write through CheckIndex rebuilds the index and alias.
@@ -335,7 +335,7 @@ namespace MelvoZa.ElasticSearch
 
             if (existings != null && existings.Count > 0)
             {
-                var response = await _elasticClient.DeleteIndexAsync(Indices.Index(existings.First()));
+                var response = await _elasticClient.Indices.DeleteAsync(Indices.Index(existings.First()));
 
                 LogInfo($"{response.ApiCall.Success},{response.DebugInformation},{response.ApiCall.Success && Indexes.Remove(indexName)}", response);
 
@@ -356,7 +356,7 @@ namespace MelvoZa.ElasticSearch
             // arguments.
             index = string.IsNullOrWhiteSpace(index) ? alias : index;
 
-            var response = this._elasticClient.IndexExists(index);
+            var response = this._elasticClient.Indices.Exists(index);
 
             return response.ApiCall.Success && response.Exists;
         }
@@ -366,7 +366,7 @@ namespace MelvoZa.ElasticSearch
             // With no index given this checks alias + "_1", not the alias.
             index = GenerateDefaultIndexNameByAlias(alias, index);
 
-            var response = await this._elasticClient.IndexExistsAsync(index);
+            var response = await this._elasticClient.Indices.ExistsAsync(index);
 
             return response.ApiCall.Success && response.Exists;
         }
@@ -1012,18 +1012,18 @@ namespace MelvoZa.ElasticSearch
         /// </summary>
         /// <param name="sql"></param>
         /// <returns></returns>
-        public IQuerySqlResponse SearchBySql(string sql)
+        public QuerySqlResponse SearchBySql(string sql)
         {
-            return _elasticClient.QuerySql(q => q.Query(sql));
+            return _elasticClient.Sql.Query(q => q.Query(sql));
         }
         /// <summary>
         /// 使用sql异步搜索
         /// </summary>
         /// <param name="sql"></param>
         /// <returns></returns>
-        public async Task<IQuerySqlResponse> SearchBySqlAsync(string sql)
+        public async Task<QuerySqlResponse> SearchBySqlAsync(string sql)
         {
-            return await _elasticClient.QuerySqlAsync(q => q.Query(sql));
+            return await _elasticClient.Sql.QueryAsync(q => q.Query(sql));
         }
 
 
@@ -1100,7 +1100,7 @@ namespace MelvoZa.ElasticSearch
             // The script or partial body is sent raw to the "_doc" type with up to ESCOMMANDRETRY
             // conflict retries.
             var requestParameters = new UpdateRequestParameters() { RetryOnConflict = ESCOMMANDRETRY };
-            var response = _elasticLowLevelClient.Update<UpdateResponse<string>>(indexName, DOCUMENTTYPE, id, PostData.String(esDSL), requestParameters);
+            var response = _elasticLowLevelClient.Update<UpdateResponse<string>>(indexName, id, PostData.String(esDSL), requestParameters);
 
             this.LogInfo($"{response.ApiCall.Success},{response.Result},{response.DebugInformation}", response);
 
@@ -1132,7 +1132,7 @@ namespace MelvoZa.ElasticSearch
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public IBulkResponse Bulk(IBulkRequest request)
+        public BulkResponse Bulk(IBulkRequest request)
         {
             return _elasticClient.Bulk(request);
         }
@@ -1141,7 +1141,7 @@ namespace MelvoZa.ElasticSearch
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public IBulkResponse Bulk(Func<BulkDescriptor, IBulkRequest> selector)
+        public BulkResponse Bulk(Func<BulkDescriptor, IBulkRequest> selector)
         {
             return _elasticClient.Bulk(selector);
         }
@@ -1289,30 +1289,30 @@ namespace MelvoZa.ElasticSearch
         {
             // If the index is already there, the alias is added only when it is missing, and
             // exists tells the caller to skip creation. The result of PutAlias is not checked.
-            var existsResponse = _elasticClient.IndexExists(index);
+            var existsResponse = _elasticClient.Indices.Exists(index);
             exists = existsResponse.ApiCall.Success && existsResponse.Exists;
             if (!exists)
             {
                 return;
             }
-            if (!_elasticClient.AliasExists(alias, descriptor => descriptor.Index(index)).Exists)
+            if (!_elasticClient.Indices.AliasExists(alias, descriptor => descriptor.Index(index)).Exists)
             {
                 //建立别名
-                _elasticClient.PutAlias(index, alias);
+                _elasticClient.Indices.PutAlias(index, alias);
             }
         }
 
         private async Task<bool> AttemptPutAliasToIndexIfExistsAsync(string index, string alias)
         {
-            var existsResponse = await _elasticClient.IndexExistsAsync(index);
+            var existsResponse = await _elasticClient.Indices.ExistsAsync(index);
             if (!(existsResponse.ApiCall.Success && existsResponse.Exists))
             {
                 return false;
             }
-            if (!(await _elasticClient.AliasExistsAsync(alias, descriptor => descriptor.Index(index))).Exists)
+            if (!(await _elasticClient.Indices.AliasExistsAsync(alias, descriptor => descriptor.Index(index))).Exists)
             {
                 //建立别名
-                await _elasticClient.PutAliasAsync(index, alias);
+                await _elasticClient.Indices.PutAliasAsync(index, alias);
             }
             return true;
         }
@@ -1336,7 +1336,7 @@ namespace MelvoZa.ElasticSearch
 
             // The mapping is built from T by automapping, and the alias is attached in the same
             // create request.
-            var createIndexResponse = _elasticClient.CreateIndex(index, descriptor =>
+            var createIndexResponse = _elasticClient.Indices.Create(index, descriptor =>
                 descriptor.Mappings(des => des.Map<T>(m => m.AutoMap()))
                           .Aliases(des => des.Alias(alias)));
 
@@ -1357,7 +1357,7 @@ namespace MelvoZa.ElasticSearch
             // Creation and alias are two separate calls. If the alias call fails after the create
             // succeeded, false is returned but the index stays; the next call finds it and puts
             // the alias then.
-            var createIndexResponse = _elasticLowLevelClient.IndicesCreate<StringResponse>(index, PostData.String(schema));
+            var createIndexResponse = _elasticLowLevelClient.Indices.Create<StringResponse>(index, PostData.String(schema));
             this.LogInfo($"CreateIndexWithGivenAliasIfNotExists[Index] -> index: {index}, alias: {alias}", createIndexResponse);
 
             if (!createIndexResponse.ApiCall.Success)
@@ -1365,7 +1365,7 @@ namespace MelvoZa.ElasticSearch
                 return false;
             }
 
-            var aliasResp = _elasticClient.PutAlias(index, alias);
+            var aliasResp = _elasticClient.Indices.PutAlias(index, alias);
             this.LogInfo($"CreateIndexWithGivenAliasIfNotExists[Alias] -> index: {index}, alias: {alias}", aliasResp);
 
             return aliasResp.ApiCall.Success;
@@ -1382,7 +1382,7 @@ namespace MelvoZa.ElasticSearch
 
             // Unlike the sync version, no alias is put after a fresh create here, so the alias
             // appears only on a later call that finds the index already there.
-            var createIndexResponse = await _elasticLowLevelClient.IndicesCreateAsync<StringResponse>(index, PostData.String(schema));
+            var createIndexResponse = await _elasticLowLevelClient.Indices.CreateAsync<StringResponse>(index, PostData.String(schema));
             return createIndexResponse.ApiCall.Success;
         }
 
