@@ -25,6 +25,12 @@ namespace MelvoZa.Mail
         private string _userName;
         private string _password;
 
+        static SmtpMailSender()
+        {
+            // On .NET the GB18030 encoding of attachment names below comes from the code-pages provider.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
         public SmtpMailSender(int port)
         {
             _port = port;
