@@ -14,7 +14,7 @@ if ! command -v redis-server >/dev/null; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y redis-server || exit 1
 fi
 if ! redis-cli -h 127.0.0.1 -p 6379 ping >/dev/null 2>&1; then
-  redis-server --bind 127.0.0.1 --port 6379 --daemonize yes >/dev/null || exit 1
+  redis-server --bind 127.0.0.1 --port 6379 --save '' --dir /tmp --daemonize yes >/dev/null || exit 1
   for _ in $(seq 30); do redis-cli -h 127.0.0.1 -p 6379 ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 
