@@ -153,7 +153,7 @@ namespace MelvoZa.Tests.UnionSync
         [Fact]
         public void StartResumesAnInterruptedDiffSync()
         {
-            WaitUntil(() => Tasks(10).Any(t => (int)t["TaskId"] == 2 && t["TaskEndDate"].Type != JTokenType.Null), "the interrupted task was not resumed");
+            WaitUntil(() => Tasks(10).Any(t => t.Value<int>("TaskId") == 2 && t.Value<DateTime?>("TaskEndDate") != null), "the interrupted task was not resumed");
             Assert.Equal(new[] { "/late.txt " + Base64("late.txt bytes") }, Tree(Target, 1010));
         }
 
