@@ -1,4 +1,5 @@
 using MelvoZa.Data;
+using MelvoZa.SyncData.Manage;
 using MelvoZa.SyncData.Model;
 using MySql.Data.MySqlClient;
 using NHibernate;
@@ -35,39 +36,39 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
-        public void EntityIsInsertedReadUpdatedAndDeleted()
+        public void ProviderInsertsReadsUpdatesAndDeletesAnEntity()
         {
-            var accessor = new DataAccessor();
+            var users = new SyncUserData();
             var user = new SyncUserModel { Versions = 1, Type = 2, UserAccount = "zhangsan", UserName = "张三", SecLevel = "1" };
 
-            var id = (int)accessor.Save(user);
-            var read = accessor.FindByPrimaryKey<SyncUserModel>(id.ToString());
+            var id = (int)users.Insert(user);
+            var read = users.SelectByPrimaryKeys(id);
             Assert.Equal("张三", read.UserName);
 
             read.UserName = "张三丰";
-            accessor.UpdateByPrimaryKeys(read);
-            Assert.Equal("张三丰", accessor.FindByPrimaryKey<SyncUserModel>(id).UserName);
+            users.UpdateByPrimaryKeys(read);
+            Assert.Equal("张三丰", users.SelectByPrimaryKeys(id).UserName);
 
-            accessor.DeleteByPrimaryKeys<SyncUserModel>(id);
-            Assert.Null(accessor.FindByPrimaryKey<SyncUserModel>(id));
+            users.DeleteByPrimaryKeys(id);
+            Assert.Null(users.SelectByPrimaryKeys(id));
         }
 
         [Fact]
         public void MissingRowReadsAsNullAndIsNotUpdated()
         {
-            var accessor = new DataAccessor();
+            var users = new SyncUserData();
 
-            Assert.Null(accessor.FindByPrimaryKey<SyncUserModel>(987654));
-            Assert.ThrowsAny<StaleStateException>(() => accessor.UpdateByPrimaryKeys(new SyncUserModel { Id = 987654, UserName = "nobody" }));
+            Assert.Null(users.SelectByPrimaryKeys(987654));
+            Assert.ThrowsAny<StaleStateException>(() => users.UpdateByPrimaryKeys(new SyncUserModel { Id = 987654, UserName = "nobody" }));
         }
 
         [Fact]
         public void DuplicateKeyIsRefusedByTheDatabase()
         {
-            var accessor = new DataAccessor();
-            var id = (int)accessor.Save(new SyncDepartmentModel { DeptCode = "d1", DeptName = "研发部" });
+            var departments = new SyncDepartmentData();
+            var id = departments.Insert(new SyncDepartmentModel { DeptCode = "d1", DeptName = "研发部" });
 
-            var error = Assert.Throws<GenericADOException>(() => accessor.Save(new SyncDepartmentModel { DeptCode = "d2", DeptName = "市场部" }, id));
+            var error = Assert.Throws<GenericADOException>(() => departments.Insert(new SyncDepartmentModel { DeptCode = "d2", DeptName = "市场部" }, id));
             Assert.Equal(1062, Assert.IsType<MySqlException>(error.InnerException).Number);
         }
     }

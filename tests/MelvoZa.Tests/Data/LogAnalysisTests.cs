@@ -1,0 +1,67 @@
+using System.Runtime.CompilerServices;
+using MelvoZa.Data;
+using MelvoZa.Package.Cache;
+using MelvoZa.SyncData.Manage;
+using Xunit;
+
+namespace MelvoZa.Tests.Data
+{
+    /// <summary>
+    /// Turns the log analysis rule on before anything in the test process reads it: the switch and
+    /// the shortest duration live in the cache "logSwitchCacheManager", which the rule reads when
+    /// it is first used and then once a minute.
+    /// </summary>
+    internal static class LogAnalysisSwitch
+    {
+        public const int SlowCallMilliseconds = 300;
+
+        [ModuleInitializer]
+        internal static void TurnOn()
+        {
+            var cache = new PriroRo2CacheManager(new CacheConfig { CacheName = "logSwitchCacheManager", IsLocalCache = true });
+            cache.Add("SwitchEnableName", "true");
+            cache.Add("SwitchTimer", SlowCallMilliseconds.ToString());
+        }
+    }
+
+    public sealed class LogAnalysisDatabase : NewDatabase
+    {
+        public LogAnalysisDatabase() : base("melvoza_test_loganalysis") { }
+    }
+
+    /// <summary>
+    /// 004 with the shipped priroro2LogAnalysis.config: the rule decides which AccessBase calls are
+    /// written to the analysis log.
+    /// </summary>
+    [Collection(MariaDb.Name)]
+    public class LogAnalysisTests : IClassFixture<LogAnalysisDatabase>
+    {
+        public LogAnalysisTests(LogAnalysisDatabase database)
+        {
+            MariaDb.UseDatabase(database.Database);
+        }
+
+        [Fact]
+        public void SlowCallIsWrittenToTheAnalysisLogAndAQuickOneIsNot()
+        {
+            var logs = new SyncLogData();
+            Assert.NotNull(DataAccessor.SessionFactory);
+            var marker = Guid.NewGuid().ToString("N");
+
+            logs.ExecuteSqlCommand("SELECT 'quick-" + marker + "'");
+            logs.ExecuteSqlCommand("SELECT SLEEP(" + (LogAnalysisSwitch.SlowCallMilliseconds * 2 / 1000.0).ToString(System.Globalization.CultureInfo.InvariantCulture) + "), 'slow-" + marker + "'");
+
+            var log = ReadAnalysisLog();
+            Assert.Contains("ExecuteSqlCommand.SyncLogModel SELECT SLEEP", log);
+            Assert.Contains("slow-" + marker, log);
+            Assert.DoesNotContain("quick-" + marker, log);
+        }
+
+        private static string ReadAnalysisLog()
+        {
+            var path = Path.Combine(AppContext.BaseDirectory, "logs", "priroro2LogAnalysis.log");
+            using var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            return new StreamReader(stream).ReadToEnd();
+        }
+    }
+}
