@@ -53,6 +53,23 @@ namespace MelvoZa.Data.DataEntities
 
         #endregion
 
+        #region - Public Fields -
+
+        public const string ENTITY_NAME = "tblSessions";
+
+        public const string FN_SESSIONID = "SessionId";
+        public const string FN_APPLICATIONNAME = "ApplicationName";
+        public const string FN_CREATED = "Created";
+        public const string FN_EXPIRES = "Expires";
+        public const string FN_LOCKDATE = "LockDate";
+        public const string FN_LOCKID = "LockId";
+        public const string FN_TIMEOUT = "Timeout";
+        public const string FN_LOCKED = "Locked";
+        public const string FN_SESSIONITEMS = "SessionItems";
+        public const string FN_FLAGS = "Flags";
+
+        #endregion
+
         #region  Properties
 
 

@@ -1,5 +1,5 @@
 using MelvoZa.Data.DataEntities;
-using MelvoZa.MetaData;
+using MelvoZa.Package.DataAccess;
 using System.Collections.Generic;
 
 namespace MelvoZa.Data.DataProviders

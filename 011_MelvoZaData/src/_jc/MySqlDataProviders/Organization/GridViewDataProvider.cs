@@ -10,9 +10,9 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 {
     public class GridViewDataProvider : AccessBase<GridViewModel>, IGridViewDataProvider
     {
-        protected MySqlDataProviders.DataProviderFactory _dataProviderFactory;
+        protected MelvoZa.Data.MySqlDataProviders.DataProviderFactory _dataProviderFactory;
 
-        public GridViewDataProvider(MySqlDataProviders.DataProviderFactory dataProviderFactory)
+        public GridViewDataProvider(MelvoZa.Data.MySqlDataProviders.DataProviderFactory dataProviderFactory)
         {
             _dataProviderFactory = dataProviderFactory;
         }

@@ -23,8 +23,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
     /// </summary>
     public class GroupDataProvider : AccessBase<GroupModel>, IGroupDataProvider
     {
-        protected MySqlDataProviders.DataProviderFactory _dataProviderFactory;
-        public GroupDataProvider(MySqlDataProviders.DataProviderFactory dataProviderFactory)
+        protected MelvoZa.Data.MySqlDataProviders.DataProviderFactory _dataProviderFactory;
+        public GroupDataProvider(MelvoZa.Data.MySqlDataProviders.DataProviderFactory dataProviderFactory)
         {
             _dataProviderFactory = dataProviderFactory;
             // These hold mapped property names. They are reused as HQL parameter names, so queries

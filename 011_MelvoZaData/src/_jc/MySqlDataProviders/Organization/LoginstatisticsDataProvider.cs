@@ -14,12 +14,11 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
     public class LoginstatisticsDataProvider : AccessBase<LoginstatisticsModel>, IloginstatisticsDataProvider
     {
         /// <summary>
-        /// Set only by the constructor that takes a factory; that constructor leaves tableName and
-        /// the property names unset.
+        /// Set only by the constructor that takes a factory.
         /// </summary>
         protected DataProviderFactory _dataProviderFactory;
 
-        public LoginstatisticsDataProvider(DataProviderFactory dataProviderFactory)
+        public LoginstatisticsDataProvider(DataProviderFactory dataProviderFactory) : this()
         {
             _dataProviderFactory = dataProviderFactory;
         }
@@ -194,6 +193,17 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// 根据用户id查询登录数据
+        /// </summary>
+        public List<LoginstatisticsModel> SelectByUderId(string userid)
+        {
+            using (var session = new DataAccessor().OpenSession())
+            {
+                return session.QueryOver<LoginstatisticsModel>().Where(x => x.UserId == userid).List().ToList();
+            }
         }
 
         /// <summary>
