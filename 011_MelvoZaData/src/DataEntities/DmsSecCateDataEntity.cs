@@ -8,6 +8,9 @@ namespace MelvoZa.Data.DataEntities
     [Serializable]
     public class DmsSecCateDataEntity : ICloneable
     {
+        public const string FN_CATE_ID = "cate_id";
+        public const string FN_CATE_NAME = "cate_name";
+
         protected int _cateId;
         protected string _cateName;
 

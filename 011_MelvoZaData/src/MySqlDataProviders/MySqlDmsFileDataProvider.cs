@@ -599,7 +599,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
 
             // startIndex and takeCount go to the base helper. totalCount comes back from the same
             // call.
-            var objResults = SelectAllResultBySqlTake<object>(sql, out totalCount, startIndex, takeCount);
+            var objResults = SelectAllResultBySqlTake<object[]>(sql, out totalCount, startIndex, takeCount);
 
             foreach (var arrObj in objResults)
             {
@@ -915,7 +915,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
 
             Expression<Func<DmsFileDataEntity, object>> orderExpression = GetOrderBy(sortField);
 
-            Projection order = Projections.Property(orderExpression);
+            PropertyProjection order = Projections.Property(orderExpression);
 
             return Select(optkindCriterion, orderExpression, sortDesc, pageIndex, pageSize, out totalCount, false);
 
@@ -1231,7 +1231,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
                 var criteria = session.CreateCriteria<DmsFileDataEntity>();
                 criteria.Add(criterion);
 
-                Projection projection = Projections.Property(GetOrderBy(sortBy));
+                PropertyProjection projection = Projections.Property(GetOrderBy(sortBy));
                 criteria.AddOrder(new Order(projection, !descending));
 
                 // topN rows are taken from the first row of the sorted set.
@@ -1267,7 +1267,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
                 var criteria = session.CreateCriteria<DmsFileDataEntity>();
                 criteria.Add(criterion);
 
-                Projection projection = Projections.Property(GetOrderBy(sortBy));
+                PropertyProjection projection = Projections.Property(GetOrderBy(sortBy));
                 criteria.AddOrder(new Order(projection, !descending));
 
                 criteria.SetFirstResult(0);
@@ -1296,7 +1296,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
                 var criteria = session.CreateCriteria<DmsFileDataEntity>();
                 criteria.Add(criterion);
 
-                Projection projection = Projections.Property(GetOrderBy(sortBy));
+                PropertyProjection projection = Projections.Property(GetOrderBy(sortBy));
                 criteria.AddOrder(new Order(projection, !descending));
 
                 criteria.SetFirstResult(0);
@@ -1724,7 +1724,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
             criterion = Restrictions.And(criterion, Restrictions.Where<DmsFileDataEntity>(f => f.FileState != (int)DocBaseState.draft));
 
             var sortExpression = GetOrderBy(sortName);
-            Projection projection = Projections.Property(sortExpression);
+            PropertyProjection projection = Projections.Property(sortExpression);
 
             int totalCount;
             // startIndex is passed where the page argument goes. The total count is discarded.

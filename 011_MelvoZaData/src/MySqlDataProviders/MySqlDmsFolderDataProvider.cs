@@ -293,7 +293,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 //如果是直接子目录
                 if (depth == 1)
                 {
-                    var criterion = Restrictions.Eq(GetProjection<DmsFolderDataEntity>(f => f.FolderParentFolderId), parentFolderId);
+                    AbstractCriterion criterion = Restrictions.Eq(GetProjection<DmsFolderDataEntity>(f => f.FolderParentFolderId), parentFolderId);
                     criterion = Restrictions.And(criterion, Restrictions.Where<DmsFolderDataEntity>(f => !f.IsDeleted));
 
                     var criteria = session.CreateCriteria<DmsFolderDataEntity>();
@@ -309,7 +309,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                                         ? string.Format(string.Format("\\{0}\\", parentFolderId))
                                         : string.Format(string.Format("{0}\\", parentFolderId));
                 string folderEscapePath = EscapeBackslash(strFolderPath);
-                var root = Restrictions.Like(GetProjection<DmsFolderDataEntity>(file => file.FolderPath), folderEscapePath, (parentFolderId > 10) ? MatchMode.Anywhere : MatchMode.Start);
+                AbstractCriterion root = Restrictions.Like(GetProjection<DmsFolderDataEntity>(file => file.FolderPath), folderEscapePath, (parentFolderId > 10) ? MatchMode.Anywhere : MatchMode.Start);
                 root = Restrictions.And(root, Restrictions.Where<DmsFolderDataEntity>(f => !f.IsDeleted));
 
                 var criteria1 = session.CreateCriteria<DmsFolderDataEntity>();
@@ -550,7 +550,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public List<DmsFolderDataEntity> SelectByName(string folderName)
         {
             // Substring match on the name among non-deleted folders.
-            var queryExpress = Restrictions.Like(GetProjection<DmsFolderDataEntity>(f => f.FolderName), folderName, MatchMode.Anywhere);
+            AbstractCriterion queryExpress = Restrictions.Like(GetProjection<DmsFolderDataEntity>(f => f.FolderName), folderName, MatchMode.Anywhere);
             queryExpress = Restrictions.And(queryExpress, Restrictions.Where<DmsFolderDataEntity>(f => !f.IsDeleted));
 
             return Select(queryExpress).ToList();
@@ -1180,7 +1180,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             }
             
             string hql = string.Format("select d.folder_id,d.folder_createOperator,m.{0} from dms_folder as d left join {1} m on d.folder_id=m.entityId where (m.entityType=1 or m.entityType is null) and d.folder_parentFolderId={2} and d.folder_isDeleted=0 and d.folder_id<>d.folder_parentFolderId {3} order by {4} {5}", sortName, metaTableName,folderId,currentId, sortName, isDesc?"desc":"asc");
-            var results = SelectAllResultBySql<object>(hql,out totalCount,pageIndex,pageSize);
+            var results = SelectAllResultBySql<object[]>(hql,out totalCount,pageIndex,pageSize);
             foreach (var result in results)
             {
                 int theId = 0;

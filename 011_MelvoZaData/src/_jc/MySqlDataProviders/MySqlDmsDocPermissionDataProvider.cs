@@ -640,7 +640,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
             {
                 var query = session.CreateQuery(hql);
                 query.SetParameter("MemberId", userid);
-                query.SetParameter("MemberType", (int)MemberTypeEnum.User);
+                query.SetParameter("MemberType", (int)MelvoZa.Dto.Org.MemberType.User);
                 result = query.UniqueResult<long>();
             }
             return (int)result;

@@ -16,7 +16,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.InBiz
         {
             string hql = "from InBizDataPermissionDataEntity where ";
             StringBuilder whereStringBuilder = this.GetWhereStringBuilder(userOrgInfo);
-            return SelectByHQL(hql + whereStringBuilder).ToList();
+            return SelectByHQL(hql + whereStringBuilder, null).ToList();
         }
 
         /// <summary>
@@ -28,20 +28,20 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.InBiz
             StringBuilder whereStringBuilder = new StringBuilder();
             // Ids are placed into the HQL text instead of bound as parameters, so they must be
             // numeric values.
-            whereStringBuilder.AppendFormat("((MemberId={0} and MemberType={1})", userOrgInfo.UserIdentityId, (int)InBizDataPermissionMemberType.User);
+            whereStringBuilder.AppendFormat("((MemberId={0} and MemberType={1})", userOrgInfo.UserIdentityId, (int)MelvoZa.Dto.Org.MemberType.User);
             if (userOrgInfo.DepartmentIds != null && userOrgInfo.DepartmentIds.Count > 0)
             {
                 // Empty or null id lists are skipped because "in ()" is invalid; e.g. departments
                 // 3 and 7 give "MemberId in (3,7) and MemberType=<Department>".
-                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.DepartmentIds), (int)InBizDataPermissionMemberType.Department);
+                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.DepartmentIds), (int)MelvoZa.Dto.Org.MemberType.Department);
             }
             if (userOrgInfo.PositionIds != null && userOrgInfo.PositionIds.Count > 0)
             {
-                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.PositionIds), (int)InBizDataPermissionMemberType.Position);
+                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.PositionIds), (int)MelvoZa.Dto.Org.MemberType.Position);
             }
             if (userOrgInfo.GroupIds != null && userOrgInfo.GroupIds.Count > 0)
             {
-                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.GroupIds), (int)InBizDataPermissionMemberType.Group);
+                whereStringBuilder.AppendFormat(" or (MemberId in ({0}) and MemberType={1}) ", string.Join(",", userOrgInfo.GroupIds), (int)MelvoZa.Dto.Org.MemberType.Group);
             }
             // Closes the bracket opened before the user clause so the OR terms stay grouped.
             whereStringBuilder.Append(")");
