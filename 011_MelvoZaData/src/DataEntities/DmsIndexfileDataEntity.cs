@@ -9,21 +9,28 @@ namespace MelvoZa.Data.DataEntities
 	/// DmsIndexfileDataEntity object for NHibernate mapped table 'dms_indexfile'.
 	/// </summary>
 	[Serializable]
+	[Class(Table = "dms_indexfile")]
 	public class DmsIndexfileDataEntity
 	{
 		/// <summary>
 		/// FileId identifies the file whose index state and location this row records.
 		/// </summary>
+		[Id(0, Name = "FileId", Column = "file_id", TypeType = typeof(int)), Key(1), Generator(2, Class = "assigned")]
 		public virtual int FileId { get; set; }
 
+		[Property(Column = "index_state", TypeType = typeof(int))]
 		public virtual int IndexState { get; set; }
 
+		[Property(Column = "index_time", TypeType = typeof(DateTime))]
 		public virtual System.DateTime IndexTime { get; set; }
 
+		[Property(Column = "index_storename", TypeType = typeof(string))]
 		public virtual string IndexStorename { get; set; }
 
+		[Property(Column = "index_site", TypeType = typeof(int))]
 		public virtual int IndexSite { get; set; }
 
+		[Property(Column = "index_count", TypeType = typeof(int))]
 		public virtual int IndexCount { get; set; }
 
 

@@ -68,10 +68,11 @@ namespace MelvoZa.Data.DataEntities
 
         /// <summary>
         /// Joins DmsStickDataEntity rows whose stick_object equals this team's id, so any stick row
-        /// with a matching number is loaded here.
+        /// with a matching number is loaded here. stick_object is a string column, so no database
+        /// foreign key can tie it to team_id.
         /// </summary>
         [Bag(0, Inverse = true, Lazy = CollectionLazy.True)]
-        [Key(2, Column = "stick_object", ForeignKey = "FK_tempId")]
+        [Key(2, Column = "stick_object", ForeignKey = "none")]
         [OneToMany(4, ClassType = typeof(DmsStickDataEntity))]
         [XmlIgnore]
         [JsonIgnore]

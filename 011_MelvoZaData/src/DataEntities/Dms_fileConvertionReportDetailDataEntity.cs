@@ -3,11 +3,8 @@ using NHibernate.Mapping.Attributes;
 
 namespace MelvoZa.Data.DataEntities
 {
-    /// <summary>
-    /// There is no Class attribute, so the attribute mapper produces no table mapping for this type
-    /// until one is added.
-    /// </summary>
     [Serializable]
+    [Class(Table = "dms_fileconvertionreportdetail")]
     public class Dms_fileConvertionReportDetailDataEntity
     {
         /// <summary>

@@ -3,11 +3,8 @@ using NHibernate.Mapping.Attributes;
 
 namespace MelvoZa.Data.DataEntities
 {
-    /// <summary>
-    /// There is no Class attribute here either, so these Id and Property attributes have no table
-    /// to attach to until one is declared.
-    /// </summary>
     [Serializable]
+    [Class(Table = "dms_fileconvertion_report")]
     public class Dms_fileConvertion_ReportDataEntity
     {
         //主键

@@ -8,6 +8,7 @@ namespace MelvoZa.Data.DataEntities
     /// where an identity column is used this parameter has no effect.
     /// </summary>
     [Serializable]
+    [Class(Table = "dms_fileconvertion_reporttype")]
     public class Dms_fileConvertion_ReportTypeDataEntity
     {
         /// <summary>

@@ -61,7 +61,7 @@ namespace MelvoZa.Data.DataEntities
         /// <summary>
         /// Describe is limited to 100 characters.
         /// </summary>
-        [Property(Column = "Describe", TypeType = typeof(string), Length = 100)]
+        [Property(Column = "`Describe`", TypeType = typeof(string), Length = 100)]
         public virtual string Describe { get; set; }
 
 

@@ -40,7 +40,7 @@ namespace MelvoZa.Data.DataEntities
 		/// Length 2000 is passed into the mapping as the column size. Longer text may be rejected
 		/// or cut off, depending on the database.
 		/// </summary>
-		[Property(Column = "desc", TypeType = typeof(string), Length = 2000)]
+		[Property(Column = "`desc`", TypeType = typeof(string), Length = 2000)]
 		public virtual string Desc {
             get { return _Desc; }
             set { _Desc = value; }
