@@ -638,7 +638,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             //先删除附件
             var subHql = "select a from " + typeof(DmsFileAttachDataEntity).Name + " a, " + typeof(DmsFileDataEntity).Name + " f where a." + fileId + "=f." + fileId + " And f." + filePath + " like '" + folderPath + "%'";
             MySqlDmsFileAttachDataProvider fileAttachDataProvider = new MySqlDmsFileAttachDataProvider(null);
-            IList<DmsFileAttachDataEntity> allChildrenAttach = fileAttachDataProvider.SelectByHQL(subHql, null);
+            IList<DmsFileAttachDataEntity> allChildrenAttach = fileAttachDataProvider.SelectByHQL(subHql);
             List<String> attachIds = new List<String>();
             List<String> fileIds = new List<string>();
             if (allChildrenAttach != null)

@@ -16,7 +16,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.InBiz
         {
             string hql = "from InBizDataPermissionDataEntity where ";
             StringBuilder whereStringBuilder = this.GetWhereStringBuilder(userOrgInfo);
-            return SelectByHQL(hql + whereStringBuilder, null).ToList();
+            return SelectByHQL(hql + whereStringBuilder).ToList();
         }
 
         /// <summary>
