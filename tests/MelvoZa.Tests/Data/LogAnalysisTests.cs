@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using MelvoZa.Data;
 using MelvoZa.Package.Cache;
-using MelvoZa.SyncData.Manage;
+using MelvoZa.Data.DataProviders;
 using Xunit;
 
 namespace MelvoZa.Tests.Data
@@ -44,7 +44,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void SlowCallIsWrittenToTheAnalysisLogAndAQuickOneIsNot()
         {
-            var logs = new SyncLogData();
+            var logs = DataProviderManager.Instance.SyncLogDataProvider;
             Assert.NotNull(DataAccessor.SessionFactory);
             var marker = Guid.NewGuid().ToString("N");
 

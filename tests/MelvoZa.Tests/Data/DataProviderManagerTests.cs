@@ -1,0 +1,94 @@
+using MelvoZa.Data;
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Data.DataProviders;
+using MelvoZa.SyncData.Model;
+using MySql.Data.MySqlClient;
+using NHibernate;
+using NHibernate.Exceptions;
+using Xunit;
+
+namespace MelvoZa.Tests.Data
+{
+    public sealed class ProvidersDatabase : NewDatabase
+    {
+        public ProvidersDatabase() : base("melvoza_test_providers") { }
+    }
+
+    /// <summary>
+    /// The data providers as callers reach them, through DataProviderManager.Instance, against a
+    /// new MariaDB database: NHibernate providers (AccessBase over DataAccessor) and plain-SQL ones
+    /// (005 MySqlDataAccess from the factory that DataProviderFactoryBuilder made).
+    /// </summary>
+    [Collection(MariaDb.Name)]
+    public class DataProviderManagerTests : IClassFixture<ProvidersDatabase>
+    {
+        public DataProviderManagerTests(ProvidersDatabase database)
+        {
+            MariaDb.UseDatabase(database.Database);
+        }
+
+        [Fact]
+        public void NewDatabaseGetsTheTablesOfTheMappedEntities()
+        {
+            Assert.NotNull(DataProviderManager.Instance.SyncUserDataProvider.SelectAll());
+
+            Assert.True(MariaDb.TableExists("sync_user"));
+            Assert.True(MariaDb.TableExists("mobileterminalupgrade"));
+        }
+
+        [Fact]
+        public void NHibernateProviderInsertsReadsUpdatesAndDeletesAnEntity()
+        {
+            var users = DataProviderManager.Instance.SyncUserDataProvider;
+            var user = new SyncUserModel { Versions = 1, Type = 2, UserAccount = "zhangsan", UserName = "张三", SecLevel = "1" };
+
+            var id = (int)users.Insert(user);
+            var read = users.SelectByPrimaryKeys(id);
+            Assert.Equal("张三", read.UserName);
+
+            read.UserName = "张三丰";
+            users.UpdateByPrimaryKeys(read);
+            Assert.Equal("张三丰", users.SelectByPrimaryKeys(id).UserName);
+
+            users.DeleteByPrimaryKeys(id);
+            Assert.Null(users.SelectByPrimaryKeys(id));
+        }
+
+        [Fact]
+        public void PlainSqlProviderRunsItsSqlThroughMySqlDataAccess()
+        {
+            // The plain-SQL side (the factory's connection string, the 005 pool) is bound to the
+            // database of the first DataProviderManager.Instance in the process; NHibernate
+            // follows the settings, so it is pointed at that database too.
+            Assert.NotNull(DataAccessor.SessionFactory);
+            MariaDb.UseDatabase((string)DataProviderManager.Instance.CommonDataProvider.ExecuteScalar("SELECT DATABASE()"));
+            var upgrades = DataProviderManager.Instance.MobileTerminalUpgradeDataProvider;
+            var marker = Guid.NewGuid().ToString("N").Substring(0, 8);
+            upgrades.Insert(new MobileTerminalUpgradeDataEntity { Version = "old-" + marker, AndroidUrl = "a", IosUrl = "i", Remark = "", Date = DateTime.Now });
+            upgrades.Insert(new MobileTerminalUpgradeDataEntity { Version = "new-" + marker, AndroidUrl = "a", IosUrl = "i", Remark = "", Date = DateTime.Now });
+
+            upgrades.Delete("version = 'old-" + marker + "'");
+
+            Assert.Equal(new[] { "new-" + marker }, upgrades.SelectAll(false).Select(u => u.Version).Where(v => v.EndsWith(marker)));
+        }
+
+        [Fact]
+        public void MissingRowReadsAsNullAndIsNotUpdated()
+        {
+            var users = DataProviderManager.Instance.SyncUserDataProvider;
+
+            Assert.Null(users.SelectByPrimaryKeys(987654));
+            Assert.ThrowsAny<StaleStateException>(() => users.UpdateByPrimaryKeys(new SyncUserModel { Id = 987654, UserName = "nobody" }));
+        }
+
+        [Fact]
+        public void DuplicateKeyIsRefusedByTheDatabase()
+        {
+            var departments = DataProviderManager.Instance.SyncDepartmentDataProvider;
+            var id = departments.Insert(new SyncDepartmentModel { DeptCode = "d1", DeptName = "研发部" });
+
+            var error = Assert.Throws<GenericADOException>(() => departments.Insert(new SyncDepartmentModel { DeptCode = "d2", DeptName = "市场部" }, id));
+            Assert.Equal(1062, Assert.IsType<MySqlException>(error.InnerException).Number);
+        }
+    }
+}
