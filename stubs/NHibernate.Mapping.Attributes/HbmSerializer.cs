@@ -344,7 +344,7 @@ namespace NHibernate.Mapping.Attributes
 
         private static void Attr(XmlWriter w, string name, string value)
         {
-            if (value != null) w.WriteAttributeString(name, value);
+            if (!string.IsNullOrEmpty(value)) w.WriteAttributeString(name, value);
         }
 
         private static void Attr(XmlWriter w, string name, int value)
