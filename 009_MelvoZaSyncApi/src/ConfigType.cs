@@ -20,6 +20,22 @@ namespace MelvoZa.SyncApi
         /// <summary>
         /// 错误
         /// </summary>
-        Error = 3
+        Error = 3,
+        /// <summary>
+        /// 正常结束(同 Normal)
+        /// </summary>
+        Pass = Normal,
+        /// <summary>
+        /// 启用后的正常状态(同 Normal)
+        /// </summary>
+        Start = Normal,
+        /// <summary>
+        /// 同步出错(同 Error)
+        /// </summary>
+        Logout = Error,
+        /// <summary>
+        /// 执行出错(同 Error)
+        /// </summary>
+        ExecutionError = Error
     }
 }

@@ -3,6 +3,7 @@ using MelvoZa.Api;
 using MelvoZa.Dto.Org;
 using MelvoZa.Package.Log;
 using MelvoZa.SyncApi;
+using LogType = MelvoZa.SyncApi.LogType;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData.Manage;
 using MelvoZa.SyncData.Model;
@@ -1024,7 +1025,7 @@ namespace MelvoZa.SyncServer
                                 Status = (UserStatus)userstatus,
                                 UserGroups = new List<string>(),
                                 ThirdPartId = userCode,
-                                Seclevel = userSecLevel
+                                SecLevel = userSecLevel
                             };
                             if (!string.IsNullOrEmpty(userInfo.UserGroups))
                             {
@@ -1357,7 +1358,7 @@ namespace MelvoZa.SyncServer
                             Status = (UserStatus)userstatus,
                             UserGroups = new List<string>(),
                             ThirdPartId = userCode,
-                            Seclevel = userSecLevel
+                            SecLevel = userSecLevel
                         };
 
                         if (_config.IsOff == 1)

@@ -134,7 +134,7 @@ namespace MelvoZa.SyncServer
                     configInfo.IsStart = isStatus;
                     if (configInfo.ConfigType != (int)ConfigType.ExecutionError)
                     {
-                        configInfo.ConfigType = (int)(isStatus == (int)ConfigSopra.Disable ? ConfigType.Stop : ConfigType.Start);
+                        configInfo.ConfigType = (int)(isStatus == (int)StartType.Suspend ? ConfigType.Stop : ConfigType.Start);
                     }
                 }
                 configInfo.ConfigType = (int)configType;

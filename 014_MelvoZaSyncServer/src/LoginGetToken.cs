@@ -4,6 +4,7 @@ using MelvoZa.Common.HttpRequest;
 using Newtonsoft.Json;
 using MelvoZa.SyncApi;
 using MelvoZa.SyncComm;
+using LicenseInfo = MelvoZa.Dto.Org.LicenseInfo;
 
 namespace MelvoZa.SyncServer
 {
@@ -37,9 +38,8 @@ namespace MelvoZa.SyncServer
             try
             {
                 string apiurl = hosturl + "api/services/Org/UserTempLoginByUserAccout";
-                string parameters = "{\"LoginName\":\"" + UserLoginName + "\", \"IPAddress\": \"" + ConfigManager.GetIp + "\",\"IntegrationKey\":\"YOUR_INTEGRATION_KEY\"}";
-                WebsiteRequest website = new WebsiteRequest("");
-                string loginbackjson = website.SDKPost(apiurl, null, null, null, parameters);
+                string parameters = "{\"LoginName\":\"" + UserLoginName + "\", \"IPAddress\": \"" + ConfigManager.GetIp + "\",\"IntegrationKey\":\"" + PageHelper.GetSetting("IntegrationKey") + "\"}";
+                string loginbackjson = ApiRequest.PostContentTypeJson(apiurl, parameters).RawData;
                 dynamic result = JsonConvert.DeserializeObject(loginbackjson);
                 return result.data.Value;
             }

@@ -122,40 +122,7 @@ namespace MelvoZa.SyncServer
                             syncInfoEntity.CurrentInterval = baseConfig.SyncConfigInfo.AwaitTime;
                             syncInfoEntity.RunNum = 0;
                         }
-                        // These static indexes are assigned the config id just before its thread
-                        // is started.
-                        PriroroDepartmentinfoService._index = syncConfigModel.Id;
-                        PriroroPositioninfoService._index = syncConfigModel.Id;
-                        PriroroUserinfoService._index = syncConfigModel.Id;
-                        // The config is marked Running before its thread starts, so the next
-                        // tick's filter skips it while the thread is still working.
-                        LogUtil.UpdateConfigType(baseConfig.Index, ConfigType.Running);
-                        // Each run gets its own background thread, so a stuck source does not
-                        // block the scheduler, and the threads do not keep the process alive on
-                        // shutdown.
-                        switch (baseConfig.SyncType)
-                        {
-                            case SyncType.API:
-                                Thread thDbServer = new Thread(DbSync);
-                                thDbServer.IsBackground = true;
-                                thDbServer.Start(baseConfig);
-                                break;
-                            case SyncType.ldap:
-                                Thread thLdapServer = new Thread(LdapSync);
-                                thLdapServer.IsBackground = true;
-                                thLdapServer.Start(baseConfig);
-                                break;
-                            case SyncType.AD:
-                                Thread thAdServer = new Thread(AdSync);
-                                thAdServer.IsBackground = true;
-                                thAdServer.Start(baseConfig);
-                                break;
-                            default:
-                                Thread thOtherServer = new Thread(OtherSync);
-                                thOtherServer.IsBackground = true;
-                                thOtherServer.Start(baseConfig);
-                                break;
-                        }
+                        ExecuteSync(baseConfig);
                     }
                     // The 30 second sleep is the tick unit that AwaitTime is counted against.
                     Thread.Sleep(30000);
@@ -170,11 +137,52 @@ namespace MelvoZa.SyncServer
             }
         }
         /// <summary>
+        /// Starts the run of one config on a background thread of its kind, as the scheduler
+        /// does for a due config and ExecuteImmediately for a config run now.
+        /// </summary>
+        public void ExecuteSync(SyncConfigBase baseConfig)
+        {
+            // These static indexes are assigned the config id just before its thread
+            // is started.
+            PriroroDepartmentinfoService._index = baseConfig.Index;
+            PriroroPositioninfoService._index = baseConfig.Index;
+            PriroroUserinfoService._index = baseConfig.Index;
+            // The config is marked Running before its thread starts, so the next
+            // tick's filter skips it while the thread is still working.
+            LogUtil.UpdateConfigType(baseConfig.Index, ConfigType.Running);
+            // Each run gets its own background thread, so a stuck source does not
+            // block the scheduler, and the threads do not keep the process alive on
+            // shutdown.
+            switch (baseConfig.SyncType)
+            {
+                case SyncType.API:
+                    Thread thDbServer = new Thread(DbSync);
+                    thDbServer.IsBackground = true;
+                    thDbServer.Start(baseConfig);
+                    break;
+                case SyncType.ldap:
+                    Thread thLdapServer = new Thread(LdapSync);
+                    thLdapServer.IsBackground = true;
+                    thLdapServer.Start(baseConfig);
+                    break;
+                case SyncType.AD:
+                    Thread thAdServer = new Thread(AdSync);
+                    thAdServer.IsBackground = true;
+                    thAdServer.Start(baseConfig);
+                    break;
+                default:
+                    Thread thOtherServer = new Thread(OtherSync);
+                    thOtherServer.IsBackground = true;
+                    thOtherServer.Start(baseConfig);
+                    break;
+            }
+        }
+        /// <summary>
         /// 转换数据库配置
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        private SyncConfigBase MapConfig(SyncConfigModel model)
+        public SyncConfigBase MapConfig(SyncConfigModel model)
         {
             // ValueJson must hold a SyncConfigInfo. The stored ints are cast to enums unchecked,
             // so an unknown number becomes an undefined enum value rather than an error.
@@ -590,7 +598,7 @@ namespace MelvoZa.SyncServer
                                                 IsStart = (int)StartType.Suspend,
                                                 LastVersions = item.LastVersions,
                                                 Versions = item.Versions,
-                                                SyncType = (int)SyncType.AD,
+                                                SyncType = (int)SyncType.API,
                                                 Title = dBSyncConfig.Title,
                                                 ValueJson = newJson
                                             });
@@ -709,7 +717,7 @@ namespace MelvoZa.SyncServer
                                                 IsStart = (int)StartType.Suspend,
                                                 LastVersions = item.LastVersions,
                                                 Versions = item.Versions,
-                                                SyncType = (int)SyncType.AD,
+                                                SyncType = (int)SyncType.ldap,
                                                 Title = ldapConfig.Title,
                                                 ValueJson = newJson
                                             });

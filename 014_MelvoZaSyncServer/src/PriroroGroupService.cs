@@ -156,7 +156,7 @@ namespace MelvoZa.SyncServer
 
             // The member is always stored as a user. Nothing checks whether it is already in the
             // group, and the method returns true unless an exception is thrown.
-            DataProviderManager.Instance.GroupMemberDataProvider.Create(new GroupMemberModel() { GroupId = groupInfo.ID, MemberId = userId, MemberType = (Int32)OrgUserType.User });
+            DataProviderManager.Instance.GroupMemberDataProvider.Create(new GroupMemberModel() { GroupId = groupInfo.ID, MemberId = userId, MemberType = (Int32)Dto.Org.MemberType.User });
 
             return result;
         }

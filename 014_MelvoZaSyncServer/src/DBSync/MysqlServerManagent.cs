@@ -1,6 +1,8 @@
 using MelvoZa.Dto.Org;
 using MelvoZa.Package.Log;
 using MelvoZa.SyncApi;
+using LogType = MelvoZa.SyncApi.LogType;
+using SyncConfigInfo = MelvoZa.SyncApi.SyncConfigInfo;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData;
 using MelvoZa.SyncData.Model;
@@ -661,7 +663,7 @@ namespace MelvoZa.SyncServer.DBSync
           // candidate for log-off.
           if (Enumerable.FirstOrDefault<SyncUserModel>((IEnumerable<SyncUserModel>) userModelList, (Func<SyncUserModel, bool>) (x => x.UserCode == user.UserCode)) == null)
           {
-            UserInfo userInfoByAccount = this.PriroroUserinfoService.GetUserInfoByAccount(user.UserAccount);
+            UserInfo userInfoByAccount = PriroroUserinfoService.GetUserInfoByAccount(user.UserAccount);
             if (userInfoByAccount != null)
             {
               string tableName = this._config.UserTable;
@@ -675,7 +677,7 @@ namespace MelvoZa.SyncServer.DBSync
               {
                 continue;
               }
-              if (this.PriroroUserinfoService.SDKUserLogoff(operationId, userInfoByAccount.ID))
+              if (PriroroUserinfoService.SDKUserLogoff(operationId, userInfoByAccount.ID))
               {
                 syncRecordEntity.LogffUserCount = syncRecordEntity.LogffUserCount + 1;
                 LogUtil.LogSyncRecord(syncRecordEntity);
@@ -705,7 +707,7 @@ namespace MelvoZa.SyncServer.DBSync
             // department block follows the same pattern.
             syncRecordEntity.PositionDelCount = syncRecordEntity.PositionDelCount + 1;
             LogUtil.LogSyncRecord(syncRecordEntity);
-            PositionInfo positionInfoByThirdPartId = this.PriroroPositioninfoService.GetPositionInfoByThirdPartId(positionInfo.PositionCode);
+            PositionInfo positionInfoByThirdPartId = PriroroPositioninfoService.GetPositionInfoByThirdPartId(positionInfo.PositionCode);
             if (positionInfoByThirdPartId != null)
             {
               string tableName = this._config.PositionTable;
@@ -716,7 +718,7 @@ namespace MelvoZa.SyncServer.DBSync
               {
                 try
                 {
-                  if (this.PriroroPositioninfoService.DeletePosition(operationId, positionInfoByThirdPartId.ID))
+                  if (PriroroPositioninfoService.DeletePosition(operationId, positionInfoByThirdPartId.ID))
                   {
                     LogUtil.LogOrgWriter("差量删除职位", SyncApi.LogType.Warning, OperationType.DifferentialDeletion, syncConfig.Type, "删除职位:" + positionInfo.PositionName);
                     operationLogManagement.PositionManager_Deleted(operationId, positionInfo.PositionName);
@@ -746,7 +748,7 @@ namespace MelvoZa.SyncServer.DBSync
           {
             syncRecordEntity.DepartmentDelCount = syncRecordEntity.DepartmentDelCount + 1;
             LogUtil.LogSyncRecord(syncRecordEntity);
-            DepartmentInfo departmentInfoByThirdPartId = this.PriroroDepartmentinfoService.GetDepartmentInfoByThirdPartId(departmentInfo.DeptCode);
+            DepartmentInfo departmentInfoByThirdPartId = PriroroDepartmentinfoService.GetDepartmentInfoByThirdPartId(departmentInfo.DeptCode);
             if (departmentInfoByThirdPartId != null)
             {
               try
@@ -757,7 +759,7 @@ namespace MelvoZa.SyncServer.DBSync
                 {
                   try
                   {
-                    if (this.PriroroDepartmentinfoService.DeleteDepartment(operationId, departmentInfoByThirdPartId.ID))
+                    if (PriroroDepartmentinfoService.DeleteDepartment(operationId, departmentInfoByThirdPartId.ID))
                     {
                       LogUtil.LogOrgWriter("差量删除部门", SyncApi.LogType.Message, OperationType.DifferentialDeletion, syncConfig.Type, "删除部门:" + departmentInfoByThirdPartId.Name);
                       operationLogManagement.DepartmentManager_Deleted(operationId, departmentInfoByThirdPartId.Name);

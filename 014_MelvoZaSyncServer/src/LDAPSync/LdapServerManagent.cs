@@ -1,6 +1,8 @@
 using MelvoZa;
 using MelvoZa.Dto.Org;
 using MelvoZa.SyncApi;
+using LogType = MelvoZa.SyncApi.LogType;
+using SyncConfigInfo = MelvoZa.SyncApi.SyncConfigInfo;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData.Model;
 using MelvoZa.SyncManager;

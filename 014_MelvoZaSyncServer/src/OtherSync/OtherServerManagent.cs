@@ -5,6 +5,8 @@ using System.Data;
 using MelvoZa.Dto;
 using MelvoZa.Dto.Org;
 using MelvoZa.SyncApi;
+using LogType = MelvoZa.SyncApi.LogType;
+using SyncConfigInfo = MelvoZa.SyncApi.SyncConfigInfo;
 using MelvoZa.SyncManager;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData.Model;
