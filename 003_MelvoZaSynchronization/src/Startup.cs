@@ -1,6 +1,7 @@
 namespace MelvoZa.Synchronization
 {
     using System;
+    using Code_Expand;
     using MelvoZa.SyncComm;
     using MelvoZa.SyncData.Manage;
     using MelvoZa.SyncManager;
@@ -82,7 +83,7 @@ namespace MelvoZa.Synchronization
             {
                 endpoints.MapControllerRoute(
                     name: "default",
-                    pattern: "{controller=Default}/{action=Index}/{id?}");
+                    pattern: "{controller=Home}/{action=Index}/{id?}");
             });
         }
     }

@@ -1,3 +1,4 @@
+using Code_Expand;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData.Manage;
 using MelvoZa.SyncManager;

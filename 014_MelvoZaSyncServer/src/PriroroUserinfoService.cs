@@ -136,7 +136,7 @@ namespace MelvoZa.SyncServer
 
         public static List<GroupInfo> GetGroupListOfUserByUserId(string userId)
         {
-            return groupDataProvider.GetUserGroups(userId).Select(g => new GroupInfo() { ID = g.ID, Code = g.Code, Name = g.Name }).ToList();
+            return groupDataProvider.GetUserGroups(userId).Select(g => new GroupInfo() { ID = g.ID, IdentityId = g.IdentityId, Name = g.Name }).ToList();
         }
 
         private static string GetInstanceCfg(string cfgName)

@@ -12,7 +12,6 @@ using MelvoZa.Synchronization.Models;
 using MelvoZa.SyncApi;
 using MelvoZa.SyncComm;
 using MelvoZa.SyncData.Model;
-using MelvoZa.SyncData.Service;
 using MelvoZa.SyncServer;
 using MelvoZa.SyncServer.ADSync;
 using MelvoZa.SyncServer.DBSync;
@@ -104,7 +103,7 @@ namespace MelvoZa.Synchronization.Api
             var result = new ReturnValueResult();
             try
             {
-                PriroRo2DbType edo2DbType;
+                DataType edo2DbType;
                 switch (edo2ServiceConfig.SyncType)
                 {
                     //数据库类型
@@ -112,7 +111,7 @@ namespace MelvoZa.Synchronization.Api
                         edo2DbType = edo2ServiceConfig.SyncConfigInfo.DataType;
                         switch (edo2DbType)
                         {
-                            case PriroRo2DbType.SqlServer:
+                            case DataType.SqlServer:
                                 var sqlServerManagent = new SqlServerManagent();
                                 try
                                 {
@@ -125,7 +124,7 @@ namespace MelvoZa.Synchronization.Api
                                 }
 
                                 break;
-                            case PriroRo2DbType.Oracle:
+                            case DataType.Oracle:
                                 var OracleServerManagent = new OracleServerManagent();
                                 try
                                 {
@@ -138,7 +137,7 @@ namespace MelvoZa.Synchronization.Api
                                 }
 
                                 break;
-                            case PriroRo2DbType.Mysql:
+                            case DataType.MySql:
                                 var mysqlServerManagent = new MysqlServerManagent();
                                 try
                                 {
