@@ -21,7 +21,7 @@ namespace MelvoZa.SyncServer.LDAPSync
     /// </summary>
     public class LdapServerManagent
     {
-        SyncConfigInfo _config { get; set; }
+        protected SyncConfigInfo _config { get; set; }
         DocumentManagement _documentManagement { get; set; }
 
         string UserWheres
@@ -68,6 +68,20 @@ namespace MelvoZa.SyncServer.LDAPSync
         }
 
         /// <summary>
+        /// The directory connection and the one-level search the sync uses (LDAPManager's LDAP
+        /// pair); AdServerManagent takes LDAPManager's AD pair.
+        /// </summary>
+        protected virtual LdapConnection Connect(SyncConfigInfo config)
+        {
+            return LDAPManager.CreateLdap(config);
+        }
+
+        protected virtual LdapSearchResults Search(ref LdapConnection ldapConn, string dn, string search)
+        {
+            return LDAPManager.SearchLdap(_config, ref ldapConn, dn, search);
+        }
+
+        /// <summary>
         /// 测试用例
         /// </summary>
         /// <param name="config"></param>
@@ -78,7 +92,7 @@ namespace MelvoZa.SyncServer.LDAPSync
             LdapConnection ldapConn = null;
             try
             {
-                ldapConn = LDAPManager.CreateLdap(config);
+                ldapConn = Connect(config);
                 try
                 {
                     LdapSearchConstraints SearchCons = new LdapSearchConstraints()
@@ -283,7 +297,7 @@ namespace MelvoZa.SyncServer.LDAPSync
             // per department.
             try
             {
-                LdapConnection ldapConn = LDAPManager.CreateLdap(_config);
+                LdapConnection ldapConn = Connect(_config);
                 //遍历部门，每个部门下面的职位，职位下的人员;这里源code为null
                 SyncDepartment(ref ldapConn, "", null);
 
@@ -324,14 +338,14 @@ namespace MelvoZa.SyncServer.LDAPSync
                 // On failure the connection is dropped and rebuilt once, and the search is
                 // retried. A second failure propagates to the caller. ldapConn is passed by ref so
                 // the rebuilt connection reaches every outer level.
-                lsc = LDAPManager.SearchLdap(_config, ref ldapConn, dn, _config.DepartmentWhere);
+                lsc = Search(ref ldapConn, dn, _config.DepartmentWhere);
             }
             catch (Exception ex)
             {
                 ldapConn.Disconnect();
                 logWrite("ldap查询部门", _index, "department-_config连接超时:||" + ex);
-                ldapConn = LDAPManager.CreateLdap(_config);
-                lsc = LDAPManager.SearchLdap(_config, ref ldapConn, dn, _config.DepartmentWhere);
+                ldapConn = Connect(_config);
+                lsc = Search(ref ldapConn, dn, _config.DepartmentWhere);
             }
             List<string> deptCode = new List<string>();
             List<string> list = new List<string>();
@@ -421,7 +435,7 @@ namespace MelvoZa.SyncServer.LDAPSync
                         SyncUser(ref ldapConn, entry, code, 1);
                     }
                     // The search under entry.DN may return the entry itself as well as its
-                    // children, so the walk relies on the filter and scope LDAPManager.SearchLdap
+                    // children, so the walk relies on the filter and scope that Search
                     // applies.
                     if (!string.IsNullOrEmpty(entry.DN))
                     {
@@ -450,14 +464,14 @@ namespace MelvoZa.SyncServer.LDAPSync
                 // With no position filter configured, the method returns before any search, so lsc
                 // stays null and the check below also returns.
                 if (string.IsNullOrEmpty(_config.PositionWhere)) return; lsc
-                         = LDAPManager.SearchLdap(_config, ref ldapConn, entry.DN, _config.PositionWhere);
+                         = Search(ref ldapConn, entry.DN, _config.PositionWhere);
             }
             catch (Exception ex)
             {
                 logWrite("ldap查询职位出错", _index, "position-_config连接超时：||" + ex);
-                ldapConn = LDAPManager.CreateLdap(_config);
+                ldapConn = Connect(_config);
                 // This retry has no Disconnect of the old connection, unlike the department path.
-                lsc = LDAPManager.SearchLdap(_config, ref ldapConn, entry.DN, _config.PositionWhere);
+                lsc = Search(ref ldapConn, entry.DN, _config.PositionWhere);
             }
             List<string> positionList = new List<string>();
             var dn = entry.DN;
@@ -571,7 +585,7 @@ namespace MelvoZa.SyncServer.LDAPSync
             catch (Exception ex)
             {
                 logWrite("ldap查询用户出错", _index, "user连接出错 " + entrydn + "||" + ex);
-                ldapConn = LDAPManager.CreateLdap(_config);
+                ldapConn = Connect(_config);
                 lsc = ldapConn.Search(entry.DN, scope, _config.UserWhere, null, false);
             }
             List<string> userList = new List<string>();
@@ -779,7 +793,7 @@ namespace MelvoZa.SyncServer.LDAPSync
         public void SyncDifferentialDeletion(SyncConfig syncConfig, string operationId)
         {
             var operationLogManagement = new OperationLogManagement();
-            LdapConnection ldapConn = LDAPManager.CreateLdap(_config);
+            LdapConnection ldapConn = Connect(_config);
             // Counters on this record are written out after every change, so a partial run still
             // leaves its counts.
             SyncRecordEntity record = SyncCommUtility.RecordEntityMaping(_documentManagement.SyncRecordData.SelectById(syncConfig.StatisticsId));//差量删除
