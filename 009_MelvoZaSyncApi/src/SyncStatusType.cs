@@ -1,7 +1,11 @@
 namespace MelvoZa.SyncApi
 {
     /// <summary>
-    /// State of a sync_record row when a run is started (as stored: 0 normal, 3 error).
+    /// States of a sync_record row as the scheduler reads them (stored 0 normal, 1 running,
+    /// 2 done, 3 error). A run inserts its record as Start; the next run of the config starts a
+    /// new version only when the current version's record is in the OnError state, which is the
+    /// state a finished run leaves (2). A failed run leaves 3 and its config Logout, and is
+    /// retried under the same version.
     /// </summary>
     public enum SyncStatusType
     {
@@ -10,8 +14,8 @@ namespace MelvoZa.SyncApi
         /// </summary>
         Start = 0,
         /// <summary>
-        /// 出错
+        /// 结束
         /// </summary>
-        OnError = 3
+        OnError = 2
     }
 }
