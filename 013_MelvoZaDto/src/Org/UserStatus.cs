@@ -21,15 +21,5 @@ namespace MelvoZa.Dto.Org
         /// 登陆锁
         /// </summary>
         LoginLock = 5,
-
-        /// <summary>
-        /// 启用(同 Normal)
-        /// </summary>
-        Actived = Normal,
-
-        /// <summary>
-        /// 停用(同 Logoff)
-        /// </summary>
-        Unactived = Logoff,
     }
 }
