@@ -35,6 +35,37 @@ for db_host in localhost 127.0.0.1; do
     GRANT ALL ON *.* TO '$db_user'@'$db_host' WITH GRANT OPTION;" || exit 1
 done
 
+# slapd for the LDAP and AD org sync tests: installed from Debian's packages when missing, started
+# on 127.0.0.1:$LdapPort (default 3890) with the directory of tests/OrgSync/directory.ldif, new
+# each run (config and data in a temp folder; the slapd of the previous run is stopped).
+if ! command -v slapd >/dev/null || ! command -v ldapsearch >/dev/null; then
+  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y slapd ldap-utils || exit 1
+fi
+ldap_port=${LdapPort:-3890}
+ldap_dir=${TMPDIR:-/tmp}/melvoza-slapd
+[ -f "$ldap_dir/slapd.pid" ] && kill "$(cat "$ldap_dir/slapd.pid")" 2>/dev/null && sleep 1
+rm -rf "$ldap_dir" && mkdir -p "$ldap_dir/data"
+cat > "$ldap_dir/slapd.conf" <<EOF
+include /etc/ldap/schema/core.schema
+include /etc/ldap/schema/cosine.schema
+include /etc/ldap/schema/inetorgperson.schema
+include /etc/ldap/schema/nis.schema
+pidfile $ldap_dir/slapd.pid
+argsfile $ldap_dir/slapd.args
+modulepath /usr/lib/ldap
+moduleload back_mdb
+database mdb
+maxsize 104857600
+suffix "dc=example,dc=com"
+rootdn "cn=admin,dc=example,dc=com"
+rootpw secret
+directory $ldap_dir/data
+index objectClass eq
+EOF
+slapadd -f "$ldap_dir/slapd.conf" -l tests/OrgSync/directory.ldif -q || exit 1
+slapd -h "ldap://127.0.0.1:$ldap_port/" -f "$ldap_dir/slapd.conf" || exit 1
+for _ in $(seq 30); do ldapsearch -x -H "ldap://127.0.0.1:$ldap_port" -b dc=example,dc=com -s base >/dev/null 2>&1 && break; sleep 1; done
+
 dotnet build MelvoZa.slnx -v q -clp:NoSummary || exit 1
 dotnet test MelvoZa.slnx --no-build -v q 2>&1 | tee /tmp/melvoza-test.log
 exit "${PIPESTATUS[0]}"
