@@ -23,10 +23,12 @@ namespace Novell.Directory.Ldap
 
         /// <summary>
         /// Sets up the connection to host:port (LDAP v3, referrals not followed). The network
-        /// connection itself opens at Bind, so an unreachable server shows there.
+        /// connection itself opens at Bind, so an unreachable server shows there. A null host
+        /// throws ArgumentNullException, as the socket of the package does.
         /// </summary>
         public void Connect(string host, int port)
         {
+            ArgumentNullException.ThrowIfNull(host);
             Disconnect();
             var connection = new Protocols.LdapConnection(new LdapDirectoryIdentifier(host, port));
             connection.SessionOptions.ProtocolVersion = 3;
