@@ -1,0 +1,154 @@
+using MelvoZa.Data.DataProviders;
+using MelvoZa.SyncApi;
+using MelvoZa.Tests.Data;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static MelvoZa.Tests.OrgSync.OrgSyncFixture;
+
+namespace MelvoZa.Tests.OrgSync
+{
+    [Collection(MariaDb.Name)]
+    public class OrgSyncProgramTests : IClassFixture<OrgSyncFixture>
+    {
+        public OrgSyncProgramTests(OrgSyncFixture fixture)
+        {
+            MariaDb.UseDatabase(Database);
+        }
+
+        private static JArray Configs() => (JArray)Query("GetConfigs?page=1&limit=100")["data"];
+
+        private static List<string> Departments() => DataProviderManager.Instance.DepartmentDataProvider.Select().Select(d => d.ThirdPartId).ToList();
+
+        [Fact]
+        public void StartWaitsForTheServerMigratesOldConfigsAndResetsRunningOnes()
+        {
+            Assert.NotEmpty(JArray.Parse(Get(DocServer + "/calls?path=/api/values")));
+            var configs = Configs();
+            Assert.DoesNotContain(configs, c => (int)c["SyncType"] == 0);
+            var migrated = configs.Single(c => (string)c["Title"] == "old-db");
+            Assert.Equal(1, (int)migrated["SyncType"]);
+            Assert.Equal(0, (int)migrated["IsStart"]);
+            Assert.Equal(SourceConnection, (string)JObject.Parse((string)migrated["data"])["Connection"]);
+            Assert.Equal(0, (int)configs.Single(c => (string)c["Title"] == "stuck")["ConfigType"]);
+        }
+
+        [Fact]
+        public void ConfigRoutesSaveReadStopAndDelete()
+        {
+            int index = Save("routes", 1, Source(600, "dept"));
+            Assert.Equal("routes", (string)JObject.Parse((string)Post("GetConfig", ("index", index))["data"])["Title"]);
+            Assert.Equal(0, (int)Query($"GetConfigByid?Index={index}")["result"]);
+
+            Assert.Equal(0, (int)Post("EditStatusConfig", ("Index", index), ("IsStart", 0))["result"]);
+            var config = Configs().Single(c => (int)c["Id"] == index);
+            Assert.Equal(0, (int)config["IsStart"]);
+            Assert.Equal(2, (int)config["ConfigType"]);
+            Assert.Equal(3, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+
+            Assert.Equal(0, (int)Post("DelStatusConfig", ("index", index))["result"]);
+            Assert.Equal(2, (int)Query($"GetConfigByid?Index={index}")["result"]);
+        }
+
+        [Fact]
+        public void ConfigRoutesAnswerForAMissingIndexOrEmptyJson()
+        {
+            Assert.Equal(200, (int)Post("SaveConfig")["result"]);
+            Assert.Equal(2, (int)Query("GetConfigByid?Index=9999")["result"]);
+            Assert.Equal(2, (int)Post("GetConfig", ("index", 9999))["result"]);
+            Assert.Equal(10001, (int)Post("EditStatusConfig", ("Index", 9999), ("IsStart", 1))["result"]);
+            Assert.Equal(2, (int)Post("DelStatusConfig", ("index", 9999))["result"]);
+            Assert.Equal(2, (int)Post("ExecuteImmediately", ("Index", 9999))["result"]);
+        }
+
+        [Fact]
+        public void TestingConnectsToTheSourceAndReportsAnUnreachableOne()
+        {
+            string Json(SyncConfigInfo info) => Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = 1, SyncConfigInfo = info }));
+            Assert.Equal(0, (int)Post("Testing", ("json", Json(Source(0, "dept"))))["result"]);
+            Assert.Equal(1, (int)Post("Testing", ("json", Json(Source(0, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"))))["result"]);
+        }
+
+        [Fact]
+        public void RunFromMySqlBringsDepartmentsAndPositionsStopsUsersAtTheLicenceAndDeletesWhatTheSourceDropped()
+        {
+            int index = Save("mysql", 1, Source(600, "dept"));
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 1);
+
+            Assert.Subset(Departments().ToHashSet(), new HashSet<string> { "D1", "D2", "D3" });
+            var positions = DataProviderManager.Instance.PositionDataProvider.Select().Select(p => p.ThirdPartId).ToList();
+            Assert.Contains("P1", positions);
+            Assert.Contains("P2", positions);
+            Assert.Null(DataProviderManager.Instance.UserDataProvider.GetUserByAccount("zhang"));
+
+            var record = Records(index).First();
+            Assert.Equal(3, (int)record["DepartmentCount"]);
+            Assert.Equal(2, (int)record["PositionCount"]);
+            var logs = Query($"Synclog?page=1&limit=100&type={index}")["data"];
+            Assert.Contains(logs, l => ((string)l["LogCentent"]).Contains("License已过期"));
+            var orgRecords = Query($"getOrganizationRecordList?page=1&limit=100&type={index}")["data"];
+            Assert.Contains(orgRecords, r => (string)r["RecordCentent"] == "新增部门:研发部");
+            Assert.Equal(new[] { "1", "2", "3" }, JObject.Parse((string)Query("GetRecordCount")["data"]).Properties().Select(p => p.Name));
+            Assert.True((int)JObject.Parse((string)Query("GetAddConunt")["data"])["DeptCount"] >= 3);
+
+            Source("DELETE FROM dept WHERE code = 'D3'");
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 2);
+            Assert.DoesNotContain("D3", Departments());
+            Assert.Contains("D1", Departments());
+        }
+
+        [Fact]
+        public void RunFromAnUnreachableSourceMarksTheConfigAndLogsTheError()
+        {
+            int index = Save("unreachable", 1, Source(600, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"));
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitUntil(() => (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] == (int)ConfigType.Logout, "the config is not marked");
+            Assert.Contains(Query($"Synclog?page=1&limit=100&type={index}")["data"], l => ((string)l["LogTitle"]).Contains("数据库同步出错"));
+        }
+
+        [Fact]
+        public void SchedulerRunsAStartedConfig()
+        {
+            int index = Save("scheduled", 1, Source(0, "dept_b"));
+            WaitForRuns(index, 1);
+            Assert.Contains("S1", Departments());
+        }
+
+        [Fact]
+        public void VerificationAsksTheServerForTheTokensPermission()
+        {
+            var signIn = new StringContent("{\"LoginName\":\"admin\"}", System.Text.Encoding.UTF8, "application/json");
+            var token = (string)JObject.Parse(Http.PostAsync(DocServer + "/api/services/Org/UserTempLoginByUserAccout", signIn).Result.Content.ReadAsStringAsync().Result)["data"];
+            Assert.Equal("True", (string)Post("Verification", ("token", token))["data"]);
+            Assert.Equal("False", (string)Post("Verification", ("token", "unknown"))["data"]);
+            Assert.Equal(1, (int)Post("Verification")["result"]);
+        }
+
+        [Fact]
+        public void PositionAndWarningRoutesAnswer()
+        {
+            var positions = JArray.Parse(Http.PostAsync(Program + "/api/Server/GetDbPosition", null).Result.Content.ReadAsStringAsync().Result);
+            Assert.Contains(positions, p => (string)p["Name"] == "总部");
+            var warning = Query("GetSyncWarning");
+            Assert.Equal(0, (int)warning["result"]);
+            Assert.Equal("ok", (string)warning["message"]);
+        }
+
+        [Fact]
+        public void HomeRoutesAndTheOrgSyncPageAnswer()
+        {
+            var home = Http.GetAsync(Program + "/").Result;
+            Assert.Equal("http://docserver.example:6260/index.html", home.Headers.Location.ToString());
+            var signedIn = new HttpRequestMessage(HttpMethod.Get, Program + "/");
+            signedIn.Headers.Add("Cookie", "token=t");
+            Assert.Equal("./orgsync/index.html", Http.SendAsync(signedIn).Result.Headers.Location.ToString());
+            foreach (var view in new[] { "About", "Contact", "Privacy", "Error" })
+            {
+                Assert.Contains("<h2>", Get(Program + "/Home/" + view));
+            }
+            Assert.Contains("/api/Server/", Get(Program + "/orgsync/index.html"));
+        }
+    }
+}
