@@ -147,15 +147,20 @@ namespace MelvoZa.Tests.OrgSync
             }
         }
 
-        /// <summary>Stops every config, so the scheduler of the program (alive until the process ends) runs none.</summary>
+        /// <summary>
+        /// Stops every config and waits for the runs in progress, so the scheduler of the program
+        /// (alive until the process ends) runs none on the databases of later test classes.
+        /// </summary>
         public void Dispose()
         {
             MariaDb.UseDatabase(Database);
-            foreach (var config in DataProviderManager.Instance.SyncConfigDataProvider.Select())
+            var configs = DataProviderManager.Instance.SyncConfigDataProvider;
+            foreach (var config in configs.Select())
             {
                 config.IsStart = 0;
-                DataProviderManager.Instance.SyncConfigDataProvider.Update(config);
+                configs.Update(config);
             }
+            WaitUntil(() => configs.Select().All(c => c.ConfigType != (int)ConfigType.Running), "a run did not end", 120);
             docServer.Kill(true);
         }
     }
