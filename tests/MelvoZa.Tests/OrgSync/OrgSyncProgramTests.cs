@@ -9,7 +9,7 @@ using static MelvoZa.Tests.OrgSync.OrgSyncFixture;
 namespace MelvoZa.Tests.OrgSync
 {
     [Collection(MariaDb.Name)]
-    public class OrgSyncProgramTests : IClassFixture<OrgSyncFixture>
+    public partial class OrgSyncProgramTests : IClassFixture<OrgSyncFixture>
     {
         public OrgSyncProgramTests(OrgSyncFixture fixture)
         {
