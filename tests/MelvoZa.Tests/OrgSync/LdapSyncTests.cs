@@ -1,0 +1,93 @@
+using MelvoZa.Data.DataProviders;
+using MelvoZa.SyncApi;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static MelvoZa.Tests.OrgSync.OrgSyncFixture;
+
+namespace MelvoZa.Tests.OrgSync
+{
+    /// <summary>
+    /// LDAP configs against the slapd that run-tests.sh starts on 127.0.0.1:LdapPort (default 3890)
+    /// with tests/OrgSync/directory.ldif. A part of the program's tests: the program starts once
+    /// per test process.
+    /// </summary>
+    public partial class OrgSyncProgramTests
+    {
+        /// <summary>A directory config on the subtree ou=ou of the test directory.</summary>
+        private static SyncConfigInfo Directory(string ou, string password = "secret") => new SyncConfigInfo
+        {
+            PriroroAccount = "admin", AwaitTime = 600, EverydayTime = "", Host = "127.0.0.1",
+            Port = int.Parse(Environment.GetEnvironmentVariable("LdapPort") ?? "3890"),
+            LdapAccount = "cn=admin,dc=example,dc=com", LdapPassword = password,
+            BaseDC = $"ou={ou},dc=example,dc=com", EmployeeBaseDC = $"ou={ou},dc=example,dc=com",
+            DepartmentWhere = "(&(objectClass=organizationalUnit)(description=*))", DepartmentCode = "description", DepartmentName = "ou",
+            PositionWhere = "(objectClass=organizationalRole)", PositionCode = "description", PositionName = "cn",
+            UserWhere = "(objectClass=inetOrgPerson)", UserAccount = "uid", UserCode = "employeeNumber", UserName = "cn", UserEmail = "mail"
+        };
+
+        private static JToken Testing(int syncType, SyncConfigInfo info) =>
+            Post("Testing", ("json", Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = syncType, SyncConfigInfo = info }))));
+
+        private static List<string> Positions() => DataProviderManager.Instance.PositionDataProvider.Select().Select(p => p.ThirdPartId).ToList();
+
+        private static JToken Logs(int index) => Query($"Synclog?page=1&limit=100&type={index}")["data"];
+
+        /// <summary>Runs the config now and waits until the run marks it failed (Logout).</summary>
+        private static void RunAndWaitForLogout(int index)
+        {
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitUntil(() => (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] == (int)ConfigType.Logout, "the config is not marked");
+        }
+
+        [Fact]
+        public void TestingAnswersForAnLdapConfig()
+        {
+            Assert.Equal(0, (int)Testing(2, Directory("ldap"))["result"]);
+            Assert.Equal(1, (int)Testing(2, Directory("ldap", "wrong"))["result"]);
+        }
+
+        [Fact]
+        public void TestingTellsWhatTheDirectoryLacks()
+        {
+            Assert.Equal(3, (int)Testing(2, Directory("missing"))["result"]);
+            var noPositions = Directory("ldap");
+            noPositions.PositionWhere = "(objectClass=device)";
+            Assert.Equal(4, (int)Testing(2, noPositions)["result"]);
+            var noUsers = Directory("ldap");
+            noUsers.UserWhere = "(objectClass=device)";
+            Assert.Equal(5, (int)Testing(2, noUsers)["result"]);
+            var noMobile = Directory("ldap");
+            noMobile.UserMobile = "telexNumber";
+            var answer = Testing(2, noMobile);
+            Assert.Equal(10, (int)answer["result"]);
+            Assert.Equal("telexNumber not found", (string)answer["message"]);
+        }
+
+        [Fact]
+        public void RunFromLdapBringsDepartmentsAndPositionsAndStopsUsersAtTheLicence()
+        {
+            int index = Save("ldap", 2, Directory("ldap"));
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 1);
+
+            Assert.Subset(Departments().ToHashSet(), new HashSet<string> { "D100", "D110", "D200" });
+            Assert.Contains("P100", Positions());
+            Assert.Null(DataProviderManager.Instance.UserDataProvider.GetUserByAccount("amy"));
+            var record = Records(index).First();
+            Assert.Equal(3, (int)record["DepartmentCount"]);
+            Assert.Equal(1, (int)record["PositionCount"]);
+            Assert.Contains(Logs(index), l => ((string)l["LogCentent"]).Contains("License已过期"));
+            var orgRecords = Query($"getOrganizationRecordList?page=1&limit=100&type={index}")["data"];
+            Assert.Contains(orgRecords, r => (string)r["RecordCentent"] == "新增部门:研发一部(D110)");
+        }
+
+        [Fact]
+        public void LdapRunWithAWrongPasswordMarksTheConfigAndLogsTheError()
+        {
+            int index = Save("ldap-wrong", 2, Directory("ldap", "wrong"));
+            RunAndWaitForLogout(index);
+            Assert.Contains(Logs(index), l => ((string)l["LogTitle"]).Contains("Ldap同步出错"));
+        }
+    }
+}
