@@ -43,7 +43,11 @@ if ! command -v slapd >/dev/null || ! command -v ldapsearch >/dev/null; then
 fi
 ldap_port=${LdapPort:-3890}
 ldap_dir=${TMPDIR:-/tmp}/melvoza-slapd
-[ -f "$ldap_dir/slapd.pid" ] && kill "$(cat "$ldap_dir/slapd.pid")" 2>/dev/null && sleep 1
+if [ -f "$ldap_dir/slapd.pid" ]; then
+  ldap_pid=$(cat "$ldap_dir/slapd.pid")
+  kill "$ldap_pid" 2>/dev/null
+  for _ in $(seq 20); do kill -0 "$ldap_pid" 2>/dev/null || break; sleep 0.5; done
+fi
 rm -rf "$ldap_dir" && mkdir -p "$ldap_dir/data"
 cat > "$ldap_dir/slapd.conf" <<EOF
 include /etc/ldap/schema/core.schema
