@@ -45,7 +45,7 @@ ldap_port=${LdapPort:-3890}
 ldap_dir=${TMPDIR:-/tmp}/melvoza-slapd
 if [ -f "$ldap_dir/slapd.pid" ]; then
   ldap_pid=$(cat "$ldap_dir/slapd.pid")
-  kill "$ldap_pid" 2>/dev/null
+  [ "$(ps -p "$ldap_pid" -o comm= 2>/dev/null)" = slapd ] && kill "$ldap_pid"
   for _ in $(seq 20); do kill -0 "$ldap_pid" 2>/dev/null || break; sleep 0.5; done
 fi
 rm -rf "$ldap_dir" && mkdir -p "$ldap_dir/data"
