@@ -71,5 +71,5 @@ slapd -h "ldap://127.0.0.1:$ldap_port/" -f "$ldap_dir/slapd.conf" || exit 1
 for _ in $(seq 30); do ldapsearch -x -H "ldap://127.0.0.1:$ldap_port" -b dc=example,dc=com -s base >/dev/null 2>&1 && break; sleep 1; done
 
 dotnet build MelvoZa.slnx -v q -clp:NoSummary || exit 1
-dotnet test MelvoZa.slnx --no-build -v q 2>&1 | tee /tmp/melvoza-test.log
+dotnet test MelvoZa.slnx --no-build -v q --logger "console;verbosity=minimal" 2>&1 | tee /tmp/melvoza-test.log
 exit "${PIPESTATUS[0]}"

@@ -39,8 +39,7 @@ namespace MelvoZa.Tests.OrgSync
         public void AdRunWithAWrongPasswordMarksTheConfigAndLogsTheError()
         {
             int index = Save("ad-wrong", 3, Directory("ad", "wrong"));
-            RunAndWaitForLogout(index);
-            Assert.Contains(Logs(index), l => ((string)l["LogTitle"]).Contains("AD域同步出错"));
+            RunAndWaitForLogout(index, "AD域同步出错");
         }
 
         [Fact]

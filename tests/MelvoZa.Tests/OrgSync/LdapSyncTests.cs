@@ -34,10 +34,12 @@ namespace MelvoZa.Tests.OrgSync
         private static JToken Logs(int index) => Query($"Synclog?page=1&limit=100&type={index}")["data"];
 
         /// <summary>Runs the config now and waits until the run marks it failed (Logout).</summary>
-        private static void RunAndWaitForLogout(int index)
+        /// <summary>Runs the config and waits until it is marked Logout and the error log is written (after the mark).</summary>
+        private static void RunAndWaitForLogout(int index, string logTitle)
         {
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitUntil(() => (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] == (int)ConfigType.Logout, "the config is not marked");
+            WaitUntil(() => Logs(index).Any(l => ((string)l["LogTitle"]).Contains(logTitle)), "the error is not logged");
         }
 
         [Fact]
@@ -86,8 +88,7 @@ namespace MelvoZa.Tests.OrgSync
         public void LdapRunWithAWrongPasswordMarksTheConfigAndLogsTheError()
         {
             int index = Save("ldap-wrong", 2, Directory("ldap", "wrong"));
-            RunAndWaitForLogout(index);
-            Assert.Contains(Logs(index), l => ((string)l["LogTitle"]).Contains("Ldap同步出错"));
+            RunAndWaitForLogout(index, "Ldap同步出错");
         }
     }
 }

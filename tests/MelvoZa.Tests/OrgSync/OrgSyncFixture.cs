@@ -130,12 +130,19 @@ namespace MelvoZa.Tests.OrgSync
             return (int)Query("GetConfigs?page=1&limit=100")["data"].First(c => (string)c["Title"] == title)["Id"];
         }
 
+        public static JArray Configs() => (JArray)Query("GetConfigs?page=1&limit=100")["data"];
+
         /// <summary>The config's runs (SyncRecordList), newest first.</summary>
         public static JArray Records(int index) => (JArray)Query($"SyncRecordList?page=1&limit=100&type={index}")["data"];
 
-        /// <summary>Waits until the config has count finished runs (status 2).</summary>
+        /// <summary>
+        /// Waits until the config has count finished runs (status 2) and is no longer Running: the
+        /// record is finished before the differential deletion, the config after it.
+        /// </summary>
         public static void WaitForRuns(int index, int count, int seconds = 180) =>
-            WaitUntil(() => Records(index).Count(r => (int)r["Status"] == 2) >= count, $"config {index} has not {count} finished runs", seconds);
+            WaitUntil(() => Records(index).Count(r => (int)r["Status"] == 2) >= count
+                && (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] != (int)ConfigType.Running,
+                $"config {index} has not {count} finished runs", seconds);
 
         public static void WaitUntil(Func<bool> condition, string message, int seconds = 60)
         {

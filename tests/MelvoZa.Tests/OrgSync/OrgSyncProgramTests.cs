@@ -16,8 +16,6 @@ namespace MelvoZa.Tests.OrgSync
             MariaDb.UseDatabase(Database);
         }
 
-        private static JArray Configs() => (JArray)Query("GetConfigs?page=1&limit=100")["data"];
-
         private static List<string> Departments() => DataProviderManager.Instance.DepartmentDataProvider.Select().Select(d => d.ThirdPartId).ToList();
 
         [Fact]
@@ -103,9 +101,7 @@ namespace MelvoZa.Tests.OrgSync
         public void RunFromAnUnreachableSourceMarksTheConfigAndLogsTheError()
         {
             int index = Save("unreachable", 1, Source(600, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"));
-            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
-            WaitUntil(() => (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] == (int)ConfigType.Logout, "the config is not marked");
-            Assert.Contains(Query($"Synclog?page=1&limit=100&type={index}")["data"], l => ((string)l["LogTitle"]).Contains("数据库同步出错"));
+            RunAndWaitForLogout(index, "数据库同步出错");
         }
 
         [Fact]

@@ -69,13 +69,12 @@ namespace MelvoZa.Tests.OrgSync
             Environment.SetEnvironmentVariable("AccessToken", "wrong");
             try
             {
-                RunAndWaitForLogout(index);
+                RunAndWaitForLogout(index, "项目数据同步出错");
             }
             finally
             {
                 Environment.SetEnvironmentVariable("AccessToken", "orgsource-token");
             }
-            Assert.Contains(Logs(index), l => ((string)l["LogTitle"]).Contains("项目数据同步出错"));
         }
     }
 }
