@@ -33,7 +33,6 @@ namespace MelvoZa.Tests.OrgSync
 
         private static JToken Logs(int index) => Query($"Synclog?page=1&limit=100&type={index}")["data"];
 
-        /// <summary>Runs the config now and waits until the run marks it failed (Logout).</summary>
         /// <summary>Runs the config and waits until it is marked Logout and the error log is written (after the mark).</summary>
         private static void RunAndWaitForLogout(int index, string logTitle)
         {
@@ -67,7 +66,7 @@ namespace MelvoZa.Tests.OrgSync
         }
 
         [Fact]
-        public void RunFromLdapBringsDepartmentsAndPositionsAndStopsUsersAtTheLicence()
+        public void RunFromLdapBringsDepartmentsAndPositionsStopsUsersAtTheLicenceAndDeletesWhatTheDirectoryDropped()
         {
             int index = Save("ldap", 2, Directory("ldap"));
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
@@ -82,6 +81,14 @@ namespace MelvoZa.Tests.OrgSync
             Assert.Contains(Logs(index), l => ((string)l["LogCentent"]).Contains("License已过期"));
             var orgRecords = Query($"getOrganizationRecordList?page=1&limit=100&type={index}")["data"];
             Assert.Contains(orgRecords, r => (string)r["RecordCentent"] == "新增部门:研发一部(D110)");
+
+            var narrowed = Directory("ldap");
+            narrowed.DepartmentWhere = "(&(objectClass=organizationalUnit)(description=D1*))";
+            Save("ldap", 2, narrowed, index);
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 2);
+            Assert.DoesNotContain("D200", Departments());
+            Assert.Contains("D110", Departments());
         }
 
         [Fact]

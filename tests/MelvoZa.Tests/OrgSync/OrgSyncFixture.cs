@@ -122,10 +122,10 @@ namespace MelvoZa.Tests.OrgSync
 
         public static JToken Query(string route) => JToken.Parse(Get(Program + "/api/Server/" + route));
 
-        /// <summary>SaveConfig of a new config; answers its id.</summary>
-        public static int Save(string title, int syncType, SyncConfigInfo info)
+        /// <summary>SaveConfig of a new config, or of the config index; answers its id.</summary>
+        public static int Save(string title, int syncType, SyncConfigInfo info, int index = 0)
         {
-            var json = JsonConvert.SerializeObject(new { Index = 0, Title = title, SyncType = syncType, IsStart = 1, SyncConfigInfo = info });
+            var json = JsonConvert.SerializeObject(new { Index = index, Title = title, SyncType = syncType, IsStart = 1, SyncConfigInfo = info });
             Assert.Equal(0, (int)Post("SaveConfig", ("json", Uri.EscapeDataString(json)))["result"]);
             return (int)Query("GetConfigs?page=1&limit=100")["data"].First(c => (string)c["Title"] == title)["Id"];
         }
