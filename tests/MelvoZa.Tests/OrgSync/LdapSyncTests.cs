@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static MelvoZa.Tests.OrgSync.OrgSyncFixture;
+using static MelvoZa.Tests.TestHost;
 
 namespace MelvoZa.Tests.OrgSync
 {

@@ -9,6 +9,7 @@ using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static MelvoZa.Tests.TestHost;
 
 namespace MelvoZa.Tests.OrgSync
 {
@@ -49,7 +50,7 @@ namespace MelvoZa.Tests.OrgSync
             configs.Insert(new SyncConfigModel { SyncType = 1, Title = "stuck", ConfigType = (int)ConfigType.Running, ValueJson = JsonConvert.SerializeObject(Source(0, "dept")) });
 
             CreateSource();
-            docServer = StartDocServer();
+            docServer = StartDocServer(DocServer, "--urls", "http://127.0.0.1:6260;http://127.0.0.1:6261");
             var main = typeof(MelvoZa.Synchronization.Program).Assembly.EntryPoint;
             new Thread(() => main.Invoke(null, new object[] { new string[0] })) { IsBackground = true }.Start();
             WaitUntil(() => Get(Program + "/api/Server/GetSyncWarning") != null, "the program did not start");
@@ -91,24 +92,6 @@ namespace MelvoZa.Tests.OrgSync
                    "INSERT INTO dept_b VALUES ('S1','调度部','');");
         }
 
-        private static Process StartDocServer()
-        {
-            var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
-            var root = bin.Parent.Parent.Parent.Parent.Parent.FullName;
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var arg in new[] { Path.Combine(root, "stubs", "DocServer", "bin", bin.Parent.Name, bin.Name, "DocServer.dll"), "--urls", "http://127.0.0.1:6260;http://127.0.0.1:6261", "--Logging:LogLevel:Default=Warning" })
-            {
-                start.ArgumentList.Add(arg);
-            }
-            var process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            WaitUntil(() => Get(DocServer + "/api/values") != null, "DocServer did not start");
-            return process;
-        }
-
         public static string Get(string url)
         {
             try { return Http.GetStringAsync(url).Result; } catch { return null; }
@@ -143,16 +126,6 @@ namespace MelvoZa.Tests.OrgSync
             WaitUntil(() => Records(index).Count(r => (int)r["Status"] == 2) >= count
                 && (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] != (int)ConfigType.Running,
                 $"config {index} has not {count} finished runs", seconds);
-
-        public static void WaitUntil(Func<bool> condition, string message, int seconds = 60)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, message);
-                Thread.Sleep(500);
-            }
-        }
 
         /// <summary>
         /// Stops every config and waits for the runs in progress, so the scheduler of the program

@@ -3,6 +3,7 @@ using MelvoZa.Data.DataProviders;
 using MelvoZa.SyncApi;
 using Xunit;
 using static MelvoZa.Tests.OrgSync.OrgSyncFixture;
+using static MelvoZa.Tests.TestHost;
 
 namespace MelvoZa.Tests.OrgSync
 {

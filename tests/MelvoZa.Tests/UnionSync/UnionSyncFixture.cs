@@ -4,6 +4,7 @@ using MelvoZa.UnionSync.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static MelvoZa.Tests.TestHost;
 
 namespace MelvoZa.Tests.UnionSync
 {
@@ -29,8 +30,8 @@ namespace MelvoZa.Tests.UnionSync
             var dir = Directory.CreateTempSubdirectory("unionsync").FullName;
             File.WriteAllText(Path.Combine(dir, "source.json"), JsonConvert.SerializeObject(SourceData()));
             File.WriteAllText(Path.Combine(dir, "target.json"), JsonConvert.SerializeObject(TargetData()));
-            StartDocServer("http://127.0.0.1:6260;http://127.0.0.1:6261", Path.Combine(dir, "source.json"), Source);
-            StartDocServer(Target, Path.Combine(dir, "target.json"), Target);
+            servers.Add(StartDocServer(Source, "--urls", "http://127.0.0.1:6260;http://127.0.0.1:6261", "--data", Path.Combine(dir, "source.json")));
+            servers.Add(StartDocServer(Target, "--urls", Target, "--data", Path.Combine(dir, "target.json")));
 
             Environment.SetEnvironmentVariable("AppAccount", "unionsync");
             Environment.SetEnvironmentVariable("AppSecret", "s3cret");
@@ -97,22 +98,6 @@ namespace MelvoZa.Tests.UnionSync
             TargetUnionSyncServer = jobType == 1 ? null : server, TargetUnionSyncUserName = "syncuser", TargetUnionSyncServerPwd = pwd
         };
 
-        private void StartDocServer(string urls, string data, string probe)
-        {
-            var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
-            var root = bin.Parent.Parent.Parent.Parent.Parent.FullName;
-            var dll = Path.Combine(root, "stubs", "DocServer", "bin", bin.Parent.Name, bin.Name, "DocServer.dll");
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var arg in new[] { dll, "--urls", urls, "--data", data, "--Logging:LogLevel:Default=Warning" }) start.ArgumentList.Add(arg);
-            var process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            servers.Add(process);
-            WaitUntil(() => Get(probe + "/api/values") != null, "DocServer did not start on " + urls);
-        }
-
         public static string Get(string url)
         {
             try { return Http.GetStringAsync(url).Result; } catch { return null; }
@@ -166,16 +151,6 @@ namespace MelvoZa.Tests.UnionSync
             Walk(folderId, "");
             list.Sort(StringComparer.Ordinal);
             return list;
-        }
-
-        public static void WaitUntil(Func<bool> condition, string message, int seconds = 60)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, message);
-                Thread.Sleep(250);
-            }
         }
 
         public void Dispose()

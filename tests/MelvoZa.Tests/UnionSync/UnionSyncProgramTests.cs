@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using Quartz;
 using Xunit;
 using static MelvoZa.Tests.UnionSync.UnionSyncFixture;
+using static MelvoZa.Tests.TestHost;
 
 namespace MelvoZa.Tests.UnionSync
 {
