@@ -78,7 +78,7 @@ namespace NHibernate.Driver
 		/// <summary>
 		/// The KdbndpDriver provides its own batcher factory.
 		/// </summary>
-		System.Type IEmbeddedBatcherFactoryProvider.BatcherFactoryClass
+		Type IEmbeddedBatcherFactoryProvider.BatcherFactoryClass
 		{
 			get { return typeof(KdbndpBatchingBatcherFactory); }
 		}

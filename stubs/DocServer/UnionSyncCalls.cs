@@ -4,6 +4,7 @@
 // properties of UnionState below). Every change made through its calls is appended to the
 // operation log, which GetDiffLogByMongoDB answers, so a diff sync has something to replay.
 // Licence: SystemManager/IsModuleEnable always answers not enabled. GET /unionstate shows what is held.
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Linq;
@@ -538,11 +539,12 @@ namespace DocServer
                     body = uploads[uploadId];
                     uploads.Remove(uploadId);
                 }
-                var name = q["fileName"].ToString();
+                // FileCreate URL-encodes fileName and fileRemark once more than the query string.
+                var name = WebUtility.UrlDecode(q["fileName"].ToString());
                 var file = u.Files.FirstOrDefault(x => x.FolderId == folder.Id && x.Name == name);
                 if (file == null)
                 {
-                    file = AddFile(folder.Id, name, q["fileRemark"], body.ToArray());
+                    file = AddFile(folder.Id, name, WebUtility.UrlDecode(q["fileRemark"].ToString()), body.ToArray());
                     Log(8, file, PathOf(file));
                 }
                 else if (Int(q["updateStrategy"]) != 2)

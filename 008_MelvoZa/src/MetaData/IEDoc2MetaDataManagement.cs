@@ -631,11 +631,7 @@ public enum MetaRange
     /// The other members are single bits 1 to 64, but ALL is its own bit, 128, not their OR, which
     /// is 127. Code that masks a range with ALL therefore never matches DOC through OTHER.
     /// </summary>
-    ALL = 128,
-    /// <summary>
-    /// 在用的元数据; the next free bit.
-    /// </summary>
-    InUseMetaData = 256
+    ALL = 128
 }
 
 /// <summary>
