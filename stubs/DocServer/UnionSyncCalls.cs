@@ -508,6 +508,12 @@ namespace DocServer
             await http.Response.Body.WriteAsync(file.Content);
         }
 
+        /// <summary>FileCreate sends fileName and fileRemark URL-encoded (lower-case hex) in the raw
+        /// query, its spaces then as "%2B": undo that, "%2B" back to "+" and one URL decoding.</summary>
+        private static string Encoded(HttpRequest request, string key) =>
+            WebUtility.UrlDecode(request.QueryString.Value.TrimStart('?').Split('&')
+                .Where(p => p.StartsWith(key + "=")).Select(p => p.Substring(key.Length + 1).Replace("%2B", "+")).FirstOrDefault());
+
         /// <summary>PUT /union?token&amp;updateStrategy&amp;folderId&amp;fileName&amp;fileSize&amp;fileRemark, the bytes as
         /// body; in parts with uploadId, isFirstPart on the first and isLastPart on the last. A name
         /// the folder holds: updateStrategy 2 (skip) keeps it, 0 and 1 replace its bytes.</summary>
@@ -539,12 +545,11 @@ namespace DocServer
                     body = uploads[uploadId];
                     uploads.Remove(uploadId);
                 }
-                // FileCreate URL-encodes fileName and fileRemark once more than the query string.
-                var name = WebUtility.UrlDecode(q["fileName"].ToString());
+                var name = Encoded(request, "fileName");
                 var file = u.Files.FirstOrDefault(x => x.FolderId == folder.Id && x.Name == name);
                 if (file == null)
                 {
-                    file = AddFile(folder.Id, name, WebUtility.UrlDecode(q["fileRemark"].ToString()), body.ToArray());
+                    file = AddFile(folder.Id, name, Encoded(request, "fileRemark"), body.ToArray());
                     Log(8, file, PathOf(file));
                 }
                 else if (Int(q["updateStrategy"]) != 2)

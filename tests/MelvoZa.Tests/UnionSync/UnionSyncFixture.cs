@@ -55,7 +55,7 @@ namespace MelvoZa.Tests.UnionSync
 
             void Add(int folderId, string name, object content = null, int delay = 0, bool uploading = false) =>
                 files.Add(new { Id = files.Count + 1, VerId = files.Count + 1, FolderId = folderId, Name = name, Remark = "", Content = content ?? Encoding.UTF8.GetBytes(name + " bytes"), DownloadDelayMs = delay, Uploading = uploading });
-            Add(10, "notes with space.txt"); Add(11, "a.txt"); Add(12, "big.bin", Big);
+            Add(10, "notes with space+plus&amp.txt"); Add(11, "a.txt"); Add(12, "big.bin", Big);
             for (int i = 1; i <= 12; i++) Add(20, $"s{i:00}.txt", delay: 400);
             Add(31, "a.txt"); Add(32, "b.txt"); Add(33, "c.txt"); Add(34, "d.txt"); Add(35, "e.txt"); Add(30, "old.txt"); Add(5, "o.txt");
             Add(40, "k.txt"); Add(40, "u.txt"); Add(50, "x.txt"); Add(60, "x.txt");
