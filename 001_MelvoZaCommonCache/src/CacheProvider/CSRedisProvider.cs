@@ -146,7 +146,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
                     else if (Appendonly)
                     {
                         // In table mode the string type is kept raw by SerializeObject.
-                        // ExpireMinSeconds is stored in milliseconds here.
+                        // ExpireMinSeconds is stored in seconds here.
                         DmsRedisCacheDataProvider.Add(new DmsRedisCacheDataEntity()
                         {
                             CacheKey = key,
@@ -157,7 +157,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
                             Version = 1,
                             AbsoluteExpiretime = DateTime.Now.Add(cacheDependency.ExpirationTime),
                             Expiration = (int)cacheDependency.ExpirationMode,
-                            ExpireMinSeconds = cacheDependency.ExpirationTime.TotalMilliseconds
+                            ExpireMinSeconds = cacheDependency.ExpirationTime.TotalSeconds
                         });
                     }
                 }
@@ -289,16 +289,11 @@ namespace MelvoZa.Common.Cache.CacheProvider
                                 }
                                 else if (item.Expiration == ExpirationMode.Sliding)
                                 {
-                                    // ExpireMinSeconds holds milliseconds when Add writes a row,
-                                    // but seconds when SaveToDb writes one. AddSeconds treats it
-                                    // as seconds. For example, a stored 60000 extends the entry by
-                                    // 60000 seconds.
+                                    // ExpireMinSeconds holds seconds, as both Add and SaveToDb
+                                    // write it.
                                     cachedb.AbsoluteExpiretime = DateTime.Now.AddSeconds(cachedb.ExpireMinSeconds);
                                     item.AbsoluteExperation = cachedb.AbsoluteExpiretime;
-                                    // FromMilliseconds reads the same stored number as
-                                    // milliseconds, so the in-memory span and the absolute time
-                                    // can differ by a factor of 1000.
-                                    item.ExpirationTime = TimeSpan.FromMilliseconds(cachedb.ExpireMinSeconds);
+                                    item.ExpirationTime = TimeSpan.FromSeconds(cachedb.ExpireMinSeconds);
                                     DmsRedisCacheDataProvider.Add(cachedb);
                                 }
                             }
@@ -677,8 +672,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
         }
         /// <summary>
         /// This needs EnableCSC, because the local copy is the only source written to the table.
-        /// Values are always stored as JSON, so a string value gets quotes that ParseValue keeps
-        /// when it reads it back.
+        /// String values are stored raw and other values as JSON, the same way Add stores them.
         /// </summary>
         protected void SaveToDb()
         {
@@ -704,7 +698,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
                             CacheKey = vitem.Key,
                             CacheName = _region,
                             CacheType = JsonConvert.SerializeObject(item.Type),
-                            CacheValue = JsonConvert.SerializeObject(item.Value),
+                            CacheValue = SerializeObject(item.Value),
                             Version = 1,
                             Expiration = (int)item.Expiration,
                             UpdateTime = DateTime.Now,
@@ -750,10 +744,8 @@ namespace MelvoZa.Common.Cache.CacheProvider
                             AbsoluteExperation = item.AbsoluteExpiretime
                         };
 
-                        // Only mode 2 gets its ExpirationTime back. Every other mode restores with
-                        // a zero span, which InternalDbToRedis passes to Redis as 0 seconds.
-                        if (item.Expiration == 2)
-                            vitem.ExpirationTime = TimeSpan.FromSeconds(item.ExpireMinSeconds);
+                        // Every mode gets its ExpirationTime back, read as seconds.
+                        vitem.ExpirationTime = TimeSpan.FromSeconds(item.ExpireMinSeconds);
 
                         //1、保存在redis里
                         InternalDbToRedis(item.CacheKey, vitem);
@@ -1197,15 +1189,15 @@ namespace MelvoZa.Common.Cache.CacheProvider
                 if (IsConnected())
                 {
                     // A missing key counts as released. Only a matching val deletes the key. The
-                    // check and the delete are two separate calls, not one atomic step.
+                    // check and the delete run as one script, so they form one atomic step.
                     if (!RedisHelper.Exists(k))
                     {
                         return true;
                     }
 
-                    if (RedisHelper.Get(k) == val)
+                    var released = RedisHelper.Eval("if redis.call('get', KEYS[1]) == ARGV[1] then return redis.call('del', KEYS[1]) else return 0 end", k, val);
+                    if (released != null && Convert.ToInt64(released) == 1)
                     {
-                        RedisHelper.Del(k);
                         return true;
                     }
                 }
@@ -1630,7 +1622,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
                                 {
                                     cachedb.AbsoluteExpiretime = DateTime.Now.AddSeconds(cachedb.ExpireMinSeconds);
                                     item.AbsoluteExperation = cachedb.AbsoluteExpiretime;
-                                    item.ExpirationTime = TimeSpan.FromMilliseconds(cachedb.ExpireMinSeconds);
+                                    item.ExpirationTime = TimeSpan.FromSeconds(cachedb.ExpireMinSeconds);
                                     DmsRedisCacheDataProvider.Add(cachedb);
                                 }
                             }
