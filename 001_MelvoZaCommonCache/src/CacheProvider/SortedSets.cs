@@ -28,13 +28,16 @@ namespace MelvoZa.Common.Cache.CacheProvider
             foreach (var sm in scoreMembers)
             {
                 sortedSets.AddOrUpdate(sm.score, sm.member, (o, n) => sm.member);
-                if (sm.score < min.Item1)
+                lock (sortedSets)
                 {
-                    min = (sm.score, sm.member);
-                }
-                if (sm.score > max.Item1)
-                {
-                    max = (sm.score, sm.member);
+                    if (sm.score < min.Item1)
+                    {
+                        min = (sm.score, sm.member);
+                    }
+                    if (sm.score > max.Item1)
+                    {
+                        max = (sm.score, sm.member);
+                    }
                 }
                 sortedSets1.AddOrUpdate(sm.member, sm.score, (o, n) => sm.score);
             }
@@ -45,11 +48,17 @@ namespace MelvoZa.Common.Cache.CacheProvider
         /// </summary>
         public Tuple<decimal, T> ZGetMax<T>()
         {
-            return new Tuple<decimal, T>(max.Item1, (T)max.Item2);
+            lock (sortedSets)
+            {
+                return new Tuple<decimal, T>(max.Item1, max.Item2 == null ? default(T) : (T)max.Item2);
+            }
         }
         public Tuple<decimal, T> ZGetMin<T>()
         {
-            return new Tuple<decimal, T>(min.Item1, (T)min.Item2);
+            lock (sortedSets)
+            {
+                return new Tuple<decimal, T>(min.Item1, min.Item2 == null ? default(T) : (T)min.Item2);
+            }
         }
         public long ZCard()
         {
