@@ -110,8 +110,8 @@ namespace MelvoZa.Package.DataAccess
                     break;
             }
 
-            // The connection is only created here, not opened. Each execute method, or the data
-            // adapter, opens it when needed.
+            // The connection is only created here, not opened. Each execute method, the data
+            // adapter, or BeginTransaction opens it when needed.
             _connection = _factory.CreateConnection();
             _connection.ConnectionString = connectionString;
         }
@@ -302,10 +302,19 @@ namespace MelvoZa.Package.DataAccess
             if (_transaction == null)
             {
                 command.Connection.Open();
+                // With CloseConnection, disposing the reader also closes the connection. The caller
+                // must dispose the reader, or the connection stays open.
+                try
+                {
+                    return command.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    command.Connection.Close();
+                    throw;
+                }
             }
-            // With CloseConnection, disposing the reader also closes the connection. The caller
-            // must dispose the reader, or the connection stays open.
-            return command.ExecuteReader(CommandBehavior.CloseConnection);
+            return command.ExecuteReader();
         }
         /// <summary>
         /// 执行命令并返回单值
@@ -320,8 +329,14 @@ namespace MelvoZa.Package.DataAccess
             if (_transaction == null)
             {
                 command.Connection.Open();
-                returnValue = command.ExecuteScalar();
-                command.Connection.Close();
+                try
+                {
+                    returnValue = command.ExecuteScalar();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                }
             }
             else
             {
@@ -343,8 +358,14 @@ namespace MelvoZa.Package.DataAccess
             if (_transaction == null)
             {
                 command.Connection.Open();
-                affectRows = command.ExecuteNonQuery();
-                command.Connection.Close();
+                try
+                {
+                    affectRows = command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                }
             }
             else
             {
@@ -364,6 +385,10 @@ namespace MelvoZa.Package.DataAccess
         {
             // The transaction is bound to this instance's connection. Every later execute call is
             // enlisted in it until it is committed or rolled back.
+            if (_connection.State == ConnectionState.Closed)
+            {
+                _connection.Open();
+            }
             _transaction = _connection.BeginTransaction();
         }
         /// <summary>
@@ -372,6 +397,10 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="isolationLevel">事务的隔离级别</param>
         public void BeginTransaction(IsolationLevel isolationLevel)
         {
+            if (_connection.State == ConnectionState.Closed)
+            {
+                _connection.Open();
+            }
             _transaction = _connection.BeginTransaction(isolationLevel);
         }
         /// <summary>
@@ -383,6 +412,7 @@ namespace MelvoZa.Package.DataAccess
             // Clearing the field returns the instance to its per-call open/close mode for the next
             // command.
             _transaction = null;
+            _connection.Close();
         }
         /// <summary>
         /// 回滚事务
@@ -393,6 +423,7 @@ namespace MelvoZa.Package.DataAccess
             // transaction.
             _transaction.Rollback();
             _transaction = null;
+            _connection.Close();
         }
         #endregion
     }
