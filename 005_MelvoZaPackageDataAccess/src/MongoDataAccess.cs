@@ -78,6 +78,7 @@ namespace MelvoZa.Package.DataAccess
         {
             // Only this constructor takes a pooled connection. That connection is used for
             // transactions, while plain calls open their own connection.
+            _connectionString = _defaultConnectionString;
             CreateConnection(_defaultConnectionString);
         }
         /// <summary>
@@ -230,7 +231,7 @@ namespace MelvoZa.Package.DataAccess
             // When notNull is false, the value is ignored and a NULL is always sent.
             if (notNull)
             {
-                if (value is string && value == null)
+                if (value == null)
                     value = "";
 
                 parameter.Value = value;
@@ -299,10 +300,11 @@ namespace MelvoZa.Package.DataAccess
             DataSet resultDataSet = null;
             try
             {
-                // A new connection is made from the stored string for each call and closed in
-                // finally, even if Fill throws.
-                command.Connection = new SqlConnection(_connectionString);
-                command.Connection.Open();
+                // Outside a transaction, a new connection is made from the stored string for each
+                // call and closed in finally, even if Fill throws.
+                command.Connection = _transaction == null ? new SqlConnection(_connectionString) : _transaction.Connection;
+                if (_transaction == null)
+                    command.Connection.Open();
                 SqlDataAdapter dataAdapter = new SqlDataAdapter();
                 dataAdapter.SelectCommand = command;
                 resultDataSet = new DataSet();
@@ -310,7 +312,8 @@ namespace MelvoZa.Package.DataAccess
             }
             finally
             {
-                command.Connection.Close();
+                if (_transaction == null)
+                    command.Connection.Close();
             }
 
             return resultDataSet;
@@ -326,8 +329,9 @@ namespace MelvoZa.Package.DataAccess
             DataTable resultTable = null;
             try
             {
-                command.Connection = new SqlConnection(_connectionString);
-                command.Connection.Open();
+                command.Connection = _transaction == null ? new SqlConnection(_connectionString) : _transaction.Connection;
+                if (_transaction == null)
+                    command.Connection.Open();
                 SqlDataAdapter dataAdapter = new SqlDataAdapter();
                 dataAdapter.SelectCommand = command;
                 resultTable = new DataTable();
@@ -335,7 +339,8 @@ namespace MelvoZa.Package.DataAccess
             }
             finally
             {
-                command.Connection.Close();
+                if (_transaction == null)
+                    command.Connection.Close();
             }
             return resultTable;
         }
@@ -354,17 +359,22 @@ namespace MelvoZa.Package.DataAccess
                 command.Connection = new SqlConnection(_connectionString);
                 command.Connection.Open();
             }
+            else
+            {
+                command.Connection = _transaction.Connection;
+            }
 
             SqlDataReader reader = null;
             try
             {
-                // If execution fails, nothing owns the connection yet, so it is closed here before
-                // the exception is rethrown.
-                reader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                // If execution fails outside a transaction, nothing owns the connection yet, so it
+                // is closed here before the exception is rethrown.
+                reader = command.ExecuteReader(_transaction == null ? CommandBehavior.CloseConnection : CommandBehavior.Default);
             }
             catch (Exception ex)
             {
-                command.Connection.Close();
+                if (_transaction == null)
+                    command.Connection.Close();
                 throw ex;
             }
 
@@ -396,6 +406,7 @@ namespace MelvoZa.Package.DataAccess
             }
             else
             {
+                command.Connection = _transaction.Connection;
                 returnValue = command.ExecuteScalar();
             }
             return returnValue;
@@ -426,6 +437,7 @@ namespace MelvoZa.Package.DataAccess
             }
             else
             {
+                command.Connection = _transaction.Connection;
                 affectRows = command.ExecuteNonQuery();
             }
             return affectRows;
