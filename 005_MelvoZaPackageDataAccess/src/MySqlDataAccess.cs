@@ -60,6 +60,7 @@ namespace MelvoZa.Package.DataAccess
 
         public MySqlDataAccess()
         {
+            _connectionString = _defaultConnectionString;
         }
 
         public MySqlDataAccess(string connectionString)
@@ -143,7 +144,7 @@ namespace MelvoZa.Package.DataAccess
             // When notNull is false the value is ignored and NULL is always sent.
             if (notNull)
             {
-                if (value is string && value == null)
+                if (value == null)
                 {
                     value = "";
                 }

@@ -4,7 +4,7 @@ namespace MelvoZa.Package.DataAccess
 {
     /// <summary>
     /// Pools MySqlDataAccess instances built with the parameterless constructor, so their
-    /// ConnectionString is null.
+    /// ConnectionString is DefaultConnectionString.
     /// </summary>
     public class MySqlDataAccessPool : PoolBase<MySqlDataAccess>
     {
