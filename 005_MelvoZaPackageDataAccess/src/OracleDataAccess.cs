@@ -253,7 +253,7 @@ namespace MelvoZa.Package.DataAccess
             // When notNull is false, the value is ignored and NULL is always sent.
             if (notNull)
             {
-                if (value is string && value == null)
+                if (value == null)
                 {
                     value = "";
                 }
