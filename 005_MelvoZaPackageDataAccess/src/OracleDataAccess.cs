@@ -504,7 +504,7 @@ namespace MelvoZa.Package.DataAccess
             OracleDataReader sqlDataReader = null;
             try
             {
-                sqlDataReader = command.ExecuteReader();
+                sqlDataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (OracleException ex)
             {
@@ -512,9 +512,10 @@ namespace MelvoZa.Package.DataAccess
             }
             finally
             {
-                // The connection is returned to the pool while the reader is still open on it, so
-                // the caller reads from a connection the pool may hand to another caller.
-                ExecuteFinally(_connectionString, command.Connection);
+                // A returned reader keeps its connection until the caller closes it; only without a
+                // reader does the connection go back to the pool.
+                if (sqlDataReader == null)
+                    ExecuteFinally(_connectionString, command.Connection);
             }
             // A null reader is logged as "0" rather than as False.
             PostProceed($"sqlDataReader.HasRows:{(sqlDataReader != null ? sqlDataReader.HasRows.ToString() : "0")}");

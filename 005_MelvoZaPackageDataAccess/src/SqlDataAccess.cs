@@ -486,7 +486,7 @@ namespace MelvoZa.Package.DataAccess
                     command.Connection = RequireConnection(_connectionString);
                 }
 
-                sqlDataReader = command.ExecuteReader();
+                sqlDataReader = command.ExecuteReader(_transaction == null ? CommandBehavior.CloseConnection : CommandBehavior.Default);
             }
             catch (SqlException ex)
             {
@@ -494,9 +494,10 @@ namespace MelvoZa.Package.DataAccess
             }
             finally
             {
-                // The connection is released to the pool while the returned reader is still using
-                // it.
-                ExecuteFinally(command.CommandText, command.Connection);
+                // A returned reader keeps its connection until the caller closes it; only without a
+                // reader does the connection go back to the pool.
+                if (sqlDataReader == null)
+                    ExecuteFinally(command.CommandText, command.Connection);
             }
             PostProceed("sqlDataReader.HasRows:" + (sqlDataReader != null ? sqlDataReader.HasRows.ToString() : "0"));
             return sqlDataReader;

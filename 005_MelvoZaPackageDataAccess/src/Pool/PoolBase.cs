@@ -26,11 +26,27 @@ namespace MelvoZa.Package.DataAccess.Pool
         public int PoolCount { get; set; }
 
         /// <summary>
-        /// Each call returns whatever CreateEntry produces. No entry is taken from or added to the
-        /// stored list here.
+        /// Each call takes a stored entry and prepares it when one is available; otherwise it
+        /// returns whatever CreateEntry produces.
         /// </summary>
         public T Require()
         {
+            T entry = default(T);
+            bool found = false;
+            lock (lockObj)
+            {
+                if (_store.Count > 0)
+                {
+                    entry = _store[_store.Count - 1];
+                    _store.RemoveAt(_store.Count - 1);
+                    found = true;
+                }
+            }
+            if (found)
+            {
+                OnPrepareEntry(entry);
+                return entry;
+            }
             return CreateEntry();
         }
 
@@ -63,8 +79,14 @@ namespace MelvoZa.Package.DataAccess.Pool
         /// <param name="entry">The entry.</param>
         public void Release(T entry)
         {
-            // Only the derived class's hook runs. The entry is not put back into the stored list.
+            // The derived class's hook runs, then the entry is put back into the stored list once,
+            // even when a caller releases it twice; a null entry, left by a failed open, is not.
             OnReleaseEntry(entry);
+            lock (lockObj)
+            {
+                if (entry != null && !_store.Contains(entry))
+                    _store.Add(entry);
+            }
         }
 
         /// <summary>
@@ -101,11 +123,14 @@ namespace MelvoZa.Package.DataAccess.Pool
         {
             // Each stored entry gets OnDisposeEntry before the shared list is emptied. The list
             // must not be changed while this loop runs, or the enumerator throws.
-            foreach (T entry in _store)
+            lock (lockObj)
             {
-                OnDisposeEntry(entry);
+                foreach (T entry in _store)
+                {
+                    OnDisposeEntry(entry);
+                }
+                _store.Clear();
             }
-            _store.Clear();
         }
     }
 }
