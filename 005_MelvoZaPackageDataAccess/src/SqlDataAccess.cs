@@ -230,11 +230,8 @@ namespace MelvoZa.Package.DataAccess
             }
             else
             {
-                if (value is string)
-                {
-                    if (value == null)
-                        value = "";
-                }
+                if (value == null)
+                    value = "";
                 parameter.Value = value;
             }
             return parameter;
