@@ -142,8 +142,8 @@ namespace MelvoZa.ElasticSearch.Bulks.Commands
             string json = null;
 
             string linefeed = Environment.NewLine;
-            // Reads the dataJson field directly rather than DataJson, so the body is empty unless
-            // DataJson was read or set earlier.
+            // Reads DataJson, so the body is serialized from Data unless DataJson was read or set
+            // earlier.
             switch (CommandType)
             {
                 case CommandType.Create:
@@ -157,14 +157,14 @@ namespace MelvoZa.ElasticSearch.Bulks.Commands
                         json = "{\"create\":{\"_index\":\"" + IndexName + "\",\"_type\":\"_doc\",\"_id\":\"" + Id + "\" }}";
                     }
 
-                    json = json + linefeed + dataJson;
+                    json = json + linefeed + DataJson;
                     break;
                 case CommandType.Update:
                     // Here retry_on_conflict is always 3 and Retry is ignored.
                     json = "{\"update\":{\"_index\":\"" + IndexName + "\",\"_type\":\"_doc\",\"_id\":\"" + Id + "\",\"retry_on_conflict\" : 3 }}";
                     json = json + linefeed;
                     // Partial update, so the data is wrapped in a doc object.
-                    json = json + "{\"doc\":" + dataJson + "}";
+                    json = json + "{\"doc\":" + DataJson + "}";
                     break;
                 case CommandType.Delete:
                     json = "{\"delete\":{\"_index\":\"" + IndexName + "\",\"_type\":\"_doc\",\"_id\":\"" + Id + "\" }}";
@@ -179,7 +179,7 @@ namespace MelvoZa.ElasticSearch.Bulks.Commands
                         json = "{\"index\":{\"_index\":\"" + IndexName + "\",\"_type\":\"_doc\",\"_id\":\"" + Id + "\" }}";
                     }
 
-                    json = json + linefeed + dataJson;
+                    json = json + linefeed + DataJson;
                     break;
             }
             return json;
