@@ -129,11 +129,13 @@ namespace MelvoZa.ElasticSearch
             }
             finally
             {
-                client.Dispose();
+                if (responseStream == null)
+                    client.Dispose();
             }
 
             responseStream = responseStream ?? Stream.Null;
 
+            using (client)
             using (var stream = responseStream)
             {
                 // The builder reads the body here, while the response message is still alive.
