@@ -572,7 +572,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
                 {
                     return (value.ToString().ToLower() == "true" ? 1 : 0) == 1;
                 }
-                rtn = JsonConvert.DeserializeObject(value.ToString(), valueType);
+                rtn = JsonConvert.DeserializeObject(JsonConvert.SerializeObject(value), valueType);
             }
             catch (Exception ex)
             {
