@@ -117,14 +117,22 @@ namespace MelvoZa.Package.Cache.CacheProvider
             if (cacheConfig.LikeQuery && key.IndexOf(":") > 0)
             {
                 var keyPre = key.Substring(0, key.IndexOf(":"));
-                if (!string.IsNullOrWhiteSpace(keyPre) && allKeys.ContainsKey(keyPre))
+                rwl.EnterWriteLock();
+                try
                 {
-                    foreach (var item in allKeys[keyPre])
+                    if (!string.IsNullOrWhiteSpace(keyPre) && allKeys.ContainsKey(keyPre))
                     {
-                        this.Remove(item);
+                        foreach (var item in allKeys[keyPre])
+                        {
+                            cacheStorage.Remove(item);
+                        }
+                        // The prefix entry is dropped so that later adds start a fresh list.
+                        allKeys.Remove(keyPre);
                     }
-                    // The prefix entry is dropped so that later adds start a fresh list.
-                    allKeys.Remove(keyPre);
+                }
+                finally
+                {
+                    rwl.ExitWriteLock();
                 }
             }
         }
@@ -171,7 +179,10 @@ namespace MelvoZa.Package.Cache.CacheProvider
                         {
                             if (allKeys.ContainsKey(keyPre))
                             {
-                                allKeys[keyPre].Add(key);
+                                if (!allKeys[keyPre].Contains(key))
+                                {
+                                    allKeys[keyPre].Add(key);
+                                }
                             }
                             else
                             {
@@ -366,25 +377,31 @@ namespace MelvoZa.Package.Cache.CacheProvider
         public void Hincrby(List<string> keys)
         {
             rwl.EnterWriteLock();
-            foreach (var key in keys)
+            try
             {
-                var item = (CacheItem)cacheStorage[key];
-                // A missing counter starts at 1 with a two-hour lifetime. A value that is not an
-                // integer is left unchanged.
-                if (item == null)
+                foreach (var key in keys)
                 {
-                    item = new CacheItem(key, 1, new NullCacheDependency());
-                }
-                else
-                {
-                    if (Int32.TryParse(item.Value.ToString(), out int val))
+                    var item = (CacheItem)cacheStorage[key];
+                    // A missing counter starts at 1 with a two-hour lifetime. A value that is not an
+                    // integer is left unchanged.
+                    if (item == null)
                     {
-                        item.Value = val + 1;
+                        item = new CacheItem(key, 1, new NullCacheDependency());
                     }
+                    else
+                    {
+                        if (item.Value != null && Int32.TryParse(item.Value.ToString(), out int val))
+                        {
+                            item.Value = val + 1;
+                        }
+                    }
+                    cacheStorage[key] = item;
                 }
-                cacheStorage[key] = item;
             }
-            rwl.ExitWriteLock();
+            finally
+            {
+                rwl.ExitWriteLock();
+            }
         }
 
         public object HGetIncr(string key)
