@@ -67,6 +67,8 @@ namespace MelvoZa.Api.Conversion
         {
             // Names are compared with surrounding spaces trimmed. A duplicate name returns false
             // and adds nothing.
+            if (strategyConfig == null)
+                strategyConfig = new StrategyConfig();
             if (strategyConfig.ContainRule(ruleName))
                 return false;
             strategyConfig.AddRuleItem(ruleName, ruleContent, extNames, folderIds, limitSize,isEnable,cronString);
