@@ -205,19 +205,22 @@ namespace MelvoZa.Api.Conversion
             foreach (StrategyRule rule in StrategyRuleList)
             {
 
-                // An enabled rule that matches the extension and folder but not the size ends the
-                // scan. isTooLarge is set and false is returned, even if a later rule would match.
+                // An enabled rule that matches the extension and folder but not the size sets
+                // isTooLarge, and the scan goes on, so a later rule that matches fully still wins.
                 // Rules earlier in the list that match fully have already returned true. A rule
                 // with LimitSize 0 also lands here, because ContainLength is false for 0.
                 if (rule.IsEnable && rule.ContainExtName(extName) && rule.ContainFolderId(folderPath, isHideFolder) && !rule.ContainLength(fileSize))
                 {
                     isTooLarge = true;
-                    return false;
+                    continue;
                 }
 
                 // This path never checks the cron time.
                 if (rule.ExistRule(extName, fileSize, folderPath, isHideFolder,false))
+                {
+                    isTooLarge = false;
                     return true;
+                }
             }
             return false;
 
