@@ -67,10 +67,13 @@ namespace MelvoZa.Api.Conversion
         {
             if (string.IsNullOrEmpty(ExtNames))
                 return false;
-            // Substring match against the whole list, ignoring case. With ExtNames "docx,pptx",
-            // both "doc" and "ocx" also match.
-            if (ExtNames.IndexOf(extName,StringComparison.OrdinalIgnoreCase) > -1)
-                return true;
+            // Whole-entry match against the comma-separated list, ignoring case, surrounding
+            // spaces and a leading dot. With ExtNames "docx,pptx", "doc" and "ocx" do not match.
+            foreach (var name in ExtNames.Split(','))
+            {
+                if (string.Equals(name.Trim().TrimStart('.'), extName.Trim().TrimStart('.'), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
             return false;
         }
         /// <summary>
