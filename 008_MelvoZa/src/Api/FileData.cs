@@ -360,6 +360,8 @@ namespace MelvoZa.Api
                 file.FileState = FileState;
                 file.FileCipherText = this.FileCipherText;
                 file.FileArchiveOperator = this.ArchiveOperator;
+                if (this.ArchiveTime.HasValue)
+                    file.FileArchiveTime = this.ArchiveTime.Value;
                 file.FileCurrentOperatorId = this.CurrentOperatorId;
                 file.FileCurrentOperatorName = FileCurrentOperator;
                 // SecurityLevelId wins when positive; otherwise FileSecurityLevel is used.
