@@ -160,7 +160,7 @@ namespace MelvoZa.Conversion
                 //首次查找加载所有的转换器对应关系
 
 
-                _allConverters = new Hashtable();
+                Hashtable map = new Hashtable();
 
                 List<Assembly> assemblies = new List<Assembly>();
 
@@ -210,15 +210,16 @@ namespace MelvoZa.Conversion
                             string converterTypeName = type.Name.Substring(type.Name.LastIndexOf(".") + 1);
                             // If two assemblies have the same class name, the one loaded first
                             // wins.
-                            if (!_allConverters.ContainsKey(converterTypeName))
+                            if (!map.ContainsKey(converterTypeName))
                             {
-                                _allConverters.Add(converterTypeName, type.AssemblyQualifiedName);
+                                map.Add(converterTypeName, type.AssemblyQualifiedName);
                             }
                         }
                     }
                 }
 
 
+                _allConverters = map;
             }
 
             // Each call returns a new converter instance; it is not cached.
@@ -299,9 +300,8 @@ namespace MelvoZa.Conversion
             List<BaseConverter> converterList = new List<BaseConverter>();
             foreach (ConverterItem converterItem in ConverterItems)
             {
-                // This is a plain substring test, so ".doc" also matches ".docx"; a null
-                // SupportExts throws here.
-                if (converterItem.SupportExts.Contains(ext, StringComparison.OrdinalIgnoreCase) && converterItem.Enabled)
+                // Commas are added around both sides so ".doc" does not match inside ".docx".
+                if (("," + converterItem.SupportExts + ",").Contains("," + ext + ",", StringComparison.OrdinalIgnoreCase) && converterItem.Enabled)
                 {
                     BaseConverter cvt = Lookup(converterItem.Type);
                     if (cvt != null)
