@@ -25,14 +25,14 @@ namespace MelvoZa.CronTask
         public bool IsEnabled { get; set; }
     }
     /// <summary>
-    /// These members hide the base IsEnabled and JobCron with new ones, so a value set through an
-    /// PriroRo2CronPlan reference is not seen through the Dto and the reverse.
+    /// These members hide the base IsEnabled and JobCron with new ones that read and write the base
+    /// values, so a value set through a PriroRo2CronPlan reference is seen through the Dto and the reverse.
     /// </summary>
     public class PriroRo2CronPlanDto : PriroRo2CronPlan
     {
-        public bool IsEnabled { get; set; }
+        public new bool IsEnabled { get => base.IsEnabled; set => base.IsEnabled = value; }
 
-        public string JobCron { get; set; }
+        public new string JobCron { get => base.JobCron; set => base.JobCron = value; }
         /// <summary>
         /// Last and next fire times, held as strings for display.
         /// </summary>
