@@ -70,43 +70,43 @@ namespace MelvoZa.MetaData
     [Serializable]
     public class PriroRo2MetaAttrPerm : IEDoc2MetaAttrPerm
     {
-        public string PermId
+        public override string PermId
         {
             get;
             set;
         }
 
-        public string AttrId
+        public override string AttrId
         {
             get;
             set;
         }
 
-        public int PermData
+        public override int PermData
         {
             get;
             set;
         }
 
-        public int MemberType
+        public override int MemberType
         {
             get;
             set;
         }
 
-        public int MemberId
+        public override int MemberId
         {
             get;
             set;
         }
 
-        public string MemberName
+        public override string MemberName
         {
             get;
             set;
         }
 
-        public bool IsExtend
+        public override bool IsExtend
         {
             get;
             set;
@@ -440,37 +440,37 @@ namespace MelvoZa.MetaData
         /// <summary>
         /// 权限ID
         /// </summary>
-        public string PermId { get; set; }
+        public virtual string PermId { get; set; }
 
         /// <summary>
         /// 属性ID
         /// </summary>
-        public string AttrId { get; set; }
+        public virtual string AttrId { get; set; }
 
         /// <summary>
         /// 权限类型
         /// </summary>
-        public int PermData { get; set; }
+        public virtual int PermData { get; set; }
 
         /// <summary>
         /// 成员类型
         /// </summary>
-        public int MemberType { get; set; }
+        public virtual int MemberType { get; set; }
 
         /// <summary>
         /// 成员ID
         /// </summary>
-        public int MemberId { get; set; }
+        public virtual int MemberId { get; set; }
 
         /// <summary>
         /// 成员名称
         /// </summary>
-        public string MemberName { get; set; }
+        public virtual string MemberName { get; set; }
 
         /// <summary>
         /// 是否可继承
         /// </summary>
-        public bool IsExtend { get; set; }
+        public virtual bool IsExtend { get; set; }
     }
 
     [Serializable]
