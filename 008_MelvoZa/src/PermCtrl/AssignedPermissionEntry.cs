@@ -44,15 +44,17 @@ namespace MelvoZa.PermCtrl
         /// </summary>
         public virtual object Clone()
         {
-            // The shallow copy shares SubObjectPermissions with the source; it gets its own
-            // dictionary with cloned values only when OverridedEntry is set, otherwise both
-            // entries keep editing the same dictionary.
+            // The shallow copy gets its own SubObjectPermissions dictionary with cloned values,
+            // so edits to one entry do not reach the other.
             var aClone = (AssignedPermissionEntry)this.MemberwiseClone();
             if (this.OverridedEntry != null)
             {
                 // Recursion follows the OverridedEntry chain, so each level of overriding is
                 // copied as well.
                 aClone.OverridedEntry = (AssignedPermissionEntry)this.OverridedEntry.Clone();
+            }
+            if (this.SubObjectPermissions != null)
+            {
                 aClone.SubObjectPermissions = new Dictionary<string, Melvoza.PermCtrl.SubObjectTypePermission>();
                 foreach (var key in this.SubObjectPermissions.Keys)
                 {
