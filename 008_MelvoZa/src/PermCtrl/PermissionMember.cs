@@ -67,9 +67,9 @@ namespace MelvoZa.PermCtrl
       if (!_requestedHashCode.HasValue)
       {
         // The hash is cached on first use, so changing Type or Id afterwards leaves a stale hash
-        // in hash-based collections. With a null Id the object's identity hash is used, so equal
-        // members with null ids can hash differently.
-        _requestedHashCode = (int)Type * 123 ^ (Id == null ? base.GetHashCode() : Id.GetHashCode());
+        // in hash-based collections. A null Id hashes as zero, so equal members with null ids
+        // hash alike.
+        _requestedHashCode = (int)Type * 123 ^ (Id == null ? 0 : Id.GetHashCode());
       }
       return _requestedHashCode.Value;
     }
