@@ -218,8 +218,8 @@ namespace MelvoZa.PermCtrl {
         /// <returns>副本</returns>
         public object Clone()
         {
-            // The copy carries only the fields passed to the constructor; the original values,
-            // version, category, attachment, audit and State fields are not copied.
+            // The copy carries the constructor fields plus the version, category, attachment,
+            // original values and State fields; the audit fields are not copied.
             return new DocPermissionEntry(
                    EntryId,
                    MemberType,
@@ -230,7 +230,21 @@ namespace MelvoZa.PermCtrl {
                    PermFiles,
                    StartTime,
                    ExpiredTime
-                   );
+                   )
+            {
+                PermFileVers = PermFileVers,
+                PermCateId = PermCateId,
+                PermFileAttachs = PermFileAttachs,
+                OriginalPermission = OriginalPermission,
+                OriginalPermFolders = OriginalPermFolders,
+                OriginalPermFiles = OriginalPermFiles,
+                OriginalPermFileVers = OriginalPermFileVers,
+                OriginalPermCateId = OriginalPermCateId,
+                OriginalPermFileAttachs = OriginalPermFileAttachs,
+                OriginalStartTime = OriginalStartTime,
+                OriginalExpiredTime = OriginalExpiredTime,
+                State = State
+            };
         }
     }
 
