@@ -123,14 +123,21 @@ namespace MelvoZa
             }
 
 
-            // With several servers only a remembered entry is returned; otherwise the result is
-            // empty.
+            // With several servers a remembered entry is returned; otherwise the next server in
+            // turn is remembered and returned.
             var result = string.Empty;
             var key = serviceUri;
             bool contains;
             lock (hashObjectLock)
             {
                 contains = threadServerHash.Contains(key);
+                if (!contains)
+                {
+                    var i = index % _serverList.Count;
+                    index = i + 1;
+                    result = string.Format("tcp://{0}:{1}/{2}", _serverList[i], _port, serviceUri);
+                    threadServerHash[key] = result;
+                }
             }
             // The entry can be removed between the two locks, so the second read may find nothing.
             if (contains)
