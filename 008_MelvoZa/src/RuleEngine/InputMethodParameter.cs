@@ -3,6 +3,7 @@ namespace MelvoZa.RuleEngine
     /// <summary>
     /// 规则类方法的参数封装对象
     /// </summary>
+    [System.Serializable]
     public class InputMethodParameter : InputInfoBase
     {
         /// <summary>
