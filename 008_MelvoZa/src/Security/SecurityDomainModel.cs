@@ -46,9 +46,12 @@ namespace MelvoZa.Security
         {
             get
             {
-                // A null EndIp throws here before the empty check further down runs.
-                this.EndIp = this.EndIp.Replace("*", "0");
-                var arr = this.EndIp.Split(',');
+                // A null EndIp or StartIp is left as null and counted as empty.
+                if (this.EndIp != null)
+                {
+                    this.EndIp = this.EndIp.Replace("*", "0");
+                }
+                var arr = (this.EndIp ?? string.Empty).Split(',');
                 long num = 0;
                 for (int i = 0; i < arr.Length; i++)
                 {
@@ -57,8 +60,11 @@ namespace MelvoZa.Security
                         num = num + MelvoZa.Security.Utility.IPLong(arr[i]);
                     }
                 }
-                this.StartIp = this.StartIp.Replace("*", "0");
-                var arrStart = this.StartIp.Split(',');
+                if (this.StartIp != null)
+                {
+                    this.StartIp = this.StartIp.Replace("*", "0");
+                }
+                var arrStart = (this.StartIp ?? string.Empty).Split(',');
                 long startnum = 0;
                 for (int i = 0; i < arrStart.Length; i++)
                 {
