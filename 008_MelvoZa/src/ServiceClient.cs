@@ -51,9 +51,6 @@ namespace MelvoZa
         public virtual T TryGetApi()
         {
             //在IISHost模式下，如果第一次失败，就重试...
-            //所以只有第一次创建后的当前ServiceClient实例是可用的，
-            //如果当前实例创建不成功...需要重新创建一个新的ServiceClient实例。
-            //此问题发生条件：服务管理器未启动后再启动。
             for (; ; )
             {
                 bool isSuccess = false;
@@ -91,6 +88,7 @@ namespace MelvoZa
                 {
                     return api;
                 }
+                _api = default(T);
                 WriteLog("TryGetApi 失败");
                 Thread.Sleep(SleepValue * 1000);
             }
@@ -139,6 +137,7 @@ namespace MelvoZa
 
                 if (!isSuccess)
                 {
+                    _api = default(T);
                     tryNum--;
                     WriteLog(string.Format("TryGetApi 失败 tryNum = {0}", tryNum));
                     Thread.Sleep(SleepValue * 1000);
