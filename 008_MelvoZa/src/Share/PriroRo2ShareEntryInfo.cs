@@ -104,7 +104,7 @@ namespace MelvoZa.Share
             this.ShareEndTime = shareEndTime == null ? DateTime.MaxValue.Date : DateTime.TryParse(shareEndTime.ToString(), out DateTime parsedShareEndTime) ? parsedShareEndTime : DateTime.MaxValue.Date;
             // ShareUserId and ShareRemark repeat user_id and entry_name.
             this.ShareUserId = (int)reader["user_id"];
-            this.ShareRemark = (string)reader["entry_name"];
+            this.ShareRemark = shareName is DBNull ? "" : (string)shareName;
             this.ShareToId = (int)reader["member_id"];
             this.ShareToType = (int)reader["member_type"];    
         }
