@@ -18,10 +18,10 @@ namespace MelvoZa.UnionSync
         public int FileCompleted { get; set; }
         public int FileFailed { get; set; }
         /// <summary>
-        /// This is derived, not stored. It equals FileCompleted only and ignores FileFailed, so 8
-        /// completed and 2 failed gives 8.
+        /// This is derived, not stored. It equals FileCompleted plus FileFailed, so 8
+        /// completed and 2 failed gives 10.
         /// </summary>
-        public int FileTotal { get{ return this.FileCompleted;}}
+        public int FileTotal { get{ return this.FileCompleted + this.FileFailed;}}
         /// <summary>
         /// 错误ID
         /// </summary>
