@@ -139,7 +139,7 @@ namespace MelvoZa.Data
                 #region 兼容在路径中加入单引号保存报错
                 //同时兼容文档路径文件版本是否加入单引号toUpper
                 //所有字段名(同时字段名变为大写保存)
-                Dictionary<string, string> sqlParameterDict = new Dictionary<string, string>();
+                Dictionary<string, object> sqlParameterDict = new Dictionary<string, object>();
                 List<string> sqlParameterList = new List<string>() { "file_name", "file_verName", "folder_deleteName", "file_lastVerName", "folder_name" };//加入一些可能有单引号的名字字段
                 IncrKeyGenerator incrKeyGenerator = new IncrKeyGenerator("p_");
                 var strDocPath = "";
@@ -160,19 +160,23 @@ namespace MelvoZa.Data
                             // Numbers, booleans and dates are written straight into the SQL text.
                             // Every other non-null value becomes a named parameter, ":p_" plus a
                             // counter.
-                            switch (propertyValue.GetType().Name.ToLower())
+                            switch (classMapping.GetPropertyType(cell.PropertyName) is NHibernate.Type.PersistentEnumType ? "enum" : propertyValue.GetType().Name.ToLower())
                             {
                                 case "int32":
                                 case "int64":
                                 case "double":
                                 case "single":
                                 case "byte":
-                                case "byte[]":
                                 case "sbyte":
                                     rowSql += propertyValue.ToString();
                                     break;
+                                case "byte[]":
+                                    strDocPath = ":" + incrKeyGenerator.Next();
+                                    sqlParameterDict.Add(incrKeyGenerator.Current, propertyValue);
+                                    rowSql += strDocPath;
+                                    break;
                                 case "enum":
-                                    rowSql += Enum.GetName(propertyValue.GetType(), propertyValue);
+                                    rowSql += Convert.ChangeType(propertyValue, Enum.GetUnderlyingType(propertyValue.GetType())).ToString();
                                     break;
                                 case "datetime":
                                     // Dates are reformatted to millisecond precision. A value of
@@ -1257,7 +1261,7 @@ namespace MelvoZa.Data
 
             // The count is parsed from its string form, so the projection's numeric type does not
             // matter.
-            var result = int.Parse(SelectExecuteScalarGetIdCustom(Projections.Count(keyName), queryParameter).ToString());
+            var result = int.Parse(SelectExecuteScalarGetIdCustom(Projections.Count(keyName), new NHibernateQueryParameter { QueryExpresses = queryParameter.QueryExpresses }).ToString());
             if (isReade)
             {
                 logMsg.CallEndTime = DateTime.Now;
@@ -2710,8 +2714,8 @@ namespace MelvoZa.Data
         private string ExpressionToString(Expression<Func<T, bool>> expression)
         {
             // Only a binary body, such as x.A == 1, produces text. Any other body, or a failure
-            // while formatting, gives "". A null expression throws when Body is read.
-            return HandlerBinaryExpression(expression.Body as BinaryExpression, "");
+            // while formatting, gives "". A null expression also gives "".
+            return HandlerBinaryExpression(expression?.Body as BinaryExpression, "");
         }
         //处理二进制表达式
         private string HandlerBinaryExpression(BinaryExpression binaryExpression, string ConnectorString)
