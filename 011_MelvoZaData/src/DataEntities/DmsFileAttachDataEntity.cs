@@ -98,20 +98,22 @@ namespace MelvoZa.Data.DataEntities
 			}
 
         /// <summary>
-        /// Uses object identity, so two instances with the same FileId and AttachFileId have
-        /// different hash codes.
+        /// Uses the composite key, so two instances with the same FileId and AttachFileId have
+        /// the same hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((FileId * 397) ^ AttachFileId);
         }
 
         /// <summary>
-        /// Reference equality: instances loaded separately with the same key compare unequal.
+        /// Key equality: instances loaded separately with the same key compare equal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            DmsFileAttachDataEntity other = obj as DmsFileAttachDataEntity;
+            if (other == null) return false;
+            return FileId == other.FileId && AttachFileId == other.AttachFileId;
         }
     }
 }
