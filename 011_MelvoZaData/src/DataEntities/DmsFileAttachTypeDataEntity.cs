@@ -37,19 +37,22 @@ namespace MelvoZa.Data.DataEntities
 			}
 
         /// <summary>
-        /// Object identity, not the key values.
+        /// Hash of the composite key values.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (InstanceId * 397) ^ AttachType;
         }
 
         /// <summary>
-        /// Reference equality; equal key values do not make two instances equal.
+        /// Key equality; equal key values make two instances equal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            if (ReferenceEquals(this, obj)) return true;
+            DmsFileAttachTypeDataEntity other = obj as DmsFileAttachTypeDataEntity;
+            if (other == null) return false;
+            return InstanceId == other.InstanceId && AttachType == other.AttachType;
         }
     }
 }
