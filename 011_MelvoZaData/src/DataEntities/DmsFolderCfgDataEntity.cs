@@ -34,19 +34,24 @@ public class DmsFolderCfgDataEntity
     public virtual System.String CfgXml { get; set; }
 
     /// <summary>
-    /// Inherited reference hash; the composite key values are not used.
+    /// Hash built from the composite key values FolderId and CfgType.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return unchecked((FolderId * 397) ^ CfgType);
     }
 
     /// <summary>
-    /// Reference equality only, even when FolderId and CfgType match.
+    /// Equal when FolderId and CfgType match.
     /// </summary>
     public override bool Equals(Object obj)
     {
-        return base.Equals(obj);
+        var other = obj as DmsFolderCfgDataEntity;
+        if (other == null)
+        {
+            return false;
+        }
+        return FolderId == other.FolderId && CfgType == other.CfgType;
     }
     #region Constructors
 
