@@ -94,10 +94,16 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// Equality and hashing fall back to reference identity, so two loaded instances with
-			// the same composite key are not equal; NHibernate expects composite-key classes to
-			// compare by key.
-			return base.GetHashCode();
+			// Equality and hashing use the composite key, as NHibernate expects composite-key
+			// classes to compare by key.
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + FolderId;
+				hash = hash * 31 + PermMemberType;
+				hash = hash * 31 + PermMemberId;
+				return hash;
+			}
 		}
 
 		/// <summary>
@@ -109,7 +115,14 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override bool Equals(object obj)
 		{
-			return base.Equals(obj);
+			if (ReferenceEquals(this, obj))
+				return true;
+			DmsFolderGroupPermissionDataEntity other = obj as DmsFolderGroupPermissionDataEntity;
+			if (other == null)
+				return false;
+			return FolderId == other.FolderId
+				&& PermMemberType == other.PermMemberType
+				&& PermMemberId == other.PermMemberId;
 		}
 		#endregion
 	}
