@@ -56,9 +56,17 @@ namespace MelvoZa.Data.DataEntities
         /// </returns>
         public override int GetHashCode()
         {
-            // Reference equality is used despite the composite key, so instances with identical
-            // keys are treated as different objects.
-            return base.GetHashCode();
+            // Hash is built from the composite key, so instances with identical keys match.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + InstanceId;
+                hash = hash * 31 + FolderId;
+                hash = hash * 31 + (TemplateCategory == null ? 0 : TemplateCategory.GetHashCode());
+                hash = hash * 31 + (TemplateName == null ? 0 : TemplateName.GetHashCode());
+                hash = hash * 31 + (LanguageCode == null ? 0 : LanguageCode.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
@@ -70,7 +78,14 @@ namespace MelvoZa.Data.DataEntities
         /// </returns>
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            if (ReferenceEquals(this, obj)) return true;
+            DmsFolderMailTemplateDataEntity other = obj as DmsFolderMailTemplateDataEntity;
+            if (other == null) return false;
+            return InstanceId == other.InstanceId
+                && FolderId == other.FolderId
+                && string.Equals(TemplateCategory, other.TemplateCategory)
+                && string.Equals(TemplateName, other.TemplateName)
+                && string.Equals(LanguageCode, other.LanguageCode);
         }
         #endregion
     }
