@@ -122,8 +122,8 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// Hashing and equality use object identity, not the publish code.
-			return base.GetHashCode();
+			// Hashing and equality use the publish code when it is set.
+			return PublishCode == null ? base.GetHashCode() : PublishCode.GetHashCode();
 		}
 
 		/// <summary>
@@ -135,7 +135,10 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override bool Equals(object obj)
 		{
-			return base.Equals(obj);
+			if (ReferenceEquals(this, obj)) return true;
+			DmsFolderPublishDataEntity other = obj as DmsFolderPublishDataEntity;
+			if (other == null || PublishCode == null) return false;
+			return PublishCode == other.PublishCode;
 		}
 		#endregion
 	}
