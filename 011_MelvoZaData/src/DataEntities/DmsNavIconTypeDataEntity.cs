@@ -21,8 +21,8 @@ namespace MelvoZa.Data.DataEntities
 
         [Property(Column = "icon_modifiedTime")]
         public virtual DateTime? ModifiedTime { get; set; }
-        public override int GetHashCode() => base.GetHashCode();
-        public override bool Equals(object obj) => base.Equals(obj);
+        public override int GetHashCode() => unchecked((InstanceId * 397) ^ (IconType?.GetHashCode() ?? 0));
+        public override bool Equals(object obj) => obj is DmsNavIconTypeDataEntity other && InstanceId == other.InstanceId && string.Equals(IconType, other.IconType);
     }
 
 }
