@@ -43,21 +43,23 @@ namespace MelvoZa.Data.DataEntities
         public virtual int PermLevel { get; set; }
 
         /// <summary>
-        /// Delegates to object, so hashing is by reference rather than by the InstanceId and
-        /// PermIndex pair that forms the composite key.
+        /// Hashes by the InstanceId and PermIndex pair that forms the composite key.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((InstanceId * 397) ^ PermIndex);
         }
 
         /// <summary>
-        /// Reference equality. Two separate instances with the same InstanceId and PermIndex
-        /// compare unequal.
+        /// Key equality. Two separate instances with the same InstanceId and PermIndex
+        /// compare equal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            if (ReferenceEquals(this, obj)) return true;
+            var other = obj as DmsPermissionDataEntity;
+            if (other == null) return false;
+            return InstanceId == other.InstanceId && PermIndex == other.PermIndex;
         }
     }
 }
