@@ -45,8 +45,14 @@ namespace MelvoZa.Data.DataEntities
         /// <returns>哈希码</returns>
         public override int GetHashCode()
         {
-            // Uses the object-identity hash, not the composite key.
-            return base.GetHashCode();
+            // Uses the composite key.
+            unchecked
+            {
+                int hash = InstanceId;
+                hash = (hash * 397) ^ (SrName != null ? SrName.GetHashCode() : 0);
+                hash = (hash * 397) ^ (LangCode != null ? LangCode.GetHashCode() : 0);
+                return hash;
+            }
         }
 
         /// <summary>
@@ -56,8 +62,10 @@ namespace MelvoZa.Data.DataEntities
         /// <returns>如果相等返回真，否则返回假。</returns>
         public override bool Equals(object obj)
         {
-            // Uses reference equality, so two loads of the same name and language are not equal.
-            return base.Equals(obj);
+            // Compares the composite key, so two loads of the same name and language are equal.
+            var other = obj as DmsStringResourceDataEntity;
+            if (other == null) return false;
+            return InstanceId == other.InstanceId && string.Equals(SrName, other.SrName) && string.Equals(LangCode, other.LangCode);
         }
 
 
