@@ -64,18 +64,20 @@ namespace MelvoZa.Data.DataEntities
         public virtual string SourceRecord { get; set; }
 
         /// <summary>
-        /// NHibernate needs composite-id classes to override Equals and GetHashCode; these fall
-        /// back to reference identity, so two loaded instances with the same key do not compare
+        /// NHibernate needs composite-id classes to override Equals and GetHashCode; these compare
+        /// PlanId and FileEntityId, so two loaded instances with the same key compare
         /// equal.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return PlanId.GetHashCode() ^ (FileEntityId == null ? 0 : FileEntityId.GetHashCode());
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            var other = obj as FtoPlanRecordDataEntity;
+            if (other == null) return false;
+            return PlanId == other.PlanId && string.Equals(FileEntityId, other.FileEntityId);
         }
     }
 }
