@@ -44,9 +44,12 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// Falls back to reference identity even though the entity has a composite key, so two
-			// instances loaded for the same row hash differently.
-			return base.GetHashCode();
+			// Built from the three composite key values, so two instances loaded for the same row
+			// hash alike.
+			unchecked
+			{
+				return ((StgEntryType * 397) ^ StgEntryId) * 397 ^ StgProcType;
+			}
 		}
 
 		/// <summary>
@@ -62,9 +65,15 @@ namespace MelvoZa.Data.DataEntities
 		/// </returns>
 		public override bool Equals(object obj)
 		{
-			// Reference equality only; instances with the same three key values compare unequal
-			// unless they are the same object.
-			return base.Equals(obj);
+			// Instances with the same three key values compare equal.
+			MwProcessStrategyDataEntity other = obj as MwProcessStrategyDataEntity;
+			if (other == null)
+			{
+				return false;
+			}
+			return StgEntryType == other.StgEntryType
+				&& StgEntryId == other.StgEntryId
+				&& StgProcType == other.StgProcType;
 		}
 	}
 	#endregion
