@@ -55,6 +55,7 @@ namespace MelvoZa.SyncData.Manage
                 // an empty code survive this clear.
                 string sCatQuery1 = "from " + c + " where " + c2+"<>''";
                 session.Delete(sCatQuery1);
+                session.Flush();
             }
         }
 
