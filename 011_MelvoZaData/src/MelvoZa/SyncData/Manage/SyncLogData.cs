@@ -33,6 +33,7 @@ namespace MelvoZa.SyncData.Manage
                 // Id > 0 matches every row with a positive key, so this clears the whole log.
                 string sCatQuery1 = "from " + c +" where "+c2 +">0";
                 session.Delete(sCatQuery1);
+                session.Flush();
             }
         }
 
