@@ -26,6 +26,7 @@ namespace MelvoZa.SyncData.Manage
                 // Id, so rows with Id zero or below are never deleted.
                 string sql = "from " + tableName + " where " + P((SyncOrganizationRecordModel x) => x.Id) + ">0";
                 session.Delete(sql);
+                session.Flush();
             }
         }
         /// <summary>
