@@ -40,6 +40,7 @@ namespace MelvoZa.SyncData.Manage
                 // null or empty remain.
                 string sql = "from " + tableName + " where " + P((SyncPositionModel x) => x.PositionCode) + "<>''";
                 session.Delete(sql);
+                session.Flush();
             }
         }
         /// <summary>
