@@ -31,9 +31,10 @@ namespace MelvoZa.SyncData.Manage
                 // positive key.
                 string hql = "from " + tableName + " where " + colId + ">0";
                 // Session.Delete with an HQL string loads each matching entity and deletes it one
-                // by one. No Flush follows inside this using block, so whether the deletes reach
-                // the database depends on the session's flush behaviour on dispose.
+                // by one. The Flush that follows sends the deletes to the database before the
+                // session is disposed.
                 session.Delete(hql);
+                session.Flush();
             }
         }
 
