@@ -36,6 +36,7 @@ namespace MelvoZa.SyncData.Manage
                 // code, so rows with an empty code are kept.
                 string hql = "from " + tableName + " where " + colId + "<>''";
                 session.Delete(hql);
+                session.Flush();
             }
         }
 
@@ -199,7 +200,7 @@ namespace MelvoZa.SyncData.Manage
             var list = new List<SyncUserModel>();
             // Property names double as parameter names. For example, if the property were
             // Versions, the clause would read "a.Versions=:Versions".
-            var hql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a."+_colType+"=:"+_colType+" ";
+            var hql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a."+_colType+"=:"+_colType+" order by a." + P<SyncUserModel>(p => p.Id);
             using (ISession session = new MelvoZa.Data.DataAccessor().OpenSession())
             {
                 IQuery query = session.CreateQuery(hql).SetParameter(_colVersions, version).SetParameter(_colType, type);
@@ -208,8 +209,7 @@ namespace MelvoZa.SyncData.Manage
                     // pageIndex starts at 1. For example, index 2 with size 2000 starts at row
                     // 2000.
                     int firstResult = (pageIndex - 1) * pageSize;
-                     // No order by is applied, so page boundaries rely on the database returning
-                     // rows in the same order on each call.
+                     // Rows are ordered by Id, so page boundaries stay stable across calls.
                      list = query.SetFirstResult(firstResult).SetMaxResults(pageSize).List<SyncUserModel>().ToList();
                 }
             }
