@@ -37,6 +37,7 @@ namespace MelvoZa.SyncData.Manage
                 var colId = P<SyncUserGroupModel>(x => x.Id);
                 var strHql = "from " + entName + " where " + colId + "<>''";
                 session.Delete(strHql);
+                session.Flush();
             }
         }
 
