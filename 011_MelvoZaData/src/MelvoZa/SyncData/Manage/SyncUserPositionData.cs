@@ -35,6 +35,7 @@ namespace MelvoZa.SyncData.Manage
                 var colId = P<SyncUserPositionModel>(x => x.Id);
                 var strHql = "from " + entName + " where " + colId + "<>''";
                 session.Delete(strHql);
+                session.Flush();
             }
         }
 
