@@ -1468,7 +1468,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public TABLE_ui_quicknavigation CreateUiQuicknavigationDataTable()
         {
             // This one uses spaces. CreateUI_quicknavigationDataTable builds the same type with
-            // double quotes, so the two methods give differently configured descriptors.
+            // the same arguments.
             return new TABLE_ui_quicknavigation(' ', ' ', ' ', ' ');
         }
         /// <summary>
@@ -1639,10 +1639,8 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// <returns></returns>
         public TABLE_ui_quicknavigation CreateUI_quicknavigationDataTable()
         {
-            // These arguments differ from every other descriptor in the factory, including
-            // CreateUiQuicknavigationDataTable for this same type. Callers get different results
-            // depending on which method they pick.
-            return new TABLE_ui_quicknavigation('"', '"', '"', '"');
+            // These arguments match CreateUiQuicknavigationDataTable for this same type.
+            return new TABLE_ui_quicknavigation(' ', ' ', ' ', ' ');
         }
         /// <summary>
         /// 信息栏模块数据表。
