@@ -136,6 +136,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             // rowNumber is the last row of the requested page. For example, page 3 with size 10
             // gives 30, so the inner query takes the first 30 rows.
             int rowNumber = pageNum * pageSize;//单位表格是 起始行加分页数
+            int startRow = (pageNum - 1) * pageSize;
             strSql = string.Format("select {0}  from {1}", fields, tableName);
 
             if (!string.IsNullOrEmpty(whereCause))
@@ -168,11 +169,10 @@ namespace MelvoZa.Data.MySqlDataProviders
             }
             else
             {
-                // Without a sort order, the tail cannot be selected. Taking the first pageSize of
-                // the first N rows returns page 1 for any page number, because MySQL returns
-                // unordered rows in no fixed order.
-                strSql = string.Format("select * from (select  a.* from ({0}) a limit {1}) b", strSql,
-                    pageSize);
+                // Without a sort order, the tail cannot be selected by reversing. The page is taken
+                // from the first N rows by offset, but MySQL returns unordered rows in no fixed order.
+                strSql = string.Format("select * from (select  a.* from ({0}) a limit {2},{1}) b", strSql,
+                    pageSize, startRow);
             }
             return strSql;
         }
@@ -293,11 +293,10 @@ namespace MelvoZa.Data.MySqlDataProviders
 
             totalCount = Convert.ToInt32(ExecuteScalar(countSql));
 
-            // The @rowNum user variable, reset by the cross join with r, numbers the rows. The
-            // where clause is applied after the cross join, so the filter sees columns from both t
-            // and r.
-            string strSql = string.Format("select t.{1},(@rowNum:=@rowNum+1) as rownum from (" +
-                " select * from {0} )  as t,(Select (@rowNum :=0) ) r ", tableName, fields);
+            // The @rowNum user variable, reset by the cross join with r, numbers the rows of the
+            // sorted inner result. The where clause filters the rows of t.
+            string strSql = string.Format("select t.{1} from (" +
+                " select * from {0} )  as t ", tableName, fields);
 
             if (!string.IsNullOrEmpty(whereCause))
             {
@@ -309,12 +308,12 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 // Columns in sortOrder are prefixed with t., so only one unqualified column name
                 // works.
-                orderSql = " order by t." + sortOrder + (sortDesc ? " desc" : " asc");
+                orderSql = " order by t." + sortOrder + (sortDesc ? " desc" : " asc") + " limit " + (pageNum * pageSize).ToString();
             }
             strSql = strSql + orderSql;
+            strSql = string.Format("select b.*,(@rowNum:=@rowNum+1) as rownum from ({0}) b,(Select (@rowNum :=0) ) r ", strSql);
             // Rows numbered from start+1 to pageNum*pageSize are kept. For example, page 2 with
-            // size 10 keeps rows 11 to 20. The numbering depends on the order MySQL assigns
-            // variables in, relative to ORDER BY.
+            // size 10 keeps rows 11 to 20. The numbering follows the sorted, limited inner result.
             strSql = string.Format("select * from ({0}) a where a.rownum > {1} and a.rownum < {2}", strSql, (pageNum - 1) * pageSize, pageNum * pageSize + 1);
             return strSql;
         }
