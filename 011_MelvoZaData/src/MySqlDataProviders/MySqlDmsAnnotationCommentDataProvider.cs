@@ -160,7 +160,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 			IList<NHibernate.Criterion.Order> orders = new List<NHibernate.Criterion.Order>();
 			if(!string.IsNullOrEmpty(sortOrder))
 			{
-				orders.Add(new NHibernate.Criterion.Order(sortOrder, isDesc));
+				orders.Add(new NHibernate.Criterion.Order(sortOrder, !isDesc));
 			}
 
 			NHibernateQueryParameter queryParameter = new NHibernateQueryParameter()
