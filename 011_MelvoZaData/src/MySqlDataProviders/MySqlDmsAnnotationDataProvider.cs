@@ -140,7 +140,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> orders = new List<Order>();
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                orders.Add(new Order(sortOrder, isDesc));
+                orders.Add(new Order(sortOrder, !isDesc));
             }
 
             NHibernateQueryParameter queryParameter = new NHibernateQueryParameter
@@ -171,7 +171,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 
             IList<Order> orders = new List<Order>();
             // Oldest first, so the newest annotation is drawn last.
-            orders.Add(new Order(_columnDateTimeCreated, false));
+            orders.Add(new Order(_columnDateTimeCreated, true));
 
             NHibernateQueryParameter queryParameter = new NHibernateQueryParameter
             {
@@ -235,9 +235,9 @@ namespace MelvoZa.Data.MySqlDataProviders
                     expresses.Add(Restrictions.Eq(P(e => e.AnnotationType), annotationType));
                 }
 
-                // lastDays = 7 keeps rows created after now minus 7 days. Here -1 is not skipped,
-                // so -1 gives a cutoff one day in the future.
-                if (lastDays != null && lastDays != 0)
+                // lastDays = 7 keeps rows created after now minus 7 days. -1 means no age limit,
+                // as in the SQL branch.
+                if (lastDays != null && lastDays != 0 && lastDays != -1)
                 {
                     expresses.Add(Restrictions.Gt(P(e => e.DateTimeCreated), DateTime.Now.AddDays(Convert.ToInt32(lastDays * -1))));
                 }
@@ -307,7 +307,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                         hql.Append(" AND " + _columnAnnotationType + " = :AnnotationType ");
                     }
 
-                    // Unlike the criteria path, -1 is treated here as no age limit.
+                    // As in the criteria path, -1 is treated here as no age limit.
                     if (lastDays != null && lastDays != 0 && lastDays != -1)
                     {
                         hql.Append(" AND " + _columnDateTimeCreated + " > :Creation ");
