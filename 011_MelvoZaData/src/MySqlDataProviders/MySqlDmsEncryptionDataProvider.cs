@@ -80,8 +80,8 @@ namespace MelvoZa.Data.MySqlDataProviders
                 {
                     foreach (var item in entity)
                     {
-                        // The in-memory entity is set to 2 before the update, so the caller sees
-                        // the new state even when the update matched no row.
+                        // The in-memory entity is set to 2 before the update, so the update
+                        // parameter carries the new state.
                         item.EncryptState = 2;
                         // The WHERE clause repeats the old file state and requires encrypt state
                         // 4. A row already moved by another worker after the read is not touched
@@ -102,9 +102,9 @@ namespace MelvoZa.Data.MySqlDataProviders
                             query.SetParameter("oldFileVerId", item.FileVerId);
                             query.SetParameter("oldfilestate", item.FileState);
                             query.SetParameter("oldencryptstate", 4);
-                            // The affected row count is not checked, so a job whose update matched
-                            // nothing is still added to the result.
-                            query.ExecuteUpdate();
+                            // A job whose update matched nothing was claimed elsewhere and is left
+                            // out of the result.
+                            if (query.ExecuteUpdate() == 0) continue;
                         }
                         returnlEntity.Add(item);
                     }
