@@ -73,7 +73,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> orders = new List<Order>();
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                orders.Add(new Order(sortOrder, isDesc));
+                orders.Add(new Order(sortOrder, !isDesc));
             }
             NHibernateQueryParameter queryParam = new NHibernateQueryParameter()
             {
