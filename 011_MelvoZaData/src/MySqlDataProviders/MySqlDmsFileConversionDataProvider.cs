@@ -192,8 +192,8 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 hql += " order by " + sortString + " ";
             }
-            // Any non-zero count, including a negative one, appends a limit clause.
-            if (count != 0)
+            // Only a positive count appends a limit clause.
+            if (count > 0)
             {
                 hql += string.Format(" limit {0}", count);
             }
@@ -549,6 +549,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                         // appears in the MySQL message. That entity and all before it are dropped,
                         // and the rest is inserted again by recursion. For example, in a batch of
                         // 5 with a match at index 2, the first 3 are removed and 2 are retried.
+                        int countBefore = entityList.Count;
                         for (int idx = 0; idx < entityList.Count; idx++)
                         {
                             if (message.Contains(string.Format("{0}-{1}", entityList[idx].InstanceId, entityList[idx].FileVerId)))
@@ -557,7 +558,10 @@ namespace MelvoZa.Data.MySqlDataProviders
                                 break;
                             }
                         }
-
+                        if (entityList.Count == countBefore)
+                        {
+                            throw;
+                        }
                     }
                     else if (e.InnerException is SqlException)
                     {
