@@ -561,8 +561,10 @@ namespace MelvoZa.Data.MySqlDataProviders
 
                 // Files with no security level (id 0 or less) are always excluded when
                 // secret-edition checking is on.
-                sqlCondition += " and securityLevel_id>0 and securityLevel_id in (" +
-                                string.Join(',', showFileSecLevels) + ") ";
+                sqlCondition += showFileSecLevels.Count > 0
+                    ? " and securityLevel_id>0 and securityLevel_id in (" +
+                      string.Join(',', showFileSecLevels) + ") "
+                    : " and 1=0 ";
             }
 
 
