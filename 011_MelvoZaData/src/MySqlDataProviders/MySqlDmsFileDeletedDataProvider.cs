@@ -963,7 +963,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             string hql = string.Format(@"update {0} set {1}={9},{2}={10},{3}={10},{4}=:deleteTime,{5}=:deleteTime,{6}=1,{7}={12},{14}=:operatorName,{16}=:operatorName where {8}={13}",
                 TableName,
                 P<DmsFileDataEntity>(d => d.FileState),
-                P<DmsFileDataEntity>(d => d.FileDeleteOperator),
+                P<DmsFileDataEntity>(d => d.FilePurgeOperator),
                 P<DmsFileDataEntity>(d => d.FileModifyOperator),
                 P<DmsFileDataEntity>(d => d.FileModifyTime),
                 P<DmsFileDataEntity>(d => d.FilePurgeTime),
@@ -977,7 +977,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 fileId,
                 P<DmsFileDataEntity>(d => d.FileModifyOperatorName),
                 operatorName,
-                P<DmsFileDataEntity>(d => d.FileDeleteOperatorName),
+                P<DmsFileDataEntity>(d => d.FilePurgeOperatorName),
                 operatorName
                 );
 
