@@ -43,15 +43,22 @@ namespace MelvoZa.Data.MySqlDataProviders
                 string OrderCauseStr = WrapOrder(orderField, orderDesc);
                 string ColumnName_IsDeleted = P((DmsFileDataEntity c) => c.IsDeleted);
                 string ColumnName_IsIsolated = P((DmsFileDataEntity f) => f.IsIsolated);
+                string ExtraWhere = "";
+                if (!uploadTimeStart.Equals(DateTime.MinValue))
+                    ExtraWhere += " and f." + P((DmsFileDataEntity c) => c.FileCreateTime) + ">=:uploadTimeStart";
+                if (!uploadTimeEnd.Equals(DateTime.MinValue))
+                    ExtraWhere += " and f." + P((DmsFileDataEntity c) => c.FileCreateTime) + "<=:uploadTimeEnd";
+                if (!string.IsNullOrEmpty(fileName))
+                    ExtraWhere += " and f." + P((DmsFileDataEntity c) => c.FileName) + " like :fileName";
 
                 //执行语句
-                string HqlString = string.Format(@"select f from {0} as f, {1} as v where f.{2}=v.{3} and v.{4}=:{4} and f.{5}=:{5} and f.{6}=:{6} {7}", TableName, typeof(DmsFileVerDataEntity).Name
+                string HqlString = string.Format(@"select f from {0} as f, {1} as v where f.{2}=v.{3} and v.{4}=:{4} and f.{5}=:{5} and f.{6}=:{6}{8} {7}", TableName, typeof(DmsFileVerDataEntity).Name
                         , P((DmsFileDataEntity c) => c.FileLastVerId), ColumnName_FileVerId
-                        , ColumnName_CreateOperator, ColumnName_IsDeleted, ColumnName_IsIsolated, OrderCauseStr);
+                        , ColumnName_CreateOperator, ColumnName_IsDeleted, ColumnName_IsIsolated, OrderCauseStr, ExtraWhere);
                 //查询数量总数
-                string HqlCountString = string.Format(@"select count(f) from {0} as f, {1} as v where f.{2}=v.{3} and v.{4}=:{4} and f.{5}=:{5} and f.{6}=:{6}", TableName, typeof(DmsFileVerDataEntity).Name
+                string HqlCountString = string.Format(@"select count(f) from {0} as f, {1} as v where f.{2}=v.{3} and v.{4}=:{4} and f.{5}=:{5} and f.{6}=:{6}{7}", TableName, typeof(DmsFileVerDataEntity).Name
                         , P((DmsFileDataEntity c) => c.FileLastVerId), ColumnName_FileVerId
-                        , ColumnName_CreateOperator, ColumnName_IsDeleted, ColumnName_IsIsolated);
+                        , ColumnName_CreateOperator, ColumnName_IsDeleted, ColumnName_IsIsolated, ExtraWhere);
 
                 var queryCount = session.CreateQuery(HqlCountString);
                 // Only the first id is bound; the other ids in userIdList do not filter this
@@ -59,6 +66,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 queryCount.SetParameter<int>(ColumnName_CreateOperator, userIdList.First());
                 queryCount.SetParameter<bool>(ColumnName_IsDeleted, true);
                 queryCount.SetParameter<bool>(ColumnName_IsIsolated, true);
+                SetPersonalFilterParameters(queryCount, uploadTimeStart, uploadTimeEnd, fileName);
                 // HQL count comes back as Int64; the cast to int assumes the count fits in an int.
                 totalCount = (int)queryCount.UniqueResult<Int64>();
 
@@ -66,6 +74,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 query.SetParameter<int>(ColumnName_CreateOperator, userIdList.First());
                 query.SetParameter<bool>(ColumnName_IsDeleted, true);
                 query.SetParameter<bool>(ColumnName_IsIsolated, true);
+                SetPersonalFilterParameters(query, uploadTimeStart, uploadTimeEnd, fileName);
 
                 // The page query runs only when the count found rows, which saves a round trip on
                 // an empty result.
@@ -92,6 +101,16 @@ namespace MelvoZa.Data.MySqlDataProviders
 
                 return new List<DmsFileDataEntity>();
             }
+        }
+
+        private static void SetPersonalFilterParameters(NHibernate.IQuery query, DateTime uploadTimeStart, DateTime uploadTimeEnd, string fileName)
+        {
+            if (!uploadTimeStart.Equals(DateTime.MinValue))
+                query.SetParameter<DateTime>("uploadTimeStart", uploadTimeStart.Date);
+            if (!uploadTimeEnd.Equals(DateTime.MinValue))
+                query.SetParameter<DateTime>("uploadTimeEnd", uploadTimeEnd.Date.AddDays(1).AddSeconds(-1));
+            if (!string.IsNullOrEmpty(fileName))
+                query.SetParameter<string>("fileName", "%" + fileName + "%");
         }
 
         /// <summary>
