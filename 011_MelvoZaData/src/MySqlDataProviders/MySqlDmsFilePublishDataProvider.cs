@@ -46,8 +46,8 @@ namespace MelvoZa.Data.MySqlDataProviders
         hql = "select a from " + this.TableName + " a where " + whereCause + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString());
         return Enumerable.ToList<DmsFilePublishDataEntity>((IEnumerable<DmsFilePublishDataEntity>) this.SelectByHQL(hql, parameters));
       }
-      hql = "SELECT a from " + this.TableName + " a where " + whereCause + " " + sortOrder + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString());
-      return Enumerable.ToList<DmsFilePublishDataEntity>((IEnumerable<DmsFilePublishDataEntity>) this.SelectByHQL(hql, parameters));
+      hql = "SELECT a from " + this.TableName + " a where " + whereCause + " ORDER BY " + sortOrder;
+      return this.SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
     }
     public List<DmsFilePublishDataEntity> GetExpirePublishFiles(DateTime expireDay, int size)
     {
