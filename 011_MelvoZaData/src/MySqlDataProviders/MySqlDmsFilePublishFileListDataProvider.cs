@@ -27,7 +27,7 @@ namespace MelvoZa.Data.MySqlDataProviders
       if (!string.IsNullOrEmpty(fileIds))
       {
         hql = hql + " and a." + property + " in (:" + property + ") ";
-        parameters.Add((object) property, (object) fileIds);
+        parameters.Add((object) property, (object) Enumerable.ToList<int>(Enumerable.Select<string, int>((IEnumerable<string>) fileIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), (Func<string, int>) (s => int.Parse(s.Trim())))));
       }
       this.UpdateBYHQL(hql, parameters);
     }
@@ -65,6 +65,8 @@ namespace MelvoZa.Data.MySqlDataProviders
     }
     public List<string> SelectPublishCodeByFileIds(List<int> fileIds)
     {
+      if (fileIds.Count == 0)
+        return new List<string>();
       string str1 = Enumerable.Aggregate<string>(Enumerable.Select<int, string>((IEnumerable<int>) fileIds, (Func<int, string>) (d => d.ToString())), (Func<string, string, string>) ((a, b) => a + "," + b));
       string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
       string str3 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
