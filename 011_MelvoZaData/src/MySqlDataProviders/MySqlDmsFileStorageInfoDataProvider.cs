@@ -88,7 +88,8 @@ namespace MelvoZa.Data.MySqlDataProviders
             P<DmsFileStorageInfoDataEntity>(p => p.FileVerId) + "=:oldFileVerId and " +
             P<DmsFileStorageInfoDataEntity>(p => p.FileStorageType) + "=:oldFileStorageType and " +
             P<DmsFileStorageInfoDataEntity>(p => p.RegionId) + "=:oldRegionId";
-            ISession session = new DataAccessor().OpenSession();
+            using (ISession session = new DataAccessor().OpenSession())
+            {
             IQuery query = session.CreateQuery(hql);
             // Both the new and the old version id take fileVerId, so rows keep their version id.
             query.SetParameter<int>("fileVerId", fileVerId);
@@ -105,6 +106,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             query.SetParameter<DateTime>("lastReadTime", entity.LastReadTime);
 
             query.ExecuteUpdate();
+            }
         }
 
         /// <summary>
@@ -127,7 +129,8 @@ namespace MelvoZa.Data.MySqlDataProviders
             P<DmsFileStorageInfoDataEntity>(p => p.FileStorageType) + "=:oldFileStorageType and " +
             P<DmsFileStorageInfoDataEntity>(p => p.FileName) + "=:oldFileName and " +
             P<DmsFileStorageInfoDataEntity>(p => p.RegionId) + "=:regionId";
-            ISession session = new DataAccessor().OpenSession();
+            using (ISession session = new DataAccessor().OpenSession())
+            {
             IQuery query = session.CreateQuery(hql);
             query.SetParameter<string>("fileEntityId", entity.FileEntityId);
 
@@ -138,6 +141,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             query.SetParameter<DateTime>("lastReadTime", entity.LastReadTime);
 
             query.ExecuteUpdate();
+            }
         }
 
         #endregion 更新
