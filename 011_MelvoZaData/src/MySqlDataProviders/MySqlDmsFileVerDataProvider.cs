@@ -187,10 +187,9 @@ namespace MelvoZa.Data.MySqlDataProviders
                 var and = NHibernate.Criterion.Restrictions.And(NHibernate.Criterion.Restrictions.Eq(GetProjection<DmsFileVerDataEntity>(file => file.FileId), fileid)
                    , NHibernate.Criterion.Restrictions.Eq(GetProjection<DmsFileVerDataEntity>(file => file.FileVerState), 0));//0正常状态
                 crite.Add(and);
-                // The sum comes back as null when nothing matches, so this line depends on at
-                // least one matching version existing.
-                return long.Parse(crite.SetProjection(NHibernate.Criterion.Projections.Sum(GetProjection<DmsFileVerDataEntity>(f => f.FileSize)))
-                    .UniqueResult().ToString());
+                // The sum comes back as null when nothing matches, which is reported as 0.
+                return long.Parse((crite.SetProjection(NHibernate.Criterion.Projections.Sum(GetProjection<DmsFileVerDataEntity>(f => f.FileSize)))
+                    .UniqueResult() ?? 0).ToString());
             }
         }
 
