@@ -36,7 +36,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             // With no sort field the result is left in database order; isDesc is ignored then.
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                queryOrders.Add(new Order(sortOrder, isDesc));
+                queryOrders.Add(new Order(sortOrder, !isDesc));
             }
             NHibernateQueryParameter parameters = new NHibernateQueryParameter() { QueryExpresses = expresses, QueryOrders = queryOrders, QueryPagingContext = null };
 
