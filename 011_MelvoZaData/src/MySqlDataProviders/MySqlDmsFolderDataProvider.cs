@@ -264,7 +264,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                     var criteria = session.CreateCriteria<DmsFolderDataEntity>();
                     criteria.Add(root1);
 
-                    var folders = criteria.List<DmsFolderDataEntity>().ToArray();
+                    var folders = criteria.List<DmsFolderDataEntity>().Where(f => f.FolderId != f.FolderParentFolderId).ToArray();
                     parentFolderIds = folders.Select(f => f.FolderId).ToList();
                     returnFolders.AddRange(folders);
                 }
@@ -623,14 +623,15 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         /// <summary>
         /// Hands creator fields from oldUserId to newUserId on non-deleted folders whose path
-        /// contains "topFolderId\". The pattern has wildcards on both sides, so the id may appear
-        /// at any depth.
+        /// contains the whole segment "topFolderId\", either at the start or after a separator,
+        /// so the id may appear at any depth.
         /// </summary>
         public void AssignFolderCreator(int newUserId, string newUserName, int oldUserId, int topFolderId)
         {
-            string subpath = EscapeBackslash(topFolderId.ToString() + "\\");
-            string hql = "UPDATE " + this.TableName + " SET " + _createOperatorPropertyName + "=:newUserId," + _createOperatorNamePropertyName + "=:newUserName WHERE " + _createOperatorPropertyName + "=:oldUserId and " + _pathPropertyName + " like :filePath and " + P<DmsFolderDataEntity>(e => e.IsDeleted) + " = 0";
+            string subpath = EscapeBackslash("\\" + topFolderId.ToString() + "\\");
+            string hql = "UPDATE " + this.TableName + " SET " + _createOperatorPropertyName + "=:newUserId," + _createOperatorNamePropertyName + "=:newUserName WHERE " + _createOperatorPropertyName + "=:oldUserId and (" + _pathPropertyName + " like :filePath or " + _pathPropertyName + " like :startPath) and " + P<DmsFolderDataEntity>(e => e.IsDeleted) + " = 0";
             Dictionary<string, object> hqlParams = new Dictionary<string, object>();
+            hqlParams.Add("startPath", EscapeBackslash(topFolderId.ToString() + "\\") + "%");
             hqlParams.Add("newUserId", newUserId);
             hqlParams.Add("newUserName", newUserName);
             hqlParams.Add("oldUserId", oldUserId);            
@@ -640,10 +641,11 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         public void AssignFolderModifier(int newUserId, string newUserName, int oldUserId, int topFolderId)
         {
-            string subpath = EscapeBackslash(topFolderId.ToString() + "\\");
-            string hql = "UPDATE " + this.TableName + " SET " + _modifyOperatorPropertyName + "=:newUserId," + _modifyOperatorNamePropertyName + "=:newUserName WHERE " + _modifyOperatorPropertyName + "=:oldUserId and " + _pathPropertyName + " like :filePath and " + P<DmsFolderDataEntity>(e => e.IsDeleted) + " = 0";
+            string subpath = EscapeBackslash("\\" + topFolderId.ToString() + "\\");
+            string hql = "UPDATE " + this.TableName + " SET " + _modifyOperatorPropertyName + "=:newUserId," + _modifyOperatorNamePropertyName + "=:newUserName WHERE " + _modifyOperatorPropertyName + "=:oldUserId and (" + _pathPropertyName + " like :filePath or " + _pathPropertyName + " like :startPath) and " + P<DmsFolderDataEntity>(e => e.IsDeleted) + " = 0";
 
             Dictionary<string, object> hqlParams = new Dictionary<string, object>();
+            hqlParams.Add("startPath", EscapeBackslash(topFolderId.ToString() + "\\") + "%");
             hqlParams.Add("newUserId", newUserId);
             hqlParams.Add("newUserName", newUserName);
             hqlParams.Add("oldUserId", oldUserId);
@@ -744,7 +746,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public string GetOrderFieldName(string fieldName)
         {
             //@sort System bundle value
-            PropertyInfo propertyInfo = typeof(DmsFolderDataEntity).GetProperty(fieldName);
+            PropertyInfo propertyInfo = string.IsNullOrEmpty(fieldName) ? null : typeof(DmsFolderDataEntity).GetProperty(fieldName);
             if (propertyInfo != null)
             {
                 return fieldName;
