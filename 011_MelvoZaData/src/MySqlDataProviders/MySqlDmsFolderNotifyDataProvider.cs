@@ -72,6 +72,10 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         public List<int> SelectByFolderIds(List<int> folderIds)
         {
+            if (folderIds.Count == 0)
+            {
+                return new List<int>();
+            }
             var whereclaus = folderIds.Select(d => { return d.ToString(); }).Aggregate((a, b) => { return a + "," + b; });
 
             var notifyId = P(d => d.NotifyId);
