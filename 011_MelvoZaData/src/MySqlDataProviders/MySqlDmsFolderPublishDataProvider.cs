@@ -93,7 +93,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             }
             else
             {
-                string hql = "FROM " + TableName + " WHERE " + whereCause + " ORDER BY " + sortOrder;
+                string hql = "FROM " + TableName + " WHERE " + whereCause + " " + sortOrder;
                 return SelectByHQL(hql, parameters).ToList();
             }
         }
@@ -114,14 +114,14 @@ namespace MelvoZa.Data.MySqlDataProviders
             totalCount = SelectByHQL(totalSql, parameters).ToList().Count;
             if (string.IsNullOrEmpty(sortOrder))
             {
-                string hql = "select a from " + TableName + " a where " + whereCause + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString());
-                return SelectByHQL(hql, parameters).ToList();
+                string hql = "select a from " + TableName + " a where " + whereCause;
+                return SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
             }
             else
             {
-                string sql = "SELECT a from " + TableName + " a where " + whereCause + " " + sortOrder + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString()) + " ";
-                var list1 = SelectByHQL(sql, parameters).ToList();
-                string hql = "from " + TableName + " a where " + whereCause + " " + sortOrder + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString()) + " ";
+                string sql = "SELECT a from " + TableName + " a where " + whereCause + " " + sortOrder;
+                var list1 = SelectByHQL(sql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
+                string hql = "from " + TableName + " a where " + whereCause + " " + sortOrder;
                 var list = SelectByHQL(hql, parameters).ToList();
                 return list1.Join(list, a => a.PublishCode, b => b.PublishCode, (a, b) => a).ToList();
             }
