@@ -129,8 +129,11 @@ namespace MelvoZa.Data.MySqlDataProviders
             parms.Add("oldUserId", oldUserId);
             parms.Add(_columnFolderId, folderId);
             // Only the row for this folder and the old user changes; if the new user already holds
-            // a permission on the folder, the update yields a second row with the same folder and
-            // user pair.
+            // a permission on the folder, that row is removed first so the pair stays unique.
+            if (oldUserId != newUserId && SelectByPrimaryKeys(folderId, oldUserId) != null)
+            {
+                DeleteByPrimaryKeys(folderId, newUserId);
+            }
             UpdateBYHQL(hql, parms);
         }
 
