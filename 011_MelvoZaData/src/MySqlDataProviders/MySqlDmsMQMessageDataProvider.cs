@@ -53,12 +53,14 @@ namespace MelvoZa.Data.MySqlDataProviders
             // Only rows of this service that are still in oldStatus change. The return value is
             // the number of rows moved, and 0 means none were in oldStatus.
             string hql = "UPDATE " + TableName + " SET " + P<DmsMQMessageDataEntity>(p => p.MsgStatus) + "=:status WHERE " + P<DmsMQMessageDataEntity>(p => p.ServiceName) + "=:servicename and " + P<DmsMQMessageDataEntity>(p => p.MsgStatus) + "=:oldstatus";
-            var session = new DataAccessor().OpenSession();
-            var query = session.CreateQuery(hql);
-            query.SetParameter("status", status);
-            query.SetParameter("oldstatus", oldStatus);
-            query.SetParameter("servicename", serviceName);
-            return query.ExecuteUpdate();
+            using (var session = new DataAccessor().OpenSession())
+            {
+                var query = session.CreateQuery(hql);
+                query.SetParameter("status", status);
+                query.SetParameter("oldstatus", oldStatus);
+                query.SetParameter("servicename", serviceName);
+                return query.ExecuteUpdate();
+            }
         }
         /// <summary>
         /// This works like the service-wide update but for one message. A return of 0 means the
@@ -67,12 +69,14 @@ namespace MelvoZa.Data.MySqlDataProviders
         public int UpdateMQMessageStatusByOldStatus(string msgId, int oldStatus, int status)
         {
             string hql = "UPDATE " + TableName + " SET " + P<DmsMQMessageDataEntity>(p => p.MsgStatus) + "=:status WHERE " + P<DmsMQMessageDataEntity>(p => p.MsgId) + "=:msgId and " + P<DmsMQMessageDataEntity>(p => p.MsgStatus) + "=:oldstatus";
-            var session = new DataAccessor().OpenSession();
-            var query = session.CreateQuery(hql);
-            query.SetParameter("status", status);
-            query.SetParameter("oldstatus", oldStatus);
-            query.SetParameter("msgId", msgId);
-            return query.ExecuteUpdate();
+            using (var session = new DataAccessor().OpenSession())
+            {
+                var query = session.CreateQuery(hql);
+                query.SetParameter("status", status);
+                query.SetParameter("oldstatus", oldStatus);
+                query.SetParameter("msgId", msgId);
+                return query.ExecuteUpdate();
+            }
         }
         /// <summary>
         /// Sets the status whatever the current one is. The return value is the number of rows
@@ -81,11 +85,13 @@ namespace MelvoZa.Data.MySqlDataProviders
         public int UpdateMQMessageStatus(string msgId, int status)
         {
             string hql = "UPDATE " + TableName + " SET " + P<DmsMQMessageDataEntity>(p => p.MsgStatus) + "=:status WHERE " + P<DmsMQMessageDataEntity>(p => p.MsgId) + "=:msgId";
-            var session = new DataAccessor().OpenSession();
-            var query = session.CreateQuery(hql);
-            query.SetParameter("status", status);
-            query.SetParameter("msgId", msgId);
-            return query.ExecuteUpdate();
+            using (var session = new DataAccessor().OpenSession())
+            {
+                var query = session.CreateQuery(hql);
+                query.SetParameter("status", status);
+                query.SetParameter("msgId", msgId);
+                return query.ExecuteUpdate();
+            }
         }
 
         /// <summary>
@@ -109,15 +115,18 @@ namespace MelvoZa.Data.MySqlDataProviders
                     sbhql.Append($" or {msgIdPropertyName}=:msgId{i}");
                 }
             }
-            query = new DataAccessor().OpenSession().CreateQuery(sbhql.ToString());
-            query.SetParameter("status", newStatus);
-            // The parameter names must match the msgId{i} placeholders built in the loop above,
-            // index for index.
-            for (var i = 0; i < msgIds.Count(); i++)
+            using (var session = new DataAccessor().OpenSession())
             {
-                query.SetParameter($"msgId{i}", msgIds[i]);
+                query = session.CreateQuery(sbhql.ToString());
+                query.SetParameter("status", newStatus);
+                // The parameter names must match the msgId{i} placeholders built in the loop above,
+                // index for index.
+                for (var i = 0; i < msgIds.Count(); i++)
+                {
+                    query.SetParameter($"msgId{i}", msgIds[i]);
+                }
+                return query.ExecuteUpdate();
             }
-            return query.ExecuteUpdate();
         }
 
     }
