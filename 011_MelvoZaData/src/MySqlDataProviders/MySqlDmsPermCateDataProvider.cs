@@ -48,7 +48,8 @@ namespace MelvoZa.Data.MySqlDataProviders
        
         public List<DmsPermCateDataEntity> SelectAll(bool isSortDesc)
         {
-            return this.SelectAll().ToList();
+            var list = this.SelectAll();
+            return isSortDesc ? list.OrderByDescending(e => e.CateId).ToList() : list.ToList();
         }
         #endregion
     }
