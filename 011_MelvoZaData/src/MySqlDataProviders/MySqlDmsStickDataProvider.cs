@@ -76,9 +76,10 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// <returns>返回结果集</returns>
         public List<DmsStickDataEntity> SelectAll(bool isSortDesc)
         {
-            // isSortDesc is not passed on, so both values return the same order.
+            // isSortDesc returns the rows in descending StickId order; otherwise the default order is kept.
+            List<DmsStickDataEntity> list = SelectAll().ToList();
             return
-                 SelectAll().ToList();
+                 isSortDesc ? list.OrderByDescending(p => p.StickId).ToList() : list;
         }
 
 
