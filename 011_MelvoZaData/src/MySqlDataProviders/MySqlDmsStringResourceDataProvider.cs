@@ -59,12 +59,12 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// <param name="langCode">语言编号</param>
         public void DeleteByPrimaryKeys(int instanceId, string srName, string langCode)
         {
-            // Only instance id and key are matched; langCode is not used, so rows for every
-            // language with that key are deleted.
-            string hql = string.Format("{0}=:{0} and {1}=:{1} ", _columnInstanceId, _columnSrName);
+            // Instance id, key and language code are all matched.
+            string hql = string.Format("{0}=:{0} and {1}=:{1} and {2}=:{2} ", _columnInstanceId, _columnSrName, _columnLangCode);
             IDictionary criterion = new Dictionary<string, object>();
             criterion.Add(_columnInstanceId, instanceId);
             criterion.Add(_columnSrName, srName);
+            criterion.Add(_columnLangCode, langCode);
             DeleteByHQL(hql, criterion);
         }
 
