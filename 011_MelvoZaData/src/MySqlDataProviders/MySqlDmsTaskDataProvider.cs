@@ -81,7 +81,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                orders.Add(new Order(sortOrder, isDesc));
+                orders.Add(new Order(sortOrder, !isDesc));
             }
 
             var nhP = new NHibernateQueryParameter
