@@ -49,7 +49,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         public List<DmsTeamDataEntity> SelectAll(bool isSortDesc)
         {
-            return SelectAll().ToList();
+            return isSortDesc ? SelectAll().OrderByDescending(t => t.TeamId).ToList() : SelectAll().ToList();
         }
 
         #region 自定义查询
