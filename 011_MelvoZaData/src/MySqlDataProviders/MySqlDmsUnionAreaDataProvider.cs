@@ -60,12 +60,10 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             StringBuilder hql = new StringBuilder("from " + TableName + " where " + parentFolderId + "=:parentfloderId");
             var parameter = new Dictionary<string, object>() { { "parentfloderId", parentfloderId } };
-            // sortOrder is bound as a query parameter, so each row is ordered by a constant value
-            // rather than by the column named in the string.
+            // sortOrder names columns, so it is placed into the HQL as text.
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                hql.Append(" order by :sortOrder");
-                parameter.Add("sortOrder", sortOrder);
+                hql.Append(" order by " + sortOrder);
             }
             return SelectByHQL(hql.ToString(), parameter).ToList();
         }
@@ -76,10 +74,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             var parameter = new Dictionary<string, object>() { { "floderId", floderId } };
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                // sortOrder is bound as a parameter here too, with the same effect as in
+                // sortOrder is placed into the HQL as text here too, as in
                 // SelectByParentFolderId.
-                hql.Append(" order by :sortOrder");
-                parameter.Add("sortOrder", sortOrder);
+                hql.Append(" order by " + sortOrder);
             }
             return SelectByHQL(hql.ToString(), parameter).ToList();
         }
