@@ -106,9 +106,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 pageSize = 20;
             }
-            // Example: page 3 with size 20 gives the clause "limit 40, 20".
+            // Example: page 3 with size 20 gives the clause "skip 40 take 20".
             var end = pageNumber * pageSize;
-            sb.Append(string.Format(" limit {0}, {1}", end - pageSize, pageSize));
+            sb.Append(string.Format(" skip {0} take {1}", end - pageSize, pageSize));
 
             string hql = sb.ToString();
 
@@ -125,7 +125,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// </summary>
         public DmsUnionTaskDataEntity SelectFirstTaskByPlanId(int planId)
         {
-            string hql = "from " + table_name + " WHERE " + plan_id + "=:plan_id and " + isFirstSync + "=1 limit 0,1";
+            string hql = "from " + table_name + " WHERE " + plan_id + "=:plan_id and " + isFirstSync + "=1";
 
             Dictionary<string, object> paramDic = new Dictionary<string, object>()
             {
