@@ -177,6 +177,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 
             // Offset is (pageNum - 1) * pageSize, e.g. page 3 with size 20 gives "limit 40,20";
             // pageNum must be 1 or more or the offset goes negative.
+            hqlData += " order by r." + _columnLastReportDateTime + (sortDesc ? " desc" : " asc");
             hqlData += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
             var list = SelectByHQL(hqlData, ht);
             // A null result from SelectByHQL is passed on as null rather than an empty list.
