@@ -13,7 +13,7 @@ namespace MelvoZa.Data.MySqlDataProviders
     {
         private const string SQL_INSERT = "INSERT INTO dms_recentSavePath (dms_recentPathId,dms_pathName,dms_pathId,dms_pathUserId,dms_updateTime) VALUES (@dms_recentPathId,@dms_pathName,@dms_pathId,@dms_pathUserId,@dms_updateTime); SELECT @@IDENTITY;";
         private const string SQL_DELETE = "DELETE FROM dms_recentSavePath WHERE dms_recentPathId=@dms_recentPathId";
-        private const string SQL_UPDATE = "UPDATE dms_recentSavePath SET dms_recentPathId=@dms_recentPathId,dms_pathName=@dms_pathName,dms_pathId=@dms_pathId,dms_pathUserId=@dms_pathUserId,dms_updateTime=@dms_updateTime WHERE dms_recentPathId=@dms_recentPathId";
+        private const string SQL_UPDATE = "UPDATE dms_recentSavePath SET dms_recentPathId=@dms_recentPathId,dms_pathName=@dms_pathName,dms_pathId=@dms_pathId,dms_pathUserId=@dms_pathUserId,dms_updateTime=@dms_updateTime WHERE dms_recentPathId=@o_dms_recentPathId";
         private const string SQL_SELECT_BY_PRIMARY_KEYS = "SELECT * FROM dms_recentSavePath WHERE dms_recentPathId=@dms_recentPathId";
         private const string SQL_SELECT_ALL = "SELECT * FROM dms_recentSavePath";
         private const string SQL_SELECT_ALL_DESC = "SELECT * FROM dms_recentSavePath ORDER BY dms_recentPathId DESC";
