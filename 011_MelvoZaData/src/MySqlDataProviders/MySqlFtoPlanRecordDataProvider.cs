@@ -98,16 +98,16 @@ namespace MelvoZa.Data.MySqlDataProviders
             DeleteByHQL(hql, parameter);
         }
         /// <summary>
-        /// Both counts come from grouped queries in one session: the success count groups by
-        /// StaticsId and the failure count groups by PlanId, so each gives the number of groups.
+        /// Both counts come from queries in one session and give the number of matching
+        /// success and failure records.
         /// </summary>
         public void GetTaskCompletedAndFailedFileCount(int staticsId, out int completedCount, out int failedCount)
         {
             using (var session = new DataAccessor().OpenSession())
             {
-                completedCount = session.Query<FtoPlanRecordDataEntity>().Where(log => log.StaticsId == staticsId && log.Status == (int)FtoLogStatus.Success).GroupBy(log => log.StaticsId).Count();
+                completedCount = session.Query<FtoPlanRecordDataEntity>().Where(log => log.StaticsId == staticsId && log.Status == (int)FtoLogStatus.Success).Count();
 
-                failedCount = session.Query<FtoPlanRecordDataEntity>().Where(log => log.StaticsId == staticsId && log.Status == (int)FtoLogStatus.Failure).GroupBy(log => log.PlanId).Count();
+                failedCount = session.Query<FtoPlanRecordDataEntity>().Where(log => log.StaticsId == staticsId && log.Status == (int)FtoLogStatus.Failure).Count();
             }
         }
     }
