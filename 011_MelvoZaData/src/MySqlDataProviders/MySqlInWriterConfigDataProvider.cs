@@ -141,9 +141,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             using (ISession _session = new DataAccessor().OpenSession())
             {
                 ICriterion qor = Restrictions.Where<IWConfigDataEntity>(e => e.IsDeleted == false);
-                // folderPath takes no part in this query. It returns every row of the given type
-                // that is not deleted.
+                // Returns every row of the given type and folder path that is not deleted.
                 qor = Restrictions.And(qor, Restrictions.Eq(P<MelvoZa.Data.DataEntities.IWConfigDataEntity>(e => e.DocType), docType));
+                qor = Restrictions.And(qor, Restrictions.Eq(P<MelvoZa.Data.DataEntities.IWConfigDataEntity>(e => e.FolderPath), folderPath));
                 return _session.QueryOver<IWConfigDataEntity>().Where(qor).List().ToList();
             }
         }
