@@ -73,7 +73,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 try
                 {
                     session.BeginTransaction();
-                    string hqlUpdate = string.Format("update {0} set {1}=:{2} where {3}=:{4} ", TableName, Status, Status, Id, id);
+                    string hqlUpdate = string.Format("update {0} set {1}=:{2} where {3}=:{4} ", TableName, Status, Status, Id, Id);
                     session.CreateQuery(hqlUpdate).SetParameter(Status, 1).SetParameter(Id, id).ExecuteUpdate();
                     // Directories are found through their FavoriteId, not through the directory's
                     // own id.
