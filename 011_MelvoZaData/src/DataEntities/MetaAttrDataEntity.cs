@@ -94,6 +94,14 @@ namespace MelvoZa.Data.DataEntities
 		        set;
 		}
         #endregion
+
+		#region protected _IsDel
+		public int IsDel
+		{
+			get;
+			set;
+		}
+		#endregion
         #endregion
         #region ICloneable 成员
         /// <summary>

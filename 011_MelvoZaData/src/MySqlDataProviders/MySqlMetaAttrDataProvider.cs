@@ -72,6 +72,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 				dataEntity.AttrSortOrder = MySqlDataReaderHelper.GetInt32(reader, _colIndexAttrSortOrder);
 				dataEntity.AttrCode = MySqlDataReaderHelper.GetString(reader, _colIndexAttrCode);
 				dataEntity.ParentAttr = MySqlDataReaderHelper.GetInt32(reader, _colIndexParentAttr);
+				dataEntity.IsDel = MySqlDataReaderHelper.GetInt32(reader, _colIndexIsDel);
 			}
 			return dataEntity;
 		}
@@ -99,6 +100,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 			dao.AddInputParameter(cmd, "@attr_sortOrder", MySqlDbType.Int32, entity.AttrSortOrder);
 			dao.AddInputParameter(cmd, "@attr_code", MySqlDbType.VarString, entity.AttrCode);
 			dao.AddInputParameter(cmd, "@parent_attr", MySqlDbType.Int32, entity.ParentAttr);
+			dao.AddInputParameter(cmd, "@is_del", MySqlDbType.Int32, entity.IsDel);
 			dao.AddReturnValueParameter(cmd, "@returnValue"); 
 			object userReturnValue = dao.ExecuteScalar(cmd);
 			if (userReturnValue != null)
@@ -144,6 +146,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 			dao.AddInputParameter(cmd, "@attr_sortOrder", MySqlDbType.Int32, entity.AttrSortOrder);
 			dao.AddInputParameter(cmd, "@attr_code", MySqlDbType.VarString, entity.AttrCode);
 			dao.AddInputParameter(cmd, "@parent_attr", MySqlDbType.Int32, entity.ParentAttr);
+			dao.AddInputParameter(cmd, "@is_del", MySqlDbType.Int32, entity.IsDel);
 			dao.ExecuteNonQuery(cmd);
 		}
 		public MetaAttrDataEntity SelectByPrimaryKeys(int AttrId)
