@@ -14,7 +14,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         private const string SQL_SELECT_ALL_WITH_DEL = "SELECT * FROM meta_type ";
         private const string SQL_SELECT_ALL_DESC_WITH_DEL = "SELECT * FROM meta_type ORDER BY type_id DESC";
 
-        private const string SQL_SELECT_BY_CODE = "SELECT * FROM meta_type WHERE [is_del] <> 1 and type_code=@type_code";
+        private const string SQL_SELECT_BY_CODE = "SELECT * FROM meta_type WHERE is_del <> 1 and type_code=@type_code";
         private const string SQL_SELECT_BY_CODE_WITH_DEL = "SELECT * FROM meta_type WHERE type_code=@type_code";
         #endregion
 
@@ -126,7 +126,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public System.Collections.Generic.List<MetaTypeDataEntity> SelectByInstanceIdWithDel(int instanceId)
         {
             MySqlDataAccess dataAccess = _dataProviderFactory.CreateMySqlDataAccess();  //创建数据访问类对象
-            MySqlCommand cmd = dataAccess.CreateTextCommand("SELECT * FROM [meta_type] WHERE instance_id = @instance_id");
+            MySqlCommand cmd = dataAccess.CreateTextCommand("SELECT * FROM meta_type WHERE instance_id = @instance_id");
             dataAccess.AddInputParameter(cmd, "@instance_id", MySqlDbType.Int32, instanceId);
             System.Collections.Generic.List<MetaTypeDataEntity> entities;
             MySqlDataReader reader = dataAccess.ExecuteReader(cmd);
