@@ -46,6 +46,8 @@ namespace MelvoZa.Data.MySqlDataProviders
 
 		public List<MobileTerminalUpgradeDataEntity> SelectAll(bool isSortDesc)
 		{
+			if (isSortDesc)
+				return this.SelectAll().OrderByDescending(p => p.ID).ToList();
 			return this.SelectAll().ToList();
 		}
 	}
