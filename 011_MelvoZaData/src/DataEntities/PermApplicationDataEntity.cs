@@ -276,6 +276,22 @@ namespace MelvoZa.Data.DataEntities
             set { _applicationFileVersPerm = value; }
         }
 
+        protected string _applicationFolderAttachsPerm;
+
+        public string ApplicationFolderAttachsPerm
+        {
+            get { return _applicationFolderAttachsPerm; }
+            set { _applicationFolderAttachsPerm = value; }
+        }
+
+        protected string _applicationFileAttachsPerm;
+
+        public string ApplicationFileAttachsPerm
+        {
+            get { return _applicationFileAttachsPerm; }
+            set { _applicationFileAttachsPerm = value; }
+        }
+
 
         #region ICloneable
 

@@ -105,6 +105,8 @@ namespace MelvoZa.Data.MySqlDataProviders
                 dataEntity.ValidityDateStart = MySqlDataReaderHelper.GetDateTime(reader, _colIndexValidityDateStart, out isValidityDateStartNull);
                 dataEntity.ValidityDateStartNotNull = !isValidityDateStartNull;
                 dataEntity.ApplicationFileVersPerm = MySqlDataReaderHelper.GetString(reader, _colIndexApplicationFileVersPerm);
+                dataEntity.ApplicationFolderAttachsPerm = MySqlDataReaderHelper.GetString(reader, _colIndexApplicationFolderAttachsPerm);
+                dataEntity.ApplicationFileAttachsPerm = MySqlDataReaderHelper.GetString(reader, _colIndexApplicationFileAttachsPerm);
             }
 
             return dataEntity;
@@ -147,6 +149,8 @@ namespace MelvoZa.Data.MySqlDataProviders
             dataAccess.AddInputParameter(cmd, "@validityDateEnd", MySqlDbType.DateTime, entity.ValidityDateEnd, entity.ValidityDateEndNotNull);
             dataAccess.AddInputParameter(cmd, "@validityDateStart", MySqlDbType.DateTime, entity.ValidityDateStart, entity.ValidityDateStartNotNull);
             dataAccess.AddInputParameter(cmd, "@applicationFileVersPerm", MySqlDbType.VarChar, entity.ApplicationFileVersPerm);
+            dataAccess.AddInputParameter(cmd, "@applicationFolderAttachsPerm", MySqlDbType.VarChar, entity.ApplicationFolderAttachsPerm);
+            dataAccess.AddInputParameter(cmd, "@applicationFileAttachsPerm", MySqlDbType.VarChar, entity.ApplicationFileAttachsPerm);
             dataAccess.AddReturnValueParameter(cmd, "@returnValue");
             object obj = dataAccess.ExecuteScalar(cmd);
             if (obj != null)
@@ -189,6 +193,8 @@ namespace MelvoZa.Data.MySqlDataProviders
             dataAccess.AddInputParameter(cmd, "@validityDateEnd", MySqlDbType.DateTime, entity.ValidityDateEnd, entity.ValidityDateEndNotNull);
             dataAccess.AddInputParameter(cmd, "@validityDateStart", MySqlDbType.DateTime, entity.ValidityDateStart, entity.ValidityDateStartNotNull);
             dataAccess.AddInputParameter(cmd, "@applicationFileVersPerm", MySqlDbType.VarChar, entity.ApplicationFileVersPerm);
+            dataAccess.AddInputParameter(cmd, "@applicationFolderAttachsPerm", MySqlDbType.VarChar, entity.ApplicationFolderAttachsPerm);
+            dataAccess.AddInputParameter(cmd, "@applicationFileAttachsPerm", MySqlDbType.VarChar, entity.ApplicationFileAttachsPerm);
             dataAccess.ExecuteNonQuery(cmd);
             
         }
