@@ -26,14 +26,15 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
         { }
 
         /// <summary>
-        /// When the id is positive, the id-taking Insert overload runs first, and then base.Insert
-        /// runs as well in every case.
+        /// When the id is positive, the id-taking Insert overload runs; otherwise base.Insert
+        /// runs.
         /// </summary>
         public void Create(LogDumpModel model)
         {
             if (model.LogDumpId > 0)
                 this.Insert(model, model.LogDumpId);
-            base.Insert(model);
+            else
+                base.Insert(model);
 
         }
 
@@ -137,8 +138,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                 // thrown by the queries below.
                 count = 0;
 
-                // A null criterion is left in place when no filter applies, so every row is
-                // counted and paged.
+                // An empty conjunction replaces a null criterion when no filter applies, so every
+                // row is counted and paged.
                 ICriterion where = null;
                 if (!string.IsNullOrEmpty(logDumpSearchInfo.UserId))
                 {
@@ -195,6 +196,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                     }
                 }
 
+                if (where == null)
+                    where = Restrictions.Conjunction();
                 // The total is counted with the same filter before paging, so callers can compute
                 // the page count.
                 count = session
