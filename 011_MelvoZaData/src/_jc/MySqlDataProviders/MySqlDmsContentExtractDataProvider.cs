@@ -413,9 +413,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                     // A null date becomes the current local time, formatted and then parsed back.
                     info.CreateTime = Convert.ToDateTime(ob[9]?.ToString() ?? System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     info.LastUpdateTime = Convert.ToDateTime(ob[10]?.ToString() ?? System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                    // Index 11 is file_version, and it overwrites the FileVerId already set from
-                    // index 4.
-                    info.FileVerId = Convert.ToInt32(ob[11]?.ToString() ?? "0");
+                    // Index 11 is file_version.
+                    info.Version = Convert.ToInt32(ob[11]?.ToString() ?? "0");
                     info.RetryCount = Convert.ToInt32(ob[12]?.ToString() ?? "0");
                     info.ExtractState = Convert.ToInt32(ob[13]?.ToString() ?? "0");
                     info.FileName = ob[14]?.ToString() ?? "";
