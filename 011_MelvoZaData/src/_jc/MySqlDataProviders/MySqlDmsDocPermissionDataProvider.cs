@@ -286,6 +286,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
             {
                 docPath = docPath + "\\";
             }
+            docPath = docPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
 
             int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
             // For any database type other than MySQL, each backslash is prefixed with '/', the
@@ -467,6 +468,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                 {
                     docPath = docPath + "\\";
                 }
+                docPath = docPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
 
                 int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
                 if (dbType != (int)DatabaseTypes.mysql)
@@ -515,11 +517,11 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                 int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
                 // The escaped form is used only in the LIKE pattern. replace() and the exact match
                 // use the raw old path.
-                string docPath = oldDocPath;
+                string docPath = oldDocPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
                 if (dbType != (int)DatabaseTypes.mysql)
                 {
                     //mssql需要
-                    docPath = oldDocPath.Replace("\\", "/\\");
+                    docPath = docPath.Replace("\\", "/\\");
                 }
                 using (var session = new DataAccessor().OpenSession())
                 {
