@@ -149,7 +149,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
         {
             using (var session = new DataAccessor().OpenSession())
             {
-                session.Update(model.ID, model);
+                session.Update(model);
                 session.Flush();
             }
         }
@@ -171,7 +171,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 if (model != null)
                 {
                     model.Token = token;
-                    session.Update(model.ID, model);
+                    session.Update(model);
                     session.Flush();
                 }
             }
