@@ -199,7 +199,10 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                     }
                     catch (Exception ex)
                     {
-                        session.Transaction.Rollback();
+                        if (session.Transaction != null && session.Transaction.IsActive)
+                        {
+                            session.Transaction.Rollback();
+                        }
                         throw ex;
                     }
                 }
@@ -230,7 +233,10 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 if (parentPosition == null)
                 {
                     var parent = DataProviderManager.Instance.DepartmentDataProvider.Select(model.ParentId);
-                    parentPosition = DataProviderManager.Instance.PositionDataProvider.Select(parent.MasterPositionId);
+                    if (parent != null)
+                    {
+                        parentPosition = DataProviderManager.Instance.PositionDataProvider.Select(parent.MasterPositionId);
+                    }
                 }
 
                 if (parentPosition != null)
@@ -287,7 +293,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             // A target whose path contains the department's own path is the
                             // department itself or one of its descendants. Moving there would make
                             // a cycle.
-                            if (parent.DeptPath.Contains(model.DeptPath))
+                            if (parent != null && parent.DeptPath.Contains(model.DeptPath))
                             {
                                 //如果目标节点是当前迁移节点的儿子
                                 throw new DepartmentCanNotChildException();
@@ -790,7 +796,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             {
                 //部门
                 var department = session.QueryOver<PositionModel>()
-                    .Where(x => x.DeptId == departmentId).SingleOrDefault();
+                    .Where(x => x.DeptId == departmentId && x.PositionType == 16).SingleOrDefault();
                 if (department == null)
                 {
                     throw new DepartmentNotFoundException();
@@ -803,17 +809,19 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 var userId1 = P<UserModel>(x => x.ID);
                 var ID2 = P<PositionModel>(x => x.ID);
                 var positionPath = P<PositionModel>((x) => x.PositionPath);
+                var upUserId = P<UserPositionModel>(x => x.UserId);
+                var upPositionId = P<UserPositionModel>(x => x.PositionId);
                 // Counts links between the user and the positions. When recursive is true, it
                 // matches any position whose path starts with the department position's path,
                 // which includes the position itself.
-                var sql = string.Format("select count(*) from {0} A inner join {1} B " +
-                    "inner join {2} C where  A.{3}=B.{4} " +
-                    "and C.{5}=b.{6} " +
+                var sql = string.Format("select count(*) from {0} A, {1} B, " +
+                    "{2} C where  A.{3}=B.{4} " +
+                    "and C.{5}=B.{6} " +
                     "and  A.{7}=:{8}",
                     userType, upType, departType,
-                    userId1, userId1,
-                    ID2, ID2,
-                    userId1, userId1);
+                    userId1, upUserId,
+                    ID2, upPositionId,
+                    userId1, upUserId);
                 if (recursive)
                 {
                     // No escape characters are added to this pattern, unlike the department path
@@ -825,7 +833,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                     sql += " and C." + ID2 + " =:" + ID2 + " ";
                 }
 
-                var query = session.CreateQuery(sql).SetParameter(userId1, userId);
+                var query = session.CreateQuery(sql).SetParameter(upUserId, userId);
                 if (recursive)
                 {
                     query.SetParameter(positionPath, department.PositionPath + "%");
@@ -1018,9 +1026,10 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                                     session.Update(departmentModel, departmentModel.IdentityId);
                                     root.DepartmentPath = departmentModel.DeptPath;
                                     session.Update(root, root.IdentityId);
-                                    // Later roots call Commit on this same transaction after it
-                                    // has already been committed once.
+                                    // Each root is committed on its own, and a new transaction is
+                                    // begun for the next root.
                                     session.Transaction.Commit();
+                                    session.BeginTransaction();
                                     updatedPositions++;
                                     if (departmentModel != null && root != null)
                                     {
@@ -1064,9 +1073,9 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             departmentModel = query.List<DepartmentModel>().FirstOrDefault();
                             if (departmentModel == null)
                             {
-                                // A position whose DeptId matches no department ends the walk of
-                                // all remaining siblings at this level, not just this one.
-                                return;
+                                // A position whose DeptId matches no department is skipped with
+                                // its children; the remaining siblings are still walked.
+                                continue;
                             }
                             if (departmentModel != null)
                             {
