@@ -107,12 +107,12 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 		{
 			using (ISession dbSession = new DataAccessor().OpenSession())
 			{
-				ICriterion where = null;
+				ICriterion where = Restrictions.Conjunction();
 				if (id > 0)
 				{
 					where = Restrictions.Where<DeviceStartegyModel>(x => x.ID == id);
 				}
-				// Without a positive id the restriction stays null, so the count covers every row
+				// Without a positive id the restriction stays empty, so the count covers every row
 				// and isExist is true whenever the table has any record.
 				if (dbSession.QueryOver<DeviceStartegyModel>().Where(where).RowCount() > 0)
 				{
@@ -163,12 +163,12 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 				{
 					where = Restrictions.Where<DeviceStartegyModel>(x => x.MemberId == MemberId);
 				}
-				// Restrictions.And is given the member filter built above, so a type filter is
-				// meant to be combined with a positive MemberId.
+				// Restrictions.And combines the type filter with the member filter built above;
+				// without a member filter the type filter is used alone.
 				if (MemberType > 0)
 				{
 					ICriterion temp = Restrictions.Where<DeviceStartegyModel>(x => x.MemberType == MemberType);
-					where = Restrictions.And(where, temp);
+					where = where == null ? temp : Restrictions.And(where, temp);
 				}
 				count = dbSession.QueryOver<DeviceStartegyModel>().Where(where).RowCount();
 
