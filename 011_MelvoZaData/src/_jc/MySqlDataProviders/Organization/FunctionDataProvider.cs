@@ -53,6 +53,11 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 			{
 				var entity = dbSession.QueryOver<FunctionModel>().Where(x => x.ID == functionId)
 					.SingleOrDefault();
+				if (entity != null)
+				{
+					dbSession.Delete(entity);
+					dbSession.Flush();
+				}
 			}
 
 		}
