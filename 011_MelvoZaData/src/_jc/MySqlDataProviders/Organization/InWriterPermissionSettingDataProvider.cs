@@ -95,8 +95,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             // The filtered query runs once without paging to get the total, then once more for the
             // requested page.
             TotalCount = SelectByHQL<InwriterPermissInfo>(hql, parameters).Count();
-            // Ordering by Account happens after paging, so it sorts only the rows on this page.
-            return  SelectByHQL<InwriterPermissInfo>(hql, parameters , pagingContext).OrderBy(x=>x.Account).ToList();
+            // Ordering by Account happens in the query before paging, so pages follow one order.
+            return  SelectByHQL<InwriterPermissInfo>(hql + " order by b." + ModelAccount + ",a." + ID, parameters , pagingContext).OrderBy(x=>x.Account).ToList();
         }
 
         public InWriterPermissionSettingModel SelectByAccunt(string Account)
