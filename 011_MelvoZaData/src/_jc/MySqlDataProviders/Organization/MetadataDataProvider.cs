@@ -66,13 +66,13 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             var da = new DataAccessor();
             try
             {
-                // A failure is only logged and not rethrown, so the caller cannot tell whether any
-                // of the models were saved.
+                // A failure is logged and then rethrown to the caller.
                 da.BatchSave(models);
             }
             catch (Exception ex)
             {
                 LogManager.Error("批量创建扩展出错:", ex.ToString() ?? "");
+                throw;
             }
         }
 
@@ -150,17 +150,16 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
         {
             using (var session = new DataAccessor().OpenSession())
             {
-                // SingleOrDefault throws when more than one row matches the object and type, so
-                // duplicates make this delete fail.
-                var metadataModel =
+                // Every row that matches the object and type is deleted.
+                var metadataModels =
                     session.QueryOver<MetadataModel>()
                         .Where(u => (u.ObjectId == objectId && u.Type == (int)objectType))
-                        .SingleOrDefault();
-                if (metadataModel != null)
+                        .List();
+                foreach (var metadataModel in metadataModels)
                 {
                     session.Delete(metadataModel);
-                    session.Flush();
                 }
+                session.Flush();
             }
         }
 
