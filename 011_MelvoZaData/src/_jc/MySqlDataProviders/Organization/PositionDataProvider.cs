@@ -144,21 +144,23 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             // id 9 give "\1\5\9\".
                             model.PositionPath = string.Format("{0}{1}\\", parent.PositionPath, model.IdentityId);
                         }
-                        // This dereferences parent, so a root create (parent == null) fails here
-                        // and is rolled back. The position then takes its parent's department, and
-                        // a missing department aborts with DepartmentNotFoundException.
-                        DepartmentModel deptModel = session.QueryOver<DepartmentModel>().Where(x => x.ID == parent.DeptId).List().FirstOrDefault();
+                        // A child position takes its parent's department, and a missing department
+                        // aborts with DepartmentNotFoundException. A root position keeps its own.
+                        if (parent != null)
+                        {
+                            DepartmentModel deptModel = session.QueryOver<DepartmentModel>().Where(x => x.ID == parent.DeptId).List().FirstOrDefault();
 
-                        if (deptModel != null)
-                        {
-                            model.ParentDeptId = deptModel.ID;
-                            model.DepartmentPath = deptModel.DeptPath;
+                            if (deptModel != null)
+                            {
+                                model.ParentDeptId = deptModel.ID;
+                                model.DepartmentPath = deptModel.DeptPath;
+                            }
+                            else
+                            {
+                                throw new DepartmentNotFoundException();
+                            }
+                            model.DeptId = parent.DeptId;
                         }
-                        else
-                        {
-                            throw new DepartmentNotFoundException();
-                        }
-                        model.DeptId = parent.DeptId;
 
                         session.Update(model, model.IdentityId);
                         session.Transaction.Commit();
@@ -351,9 +353,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             posPath = oldModel.PositionPath.Replace("\\", "/\\");
                         }
 
-                        // The bulk rewrites run only for a real move to a non-root parent. A move
-                        // to the root changes only this row's path and leaves its descendants'
-                        // paths stale.
+                        // The bulk rewrites below run for a real move to a non-root parent. A move
+                        // to the root rewrites the descendants' position paths in the next branch.
                         if (oldModel.ParentId != model.ParentId && newParentModel != null)
                         {
                             DepartmentModel oldDeptModel = DataProviderManager.Instance.DepartmentDataProvider.Select(oldModel.DeptId);
@@ -396,11 +397,24 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 
                             needfixDeptPath = true;
                         }
+                        else if (oldModel.ParentId != model.ParentId)
+                        {
+                            // A move to the root rewrites only the position path prefixes of the
+                            // descendants. Their departments do not change.
+                            string rootHql = "update " + this.TableName + " as a set " +
+                                "a." + this.PositionPath + "=replace(a." + this.PositionPath + ",:oldPath, :newPath)" +
+                                " where a." + this.ID + "<>:positionId and a." + this.PositionPath + " like:" + this.PositionPath +
+                                "   escape '/' ";
+                            session.CreateQuery(rootHql).SetParameter("oldPath", oldModel.PositionPath)
+                                .SetParameter("newPath", model.PositionPath)
+                                .SetParameter("positionId", oldModel.ID)
+                                .SetParameter(this.PositionPath, posPath + "%")
+                                .ExecuteUpdate();
+                        }
 
                         // A department position takes its parent's department, and any other type
-                        // keeps its own. When newParentModel is null and the position is a
-                        // department position, this throws, which rolls the move back.
-                        string depaId = model.PositionType == (int)OrgType.DepartmentPosition ? newParentModel.DeptId : model.DeptId;
+                        // keeps its own, as does a position moved to the root.
+                        string depaId = model.PositionType == (int)OrgType.DepartmentPosition && newParentModel != null ? newParentModel.DeptId : model.DeptId;
                         DepartmentModel departmentModel1 = session.QueryOver<DepartmentModel>().Where(x => x.ID == depaId).List().FirstOrDefault();
                         if (departmentModel1 != null)
                         {
@@ -750,7 +764,16 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             @"select count(*) from {0} where {1}<>{2} and {3} like:{4}   escape '/' "
                             , tableName, IdentityId, position.IdentityId, PositionPath, PositionPath);
 
+                            if (orgType > -1)
+                            {
+                                countHql += " and " + PositionType + "=:" + PositionType;
+                            }
+
                             IQuery countQ = session.CreateQuery(countHql).SetParameter(PositionPath, posPath + "%");
+                            if (orgType > -1)
+                            {
+                                countQ = countQ.SetParameter(PositionType, orgType);
+                            }
 
                             toTal = Convert.ToInt32(countQ.UniqueResult<long>());
                             if (toTal > 0)
@@ -860,9 +883,11 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 string pClassName = typeof(PositionModel).Name;
                 string pID = P<PositionModel>(x => x.IdentityId);
                 // Session.Delete with an HQL string loads the matching entities and deletes them
-                // one by one. No transaction or flush is issued here.
+                // one by one. The transaction commit writes the deletions.
                 string hql = "from " + pClassName + " where " + pID + ">0";
+                session.BeginTransaction();
                 session.Delete(hql);
+                session.Transaction.Commit();
             }
         }
 
@@ -1048,9 +1073,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             }
                             else if (posi.PositionType == (int)OrgType.DepartmentPosition)
                             {
-                                // The parent department's identity id is appended to a path that
-                                // already ends with it, so the segment appears twice.
-                                posi.DepartmentPath = string.Format("{0}{1}\\", parentDeptModel.DeptPath, parentDeptModel.IdentityId);
+                                // The parent department's path already ends with its identity id.
+                                posi.DepartmentPath = parentDeptModel.DeptPath;
                                 posi.DeptId = parents.DeptId;
 
                                 session.Update(posi, posi.IdentityId);
