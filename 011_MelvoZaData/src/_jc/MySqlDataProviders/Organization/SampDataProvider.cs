@@ -68,7 +68,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                     // The first 13 characters of the timestamp keep the text up to the hour, and
                     // ':00:00' completes it. A sample at 10:37:12 therefore lands in the 10:00:00
                     // bucket.
-                    groupTime = "substr(A.SampDateTime,1,13),':00:00'";
+                    groupTime = "concat(substr(A.SampDateTime,1,13),':00:00')";
                     if (dbType == PriroRo2DbType.Oracle)
                     {
                         // For Oracle the grouping expression already yields a formatted string, so
@@ -80,7 +80,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 case AggereateType.Day:
                     // The first 10 characters keep the date part only, so every sample of one day
                     // shares the ' 00:00:00' bucket.
-                    groupTime = "substr(A.SampDateTime,1,10) + ' 00:00:00'";
+                    groupTime = "concat(substr(A.SampDateTime,1,10),' 00:00:00')";
                     if (dbType == PriroRo2DbType.Oracle)
                     {
                         sql = " SELECT {0} AS sampDateTime, max(A.OnlineCount) AS onlineCount from " + TableName + " AS A where {1} group by {0} order by  {0} {2} ";
