@@ -150,6 +150,10 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                         criterion = Restrictions.Where<SecretModel>(x => x.ClientType == searachInfo.ClientTypeId);
                     }
                 }
+                if (criterion == null)
+                {
+                    criterion = Restrictions.Conjunction();
+                }
                 count = session.QueryOver<SecretModel>().Where(criterion).RowCount();
                 // pageNum is 1-based. For example, pageNum 3 with pageSize 20 skips 40 rows and
                 // takes the next 20.
