@@ -77,7 +77,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                         switch (searchInfo.Order.Value)
                         {
                             case SignInLogOrder.Account: query = query.OrderBy(x => x.Account).Desc; break;
-                            case SignInLogOrder.ClientType: query = query.OrderBy(x => x.Ip).Desc; break;
+                            case SignInLogOrder.ClientType: query = query.OrderBy(x => x.ClientType).Desc; break;
                             case SignInLogOrder.SignInResult: query = query.OrderBy(x => x.SignInResult).Desc; break;
                             case SignInLogOrder.SignInTime: query = query.OrderBy(x => x.SignInTime).Desc; break;
                             case SignInLogOrder.TenantID: query = query.OrderBy(x => x.Ip).Desc; break;
@@ -89,7 +89,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                         switch (searchInfo.Order.Value)
                         {
                             case SignInLogOrder.Account: query = query.OrderBy(x => x.Account).Asc; break;
-                            case SignInLogOrder.ClientType: query = query.OrderBy(x => x.Ip).Asc; break;
+                            case SignInLogOrder.ClientType: query = query.OrderBy(x => x.ClientType).Asc; break;
                             case SignInLogOrder.SignInResult: query = query.OrderBy(x => x.SignInResult).Asc; break;
                             case SignInLogOrder.SignInTime: query = query.OrderBy(x => x.SignInTime).Asc; break;
                             case SignInLogOrder.TenantID: query = query.OrderBy(x => x.Ip).Asc; break;
@@ -120,7 +120,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             var critertion = GetICriterionBySignInLogSearchInfo(searchInfo);
             using (var sesssion = new DataAccessor().OpenSession())
             {
-                var query = sesssion.QueryOver<SignInLogModel>().Where(critertion);
+                var query = critertion == null ? sesssion.QueryOver<SignInLogModel>() : sesssion.QueryOver<SignInLogModel>().Where(critertion);
                 if (query != null)
                 {
                     foreach (var model in query.List().ToList())
