@@ -547,7 +547,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
 
                                     if (key.ToString() == "Code")
                                     {
-                                        user.Code = model.ToString();
+                                        user.Code = model?.ToString();
                                     }
                                     // Array values are bound as lists. Other collections are bound
                                     // as single values here, unlike in SetParameters.
@@ -1311,7 +1311,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                     if (pageSize > 0)
                     {
                         // pageSize 0 or less returns every match.
-                        query.SetFirstResult(pageIndex).SetMaxResults(pageSize);
+                        query.SetFirstResult((pageIndex - 1) * pageSize).SetMaxResults(pageSize);
                     }
                     IEnumerator enumerator = query.List().GetEnumerator();
                     while (enumerator.MoveNext())
