@@ -163,7 +163,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 using (ISession session = new DataAccessor().OpenSession())
                 {
                     //总数量
-                    var queryCount = session.CreateQuery("select count(distinct a) from " + TableName + " ");
+                    var queryCount = session.CreateQuery("select count(distinct a) from " + TableName + " a");
                     // The count comes back as a long and is narrowed to int.
                     totalCount = (int)queryCount.UniqueResult<long>();
 
