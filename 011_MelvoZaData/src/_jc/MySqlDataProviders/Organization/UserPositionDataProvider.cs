@@ -112,6 +112,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 // with it.
                 List<string> positionIds = session.CreateQuery(hql).SetParameter<string>("PositionPath", string.Format("{0}%", positionPath)).List<string>().ToList();
                 if (positionIds.Count > 0)
+                using (ITransaction tx = session.BeginTransaction())
                 {
                     // Secondary links (Main=0) are removed outright because the user keeps their
                     // main position elsewhere.
@@ -134,6 +135,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                             if (session.CreateQuery(hql).SetParameter<string>("MainDid", model.DeptId)
                                 .SetParameter<string>("MainPid", model.ID).SetParameterList("MainPids", positionIds).ExecuteUpdate() >= 0)
                             {
+                                tx.Commit();
                                 return true;
                             }
                         }
