@@ -19,6 +19,14 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 构造
         /// </summary>
+        [SerializationConstructor]
+        public DepartmentChangeInfo()
+        {
+        }
+
+        /// <summary>
+        /// 构造
+        /// </summary>
         /// <param name="departmentInfo">部门信息</param>
         public DepartmentChangeInfo(DepartmentInfo departmentInfo)
         {
