@@ -54,42 +54,26 @@ namespace MelvoZa.Dto.Org
                     // the address list sets the server count.
                     adServerAddress = adServerAddress + item.Domain + ",";
 
-                    // Empty optional values are skipped, so their lists can be shorter than the
-                    // address list. Map then falls back to the last entry for the missing
-                    // positions.
-                    if (!string.IsNullOrEmpty(item.Name))
-                    {
-                        adServerName = adServerName + item.Name + ",";
-                    }
+                    // Empty optional values still take a slot, so each list keeps one entry per
+                    // server in the same order as the address list.
+                    adServerName = adServerName + item.Name + ",";
 
-                    if (!string.IsNullOrEmpty(item.BaseDC))
-                    {
-                        baseDc = baseDc + item.BaseDC + ";";
-                    }
+                    baseDc = baseDc + item.BaseDC + ";";
 
-                    if (!string.IsNullOrEmpty(item.BindDN))
-                    {
-                        bindDn = bindDn + item.BindDN + ";";
-                    }
+                    bindDn = bindDn + item.BindDN + ";";
 
-                    if (!string.IsNullOrEmpty(item.BindPassword))
-                    {
-                        bindPassword = bindPassword + item.BindPassword + ";";
-                    }
+                    bindPassword = bindPassword + item.BindPassword + ";";
 
-                    if (!string.IsNullOrEmpty(item.AccountMapper))
-                    {
-                        accountMapper = accountMapper + item.AccountMapper + ";";
-                    }
+                    accountMapper = accountMapper + item.AccountMapper + ";";
                 }
 
                 // Removes the trailing separator. For example, "a,b," becomes "a,b".
-                adServerAddress = adServerAddress.TrimEnd(',');
-                adServerName = adServerName.TrimEnd(',');
-                baseDc = baseDc.TrimEnd(';');
-                bindDn = bindDn.TrimEnd(';');
-                bindPassword = bindPassword.TrimEnd(';');
-                accountMapper = accountMapper.TrimEnd(';');
+                adServerAddress = TrimLastSeparator(adServerAddress);
+                adServerName = TrimLastSeparator(adServerName);
+                baseDc = TrimLastSeparator(baseDc);
+                bindDn = TrimLastSeparator(bindDn);
+                bindPassword = TrimLastSeparator(bindPassword);
+                accountMapper = TrimLastSeparator(accountMapper);
             }
 
             this.adServerType = strategy.ADServerType;
@@ -135,7 +119,13 @@ namespace MelvoZa.Dto.Org
             {
                 // Also accepts the full-width semicolon as a separator.
                 adServerAddress = adServerAddress.Replace("；", ";");
-                domains = adServerAddress.Split(';');
+                domains = adServerAddress.Split(';', ',');
+            }
+
+            string[] names = null;
+            if (!string.IsNullOrEmpty(adServerName))
+            {
+                names = adServerName.Split(',');
             }
 
             string[] baseDcs = null;
@@ -169,6 +159,10 @@ namespace MelvoZa.Dto.Org
                     // An empty segment, such as one left by a trailing ";", still produces a
                     // server with an empty domain.
                     var item = new ADServerInfo() { Domain = domains[i] };
+                    if (names != null && names.Length > i)
+                    {
+                        item.Name = names[i];
+                    }
                     if (baseDcs != null)
                     {
                         if (baseDcs.Length > i)
@@ -265,6 +259,11 @@ namespace MelvoZa.Dto.Org
                 EnableValidateInteg = enableValidateInteg,
                 RedirectWhiteList = redirectWhiteList
             };
+        }
+
+        private static string TrimLastSeparator(string value)
+        {
+            return value.Length > 0 ? value.Substring(0, value.Length - 1) : value;
         }
 
         [System.ComponentModel.Description("默认密码")]
