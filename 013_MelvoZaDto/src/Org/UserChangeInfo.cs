@@ -12,6 +12,10 @@ namespace MelvoZa.Dto.Org
     [MessagePackObject(true), Serializable]
     public class UserChangeInfo
     {
+        public UserChangeInfo()
+        {
+        }
+
         /// <summary>
         /// Copies the editable fields from a loaded user so a caller can change a few of them and
         /// send the rest back unchanged. userInfo must not be null.
@@ -54,6 +58,7 @@ namespace MelvoZa.Dto.Org
             this.MainPositionId = userInfo.MainPositionId;
             this.MaxFolderSzie = userInfo.MaxFolderSzie;
             this.SecLevel = userInfo.SecLevel;
+            this.Sort = userInfo.Sort;
         }
         
         /// <summary>
