@@ -1890,11 +1890,14 @@ namespace MelvoZa.Dto.SystemInfo
         /// </summary>
         public bool EachFileRelate
         {
-            // This property has no setter. Deserialization therefore cannot assign it, so after a
-            // round trip it stays false unless something writes _eachFileRelate directly.
+            // Deserialization assigns it through the setter, so the value survives a round trip.
             get
             {
                 return _eachFileRelate;
+            }
+            set
+            {
+                _eachFileRelate = value;
             }
         }
         /// <summary>
