@@ -200,8 +200,8 @@ namespace MelvoZa.SyncServer.DBSync
             // The user table must hold the user-position column only when no separate
             // user-position table is configured, because GetUserDbData then reads the department
             // code straight from the user row.
-            if (!string.IsNullOrEmpty(dBConfig.UserPositionUserId) && string.IsNullOrWhiteSpace(dBConfig.UserPositionTable) && !this.IsColumuName(reader, dBConfig.UserPositionUserId))
-              throw new Exception(dBConfig.UserPositionUserId + " not found");
+            if (!string.IsNullOrEmpty(dBConfig.UserPositionId) && string.IsNullOrWhiteSpace(dBConfig.UserPositionTable) && !this.IsColumuName(reader, dBConfig.UserPositionId))
+              throw new Exception(dBConfig.UserPositionId + " not found");
             if (!string.IsNullOrEmpty(dBConfig.UserStatus) && !this.IsColumuName(reader, dBConfig.UserStatus))
               throw new Exception(dBConfig.UserStatus + " not found");
           }
@@ -349,8 +349,8 @@ namespace MelvoZa.SyncServer.DBSync
               batch.Add(syncUserModel);
               // totalCount comes from a separate count query. Users dropped by the allow-list or
               // by a read error are never counted as processed. Rows added between the two queries
-              // also throw off the count. In those cases the last partial batch may never reach
-              // the flush condition.
+              // also throw off the count. In those cases the last partial batch is sent after the
+              // loop.
               if (batchCount == 1000 || processed >= totalCount)
               {
                 // A failed insert is only logged, with the name of the user that triggered the
@@ -375,6 +375,17 @@ namespace MelvoZa.SyncServer.DBSync
               ++batchCount;
               ++processed;
             }
+          }
+          if (batch.Count > 0 && this._documentManagement.SyncUserData.Insert(batch) <= 0)
+          {
+            this._documentManagement.SyncLogData.Insert(new SyncLogModel()
+            {
+              LogCentent = "添加用户到数据库未成功",
+              LogTitle = "mysql添加用户失败:" + batch[batch.Count - 1].UserName,
+              LogTime = DateTime.Now,
+              LogType = 3,
+              Type = _index
+            });
           }
         }
       }
@@ -459,6 +470,8 @@ namespace MelvoZa.SyncServer.DBSync
               ++processed;
             }
           }
+          if (batch.Count > 0 && this._documentManagement.SyncDepartmentData.Insert(batch) <= 0)
+            throw new Exception("创建部门数据出错");
         }
       }
       catch (Exception ex)
@@ -536,6 +549,8 @@ namespace MelvoZa.SyncServer.DBSync
               ++processed;
             }
           }
+          if (batch.Count > 0 && this._documentManagement.SyncPositionData.Insert(batch) <= 0)
+            throw new Exception("创建职位数据出错");
         }
       }
       catch (Exception ex)
