@@ -371,8 +371,8 @@ namespace MelvoZa.SyncServer.DBSync
                 {
                     strWhere = " and " + _config.UserWhere;
                 }
-                // The row count from a separate query drives when the last batch is flushed, so it
-                // should match the rows the reader returns.
+                // The row count from a separate query drives when a batch is flushed inside the
+                // loop. Rows left when the loop ends are flushed after it.
                 int TotalCount = 0;
                 using (OracleConnection conn = sqlconn.OracleConnection())
                 {
@@ -556,6 +556,14 @@ namespace MelvoZa.SyncServer.DBSync
                             commintCount++;
                         }
                     }
+                    if (waitInsert.Count > 0)
+                    {
+                        if (_documentManagement.SyncUserData.Insert(waitInsert) <= 0)
+                        {
+                            throw new Exception("批量插入用户出错");
+                        }
+                        waitInsert.Clear();
+                    }
                 }
 
 
@@ -665,6 +673,14 @@ namespace MelvoZa.SyncServer.DBSync
                         }
 
                     }
+                    if (waitInsert.Count > 0)
+                    {
+                        if (_documentManagement.SyncDepartmentData.Insert(waitInsert) <= 0)
+                        {
+                            throw new Exception("创建部门数据出错");
+                        }
+                        waitInsert.Clear();
+                    }
                     
                 }
 
@@ -770,6 +786,14 @@ namespace MelvoZa.SyncServer.DBSync
                         }
 
                     }
+                    if (waitInsert.Count > 0)
+                    {
+                        if (_documentManagement.SyncPositionData.Insert(waitInsert) <= 0)
+                        {
+                            throw new Exception("创建职位数据出错");
+                        }
+                        waitInsert.Clear();
+                    }
                     
                 }
 
@@ -811,8 +835,8 @@ namespace MelvoZa.SyncServer.DBSync
                     //index
                     foreach (var userPosition in _documentManagement.SyncUserPositionData.SelectByVersion(_version,_index))
                     {
-                        // Add throws if staged links for this version share a UserPositionId.
-                        waitPosUserIndex.Add(userPosition.UserPositionId, userPosition.UserId);
+                        // Staged links for this version that share a UserPositionId keep one entry.
+                        waitPosUserIndex[userPosition.UserPositionId] = userPosition.UserId;
                     }
                     while (dr.Read())
                     {
@@ -876,6 +900,14 @@ namespace MelvoZa.SyncServer.DBSync
                         }
 
 
+                    }
+                    if (waitInsert.Count > 0)
+                    {
+                        if (_documentManagement.SyncUserPositionData.Insert(waitInsert) <= 0)
+                        {
+                            throw new Exception("创建用户关联数据出错");
+                        }
+                        waitInsert.Clear();
                     }
                     
                 }
