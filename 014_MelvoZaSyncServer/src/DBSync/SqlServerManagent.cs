@@ -531,8 +531,8 @@ namespace MelvoZa.SyncServer.DBSync
                         deps.Add(depUserItem.DeptCode, depUserItem.DeptName);
                         departments.Add(depUserItem);
                         // The same rule applies as for users: a batch is written at 1000 rows or
-                        // when count reaches the queried total. There is no flush after this loop,
-                        // so rows left in the list when the loop ends are not written.
+                        // when count reaches the queried total. Rows left in the list when the
+                        // loop ends are written after it.
                         if (pageNumber == 1000 || count >= coun)
                         {
                             if (_documentManagement.SyncDepartmentData.Insert(departments) <= 0)
@@ -544,6 +544,10 @@ namespace MelvoZa.SyncServer.DBSync
                         }
                         pageNumber++;
                         count++;
+                    }
+                    if (departments.Count > 0 && _documentManagement.SyncDepartmentData.Insert(departments) <= 0)
+                    {
+                        throw new Exception("创建部门数据出错");
                     }
                 }
             }
@@ -630,6 +634,10 @@ namespace MelvoZa.SyncServer.DBSync
                         pageNumber++;
                         count++;
                     }
+                    if (departments.Count > 0 && _documentManagement.SyncPositionData.Insert(departments) <= 0)
+                    {
+                        throw new Exception("创建职位数据出错");
+                    }
                 }
             }
             catch (Exception ex)
@@ -707,7 +715,7 @@ namespace MelvoZa.SyncServer.DBSync
                         // UserPositionId within a single read is not filtered out.
                         usPoList.Add(userPoItem);
                         // A batch is written at 1000 rows or when count reaches the queried total.
-                        // No flush follows this loop.
+                        // Rows left when the loop ends are written after it.
                         if (pageNumber == 1000 || count >= coun)
                         {
                             if (_documentManagement.SyncUserPositionData.Insert(usPoList) <= 0)
@@ -719,6 +727,10 @@ namespace MelvoZa.SyncServer.DBSync
                         }
                         pageNumber++;
                         count++;
+                    }
+                    if (usPoList.Count > 0 && _documentManagement.SyncUserPositionData.Insert(usPoList) <= 0)
+                    {
+                        throw new Exception("创建用户关联数据出错");
                     }
 
                 }
