@@ -605,11 +605,13 @@ namespace MelvoZa.SyncServer.LDAPSync
             }
 
             int icount = 0;
+            string defaultPositionId = positionId;
             foreach (string sublist in userList)
             {
                 try
                 {
                     icount = icount + 1;
+                    positionId = defaultPositionId;
                     LdapEntry entry2 = ldapConn.Read(sublist);
                     if (entry2 == null)
                     {
@@ -673,9 +675,8 @@ namespace MelvoZa.SyncServer.LDAPSync
                     account = account.ToLower();//登录名一律小写
                     if (!string.IsNullOrWhiteSpace(_config.UserPositionId) && entry2.getAttribute(_config.UserPositionId) != null)
                     {
-                        // This overwrites the positionId parameter for this user and all later
-                        // users in the same loop. A later user without the attribute keeps the
-                        // previous user's value.
+                        // This overwrites the positionId parameter for this user only. Each user
+                        // starts again from the value passed in.
                         positionId = entry2.getAttribute(_config.UserPositionId).StringValue;//用户主职位取这个值
                         // The main-position row is inserted without a duplicate check, unlike
                         // extra positions. It is also written before the UserWheres filter, so
@@ -832,9 +833,8 @@ namespace MelvoZa.SyncServer.LDAPSync
                                 ldapConn.Search(_config.EmployeeBaseDC, 2, isDealAccount, null, false);
 
                             // The user counts as gone when no entry has a non-blank name. An empty
-                            // result leaves the flag false, so logoff then depends only on
-                            // syncConfig.UserWhere being blank.
-                            Boolean isdealflag = false;
+                            // result also counts as gone.
+                            Boolean isdealflag = true;
                             if (res.hasMore())
                             {
                                 var entry = res.next();
@@ -903,7 +903,7 @@ namespace MelvoZa.SyncServer.LDAPSync
                             var res =
                                 ldapConn.Search(_config.BaseDC, 2, isDealPosition, null, false);
 
-                            // Unlike users, positions default to deletion. Only a directory entry
+                            // Like users, positions default to deletion. Only a directory entry
                             // with a non-blank name keeps them.
                             Boolean isdealflag = true;
                             if (res.hasMore())
