@@ -91,7 +91,7 @@ namespace MelvoZa.SyncServer
 
         private static SyncRecordModel MapRecord(SyncRecordEntity entity)
         {
-            var entitiy = documentManagement.SyncRecordData.SelectById(entity.Id);
+            var entitiy = documentManagement.SyncRecordData.SelectById(entity.Id) ?? new SyncRecordModel();
 
             entitiy.DepartmentCount = entity.DepartmentCount;
             entitiy.DepartmentDelCount = entity.DepartmentDelCount;
