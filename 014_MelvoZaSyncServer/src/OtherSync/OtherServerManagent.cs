@@ -173,6 +173,10 @@ namespace MelvoZa.SyncServer.OtherSync
                 d++;
                 c++;
             }
+            if (bList.Count > 0 && _documentManagement.SyncDepartmentData.Insert(bList) <= 0)
+            {
+                throw new Exception("创建部门数据出错");
+            }
         }
 
         public void SyncUser()
@@ -291,6 +295,10 @@ namespace MelvoZa.SyncServer.OtherSync
                     }
                     uCount++;
                     d++;
+                }
+                if (ulist.Count > 0 && _documentManagement.SyncUserData.Insert(ulist) <= 0)
+                {
+                    throw new Exception("批量插入用户出错");
                 }
             }
             catch (Exception e)
