@@ -177,8 +177,14 @@ namespace MelvoZa.SyncServer
                     oldParentDept = departmentDataProvider.Select(oldParentPosition.DeptId);
                     // dirParent is true only when the current manager position hangs under a
                     // different parent than the requested one, that is, when the department moves.
-                    // This throws if ManagerPositionId matches no position.
-                    dirParent = positionFactory.Select(changeInfo.ManagerPositionId).ParentId != oldParentPosition.ID;
+                    // Returns false if ManagerPositionId matches no position.
+                    var managerPosition = positionFactory.Select(changeInfo.ManagerPositionId);
+                    if (managerPosition == null)
+                    {
+                        LogUtil.LogWriter("修改部门出错", LogType.Info, _index, "部门主职位不存在,ID:" + changeInfo.ManagerPositionId);
+                        return false;
+                    }
+                    dirParent = managerPosition.ParentId != oldParentPosition.ID;
                 }
                 DepartmentModel deptModel = new DepartmentModel(changeInfo);
                 try
