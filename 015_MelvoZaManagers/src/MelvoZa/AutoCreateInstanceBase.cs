@@ -17,7 +17,7 @@ namespace MelvoZa
         public static AutoCreateInstanceBase CreateInstance(string typeName)
         {
             var parts = typeName.Split(',');
-            var assembly = parts.Length > 1 ? parts[1] : null;
+            var assembly = parts.Length > 1 ? parts[1].Trim() : null;
             if (string.IsNullOrEmpty(assembly))
             {
                 return null;
