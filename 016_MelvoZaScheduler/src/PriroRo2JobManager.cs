@@ -181,10 +181,11 @@ namespace MelvoZa.Scheduler
                         var trigger = await this.Scheduler.GetTrigger(triggerKey);
                         ICronTrigger cronTrigger = trigger as ICronTrigger;
                         // A job first added with a simple interval has no cron trigger; a new one
-                        // is built here, but only held in memory.
+                        // is built here and replaces the stored trigger.
                         if (cronTrigger == null)
                         {
                             cronTrigger = (ICronTrigger)TriggerBuilder.Create().StartNow().WithIdentity(triggerKey).WithCronSchedule(newCron).ForJob(jobName, jobGroup).Build();
+                            await this.Scheduler.RescheduleJob(triggerKey, cronTrigger);
                         }
                         else
                         {
@@ -342,10 +343,9 @@ namespace MelvoZa.Scheduler
             if (existsJob)
             {
                 TriggerKey triggerKey = new TriggerKey(jobName, groupName);
-                // This assumes a cron trigger; a job added with a minute interval gives null here
-                // and throws on the next line.
-                ICronTrigger trigger = await this.Scheduler.GetTrigger(triggerKey) as ICronTrigger;
-                string cron = trigger.CronExpressionString;
+                // The stored trigger's schedule is kept, whether it is a cron or a minute interval.
+                ITrigger trigger = await this.Scheduler.GetTrigger(triggerKey);
+                IScheduleBuilder schedule = trigger.GetScheduleBuilder();
                 JobKey jobKey = new JobKey(jobName, groupName);
                 IJobDetail detali = await this.Scheduler.GetJobDetail(jobKey);
                 var obj = detali.JobDataMap[PriroRo2JobDataKey.PriroRo2Job];
@@ -362,7 +362,7 @@ namespace MelvoZa.Scheduler
                 await this.Scheduler.DeleteJob(jobKey);
 
                 //重新添加
-                ITrigger ctrigger = TriggerBuilder.Create().StartNow().WithIdentity(triggerKey).WithCronSchedule(cron).Build();
+                ITrigger ctrigger = TriggerBuilder.Create().StartNow().WithIdentity(triggerKey).WithSchedule(schedule).Build();
 
                 // The new trigger is not paused, so the job is active again whether or not it was
                 // disabled.
