@@ -73,9 +73,9 @@ namespace MelvoZa.UnionSync.Core
                     //存在最后一条同步成功记录
                     //获取开始时间
                     var time = UnionUtil.Instance.PriroRo2Api.GetSynWatchFileDateTime(token, lastOuid);
-                    // An unparsable time becomes DateTime.MaxValue, and adding one millisecond to
-                    // that throws, so the stored time must be readable.
-                    queryStartTime = UnionUtil.ToDate(time, DateTime.MaxValue);
+                    // An unparsable time becomes DateTime.MinValue, so the sync starts from the
+                    // earliest change.
+                    queryStartTime = UnionUtil.ToDate(time, DateTime.MinValue);
                     // One millisecond past the last synced change keeps that change from being
                     // replayed, e.g. 10:00:00.000 becomes 10:00:00.001.
                     queryStartTime = queryStartTime.Value.AddMilliseconds(1.0);
