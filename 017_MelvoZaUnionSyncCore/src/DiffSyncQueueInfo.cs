@@ -124,12 +124,11 @@ namespace MelvoZa.UnionSync.Core
                                 if (mongoLogs.ChangeList.Count > nextIndex)
                                 {
                                     var next = mongoLogs.ChangeList[nextIndex];
-                                    // When the matching create follows, Break stops later items
-                                    // from starting, but this update is still turned into a
-                                    // FileCreate below.
+                                    // When the matching create follows, this update is skipped
+                                    // and the create handles the file.
                                     if (ContinueGet && next.Type == (int)OperationType.FileCreate && next.ObjectId == item.ObjectId && next.ObjectName.Equals(item.ObjectName) && next.RelativePath.Equals(item.RelativePath) && next.ParentFolderId.Equals(item.ParentFolderId))
                                     {
-                                        ParallelLoopState.Break();
+                                        return;
                                     }
                                 }
                             }
@@ -171,9 +170,8 @@ namespace MelvoZa.UnionSync.Core
                             //移动的文件夹名为空则跳过
                             if (string.IsNullOrEmpty(item.OldName))
                             {
-                                // Break does not leave the delegate, so an empty OldName still
-                                // goes on to build a move operation.
-                                ParallelLoopState.Break();
+                                // An empty OldName skips only this item.
+                                return;
                             }
                             // A path ending in [movein] marks the move-in side; the in and out
                             // paths are swapped between the two branches.
@@ -244,7 +242,7 @@ namespace MelvoZa.UnionSync.Core
                             //移动的文件夹名为空则跳过
                             if (string.IsNullOrEmpty(item.OldName))
                             {
-                                ParallelLoopState.Break();
+                                return;
                             }
                             if (item.RelativePath.EndsWith("[movein]"))
                             {
