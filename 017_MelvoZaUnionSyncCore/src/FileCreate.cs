@@ -144,6 +144,24 @@ namespace MelvoZa.UnionSync.Core
             parameters.Add("fileRemark", HttpUtility.UrlEncode(ObjectRemark, Encoding.UTF8).Replace("+", "%2B").Replace("&", "%26"));
             #endregion
 
+            if (fileVer.File_Size == 0)
+            {
+                //空文件直接上传
+                using (var emptyStream = new MemoryStream())
+                {
+                    var response = syncHandler.GetClient().PutObject(targetServer, emptyStream, null, parameters).Result;
+                    if (!response.IsSuccess || response.ErrorCode != 0)
+                    {
+                        CreateUnionLog(syncHandler, 2, UnionSyncLogStatus.Failed, response.ErrorCode, response.ErrorMsg);
+                    }
+                    else
+                    {
+                        CreateUnionLog(syncHandler, 2, UnionSyncLogStatus.Finished, 0, "");
+                    }
+                }
+                return;
+            }
+
             MemoryStream ms = null;
             bool firstChuck = true;
             var totalSize = fileVer.File_Size;
@@ -167,7 +185,7 @@ namespace MelvoZa.UnionSync.Core
 
                 #region 判断上传策略
                 // A small file is uploaded only when the buffer holds all File_Size bytes. A
-                // zero-byte file receives no data chunks and therefore is never put.
+                // zero-byte file receives no data chunks and is put before the download starts.
                 if (fileVer.File_Size <= minSize)
                 {
                     if (ms.Length == fileVer.File_Size)
