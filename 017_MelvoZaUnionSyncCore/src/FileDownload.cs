@@ -82,9 +82,9 @@ namespace MelvoZa.UnionSync.Core
                         startPos += readSize;
                     }
 
-                    // Only runs when the length is known; with -1 nothing past the first chunk is
-                    // read.
-                    while (startPos < fileSize) //防止读取过慢
+                    // Reads until the known length is reached, or until the stream ends when the
+                    // length is unknown (-1).
+                    while (fileSize == -1 || startPos < fileSize) //防止读取过慢
                     {
                         readSize = responseStream.Read(buffer, 0, buffer.Length);
                         if (readSize <= 0) break;
