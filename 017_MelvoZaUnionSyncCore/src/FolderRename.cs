@@ -27,7 +27,9 @@ namespace MelvoZa.UnionSync.Core
             }
 
             //还缺重命名，没重名名可能是因为上次重新命名失败，脏数据
-            modifyRelativePath = TargetFolderPath.Replace("\\" + ObjectName, "") + "\\" + OldName;
+            modifyRelativePath = (TargetFolderPath.EndsWith("\\" + ObjectName, System.StringComparison.Ordinal)
+                ? TargetFolderPath.Substring(0, TargetFolderPath.Length - ("\\" + ObjectName).Length)
+                : TargetFolderPath.Replace("\\" + ObjectName, "")) + "\\" + OldName;
 
             //避免重复执行修改名字，查不到则修改失败了，再创建一次文件夹就行了
             folderId = UnionUtil.Instance.PriroRo2Api.GetFolderByFolderPath(sourceToken, modifyRelativePath, sourceServer);
