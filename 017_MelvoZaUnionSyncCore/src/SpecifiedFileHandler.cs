@@ -95,7 +95,6 @@ namespace MelvoZa.UnionSync.Core
                         //增加日志
                         fileCreate.CreateUnionLog(this, 2, UnionSyncLogStatus.Failed, 601, "");
                         //跳出
-                        ParallelLoopState.Break();
                         return;
                     }
                     fileCreate.ObjectName = file.FileName;
