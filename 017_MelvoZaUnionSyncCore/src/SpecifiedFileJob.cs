@@ -58,12 +58,12 @@ namespace MelvoZa.UnionSync.Core
 
 
         /// <summary>
-        /// Never returns. It polls the plan's queue and sleeps 10 seconds while the queue is
-        /// missing or empty.
+        /// Returns once IsRun is cleared. It polls the plan's queue and sleeps 10 seconds while the
+        /// queue is missing or empty.
         /// </summary>
         public override Task Run(params object[] paramList)
         {
-            while (true)
+            while (IsRun)
             {
                 try
                 {
@@ -120,6 +120,7 @@ namespace MelvoZa.UnionSync.Core
 
                 }
             }
+            return Task.CompletedTask;
 
         }
     }
