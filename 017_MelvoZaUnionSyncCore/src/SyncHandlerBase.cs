@@ -79,11 +79,13 @@ namespace MelvoZa.UnionSync.Core
                 }
                 else if (!UnionUtil.Instance.PriroRo2Api.CheckToken(TargetTokenDic[id], Plan.TargetUnionSyncServer))
                 {
-                    // This refresh path runs outside the lock, so it does not have the double
-                    // check that the first-fill path has.
-                    TargetTokenDic.Remove(id);
-                    str = UnionUtil.Instance.PriroRo2Api.Impersonation(Plan.TargetUnionSyncUserName, Plan.TargetUnionSyncServer);
-                    TargetTokenDic.Add(id, str);
+                    // This refresh path overwrites the entry in place under the same lock, so the
+                    // key is never missing and concurrent refreshes cannot add it twice.
+                    lock (TargetTokenDic)
+                    {
+                        str = UnionUtil.Instance.PriroRo2Api.Impersonation(Plan.TargetUnionSyncUserName, Plan.TargetUnionSyncServer);
+                        TargetTokenDic[id] = str;
+                    }
                 }
 
                 // The cached value is read back rather than str, because str stays empty when
