@@ -77,13 +77,12 @@ namespace MelvoZa.UnionSync.Core
             if (objectType == 2)
             {
                 targetFolderRelativePath = sourceObjectRelativePath.Substring(0, sourceObjectRelativePath.LastIndexOf("\\"));
-                // Replace removes every occurrence of the source folder path, not only a leading
-                // prefix.
-                targetFolderRelativePath = targetFolderRelativePath.Replace(sourceFolderRelativePath, "");
+                // Only a leading occurrence of the source folder path is removed.
+                targetFolderRelativePath = TrimLeadingPath(targetFolderRelativePath, sourceFolderRelativePath);
             }
             else
             {
-                targetFolderRelativePath = sourceObjectRelativePath.Replace(sourceFolderRelativePath, "");
+                targetFolderRelativePath = TrimLeadingPath(sourceObjectRelativePath, sourceFolderRelativePath);
             }
 
             // The remainder usually starts with a backslash, so the id is prefixed directly;
@@ -105,6 +104,11 @@ namespace MelvoZa.UnionSync.Core
             }
 
             return targetFolderRelativePath;
+        }
+
+        private static string TrimLeadingPath(string path, string prefix)
+        {
+            return path.StartsWith(prefix, StringComparison.Ordinal) ? path.Substring(prefix.Length) : path;
         }
     }
 }
