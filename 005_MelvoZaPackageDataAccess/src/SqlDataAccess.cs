@@ -72,7 +72,7 @@ namespace MelvoZa.Package.DataAccess
         /// <summary>
         /// 构造函数
         /// </summary>
-        public SqlDataAccess() { }
+        public SqlDataAccess() { _connectionString = _defaultConnectionString; }
 
         /// <summary>
         /// 构造函数

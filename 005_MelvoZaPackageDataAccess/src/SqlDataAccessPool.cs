@@ -3,8 +3,8 @@ using MelvoZa.Package.DataAccess.Pool;
 namespace MelvoZa.Package.DataAccess
 {
     /// <summary>
-    /// Reuses SqlDataAccess objects; entries are made with the default constructor, so they have no
-    /// connection string of their own.
+    /// Reuses SqlDataAccess objects; entries are made with the default constructor, so they use
+    /// DefaultConnectionString.
     /// </summary>
     public class SqlDataAccessPool : PoolBase<SqlDataAccess>
     {
