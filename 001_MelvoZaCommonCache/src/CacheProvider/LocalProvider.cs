@@ -141,13 +141,20 @@ namespace MelvoZa.Common.Cache.CacheProvider
             if (cacheConfig.LikeQuery && key.IndexOf(":") > 0)
             {
                 string name = key.Substring(0, key.IndexOf(":"));
-                if (!string.IsNullOrWhiteSpace(name) && allKeys.ContainsKey(name))
+                rwl.EnterWriteLock(); try
                 {
-                    foreach (string item in allKeys[name])
+                    if (!string.IsNullOrWhiteSpace(name) && allKeys.ContainsKey(name))
                     {
-                        Remove(item);
+                        foreach (string item in allKeys[name])
+                        {
+                            cacheStorage.Remove(item);
+                        }
+                        allKeys.Remove(name);
                     }
-                    allKeys.Remove(name);
+                }
+                finally
+                {
+                    rwl.ExitWriteLock();
                 }
             }
         }
@@ -212,7 +219,10 @@ namespace MelvoZa.Common.Cache.CacheProvider
                         {
                             if (allKeys.ContainsKey(name))
                             {
-                                allKeys[name].Add(key);
+                                if (!allKeys[name].Contains(key))
+                                {
+                                    allKeys[name].Add(key);
+                                }
                             }
                             else
                             {
@@ -449,25 +459,30 @@ namespace MelvoZa.Common.Cache.CacheProvider
         /// </summary>
         public void Hincrby(List<string> keys)
         {
-            rwl.EnterWriteLock();
-            foreach (var key in keys)
+            rwl.EnterWriteLock(); try
             {
-                CacheItem item = (CacheItem)cacheStorage[key];
-                if (item == null)
+                foreach (var key in keys)
                 {
-                    item = new CacheItem(key, 1, new NullCacheDependency());
-                }
-                else
-                {
-                    int val;
-                    if (int.TryParse(item.Value.ToString(), out val))
+                    CacheItem item = (CacheItem)cacheStorage[key];
+                    if (item == null)
                     {
-                        item.Value = ++val;
+                        item = new CacheItem(key, 1, new NullCacheDependency());
                     }
+                    else
+                    {
+                        int val;
+                        if (item.Value != null && int.TryParse(item.Value.ToString(), out val))
+                        {
+                            item.Value = ++val;
+                        }
+                    }
+                    cacheStorage[key] = item;
                 }
-                cacheStorage[key] = item;
             }
-            rwl.ExitWriteLock();
+            finally
+            {
+                rwl.ExitWriteLock();
+            }
         }
 
         /// <summary>
