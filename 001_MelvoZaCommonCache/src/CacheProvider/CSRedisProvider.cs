@@ -1127,7 +1127,16 @@ namespace MelvoZa.Common.Cache.CacheProvider
                 else
                 {
                     // A parse failure is logged and returns null, which callers treat as a miss.
-                    objNew = JsonConvert.DeserializeObject(value.ToString(), valueType);
+                    // Text from the table is JSON already. A value from the item JSON whose text is
+                    // not JSON (a parsed date, a GUID or time span string) is serialized again.
+                    try
+                    {
+                        objNew = JsonConvert.DeserializeObject(value.ToString(), valueType);
+                    }
+                    catch (JsonException)
+                    {
+                        objNew = JsonConvert.DeserializeObject(JsonConvert.SerializeObject(value), valueType);
+                    }
                 }
             }
             catch (Exception e)
