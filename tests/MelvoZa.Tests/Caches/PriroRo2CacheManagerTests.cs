@@ -48,6 +48,14 @@ public class PriroRo2CacheManagerTests
         Assert.Null(cache.Get("a"));
         Assert.False(RedisHelper.Exists($"{name}_a_0"));
 
+        // A date and a GUID come back as they went in.
+        var when = new DateTime(2026, 1, 2, 3, 4, 5);
+        var id = Guid.NewGuid();
+        cache.Add("d", when);
+        cache.Add("g", id);
+        Assert.Equal(when, cache.Get("d"));
+        Assert.Equal(id, cache.Get("g"));
+
         // The Redis TTL is the whole seconds left on the dependency.
         cache.Add("e", "soon", new ExpirationCacheDependency(DateTime.Now.AddSeconds(2.5)));
         Assert.Equal("soon", cache.Get("e"));
