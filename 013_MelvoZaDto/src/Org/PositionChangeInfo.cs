@@ -16,9 +16,12 @@ namespace MelvoZa.Dto.Org
         private string _code;
         private string _name;
 
+        public PositionChangeInfo()
+        {
+        }
+
         /// <summary>
-        /// Copies a PositionInfo, and info must not be null. There is no parameterless constructor,
-        /// so every instance starts from an existing PositionInfo.
+        /// Copies a PositionInfo, and info must not be null.
         /// </summary>
         public PositionChangeInfo(PositionInfo info)
         {
