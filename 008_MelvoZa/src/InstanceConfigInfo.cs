@@ -890,13 +890,12 @@ namespace MelvoZa
         protected Boolean _eachFileRelate;
 
         /// <summary>
-        /// Has no setter. The value can only be written through the protected _eachFileRelate
-        /// field, so a subclass or the code that fills the fields must set it. Setting the key
-        /// CFG_EACH_FILE_RELATE alone changes nothing here.
+        /// 是否附件单独文件关联，一个附件一个文档
         /// </summary>
         public Boolean EachFileRelate
         {
             get { return _eachFileRelate; }
+            set { _eachFileRelate = value; }
         }
 
         /// <summary>
