@@ -232,9 +232,8 @@ namespace MelvoZa.PermCtrl.DocPerm
         /// </summary>
         /// <returns>一个PermAssignInfo的实例</returns>
         public object Clone() {
-            // Copies state and most original values, but not permCateId, originalPermCateId,
-            // originalStartTime, originalExpiredTime, originalAuthorId, hidden or permType, so
-            // those take their defaults on the copy.
+            // Copies state and the original values, but not originalAuthorId, hidden or permType,
+            // so those take their defaults on the copy.
             PermAssignInfo assignItemInfo = new PermAssignInfo();
             assignItemInfo.entryId = this.entryId;
             assignItemInfo.entryType = this.entryType;
@@ -244,6 +243,7 @@ namespace MelvoZa.PermCtrl.DocPerm
             assignItemInfo.permFileVers = this.permFileVers;
             assignItemInfo.permFolders = this.permFolders;
             assignItemInfo.permission = this.permission;
+            assignItemInfo.permCateId = this.permCateId;
             assignItemInfo.authorId = this.authorId;
             assignItemInfo.permFileAttachs = this.permFileAttachs;
             assignItemInfo.startTime = this.startTime;
@@ -256,6 +256,9 @@ namespace MelvoZa.PermCtrl.DocPerm
             assignItemInfo.originalPermFiles = originalPermFiles;
             assignItemInfo.originalPermFileVers = originalPermFileVers;
             assignItemInfo.originalPermFileAttachs = originalPermFileAttachs;
+            assignItemInfo.originalPermCateId = originalPermCateId;
+            assignItemInfo.originalStartTime = originalStartTime;
+            assignItemInfo.originalExpiredTime = originalExpiredTime;
             return assignItemInfo;
         }
     }
@@ -409,9 +412,9 @@ namespace MelvoZa.PermCtrl.DocPerm
         /// </summary>
         /// <returns>一个新的PermEntryInfo对象</returns>
         public object Clone() {
-            // Copies the identity, permission, path, audit and parent fields; startTime,
-            // expiredTime, permCateId, entryCreatorId and entryStatus are not copied, and PermType
-            // is reset to its initializer value of 10.
+            // Copies the identity, permission, category, path, audit and parent fields; startTime,
+            // expiredTime, entryCreatorId and entryStatus are not copied, and PermType is reset
+            // to its initializer value of 10.
             PermEntryInfo permEntryInfo = new PermEntryInfo();
             permEntryInfo.entryId = this.entryId;
             permEntryInfo.entryType = this.entryType;
@@ -421,6 +424,7 @@ namespace MelvoZa.PermCtrl.DocPerm
             permEntryInfo.permFileVers = this.permFileVers;
             permEntryInfo.permFolders = this.permFolders;
             permEntryInfo.permission = this.permission;
+            permEntryInfo.permCateId = this.permCateId;
             permEntryInfo.authorId = this.authorId;
             permEntryInfo.entryPath = this.entryPath;
             permEntryInfo.permFileAttachs = this.permFileAttachs;
