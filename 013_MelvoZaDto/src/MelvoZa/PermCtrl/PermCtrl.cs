@@ -274,11 +274,10 @@ namespace MelvoZa.PermCtrl
         }
         public override int GetHashCode()
         {
-            // The * operator binds tighter than ^, so this is (Type*123) XOR hash(Id). With a null
-            // Id it falls back to the reference hash, so two null-Id members can be Equal while
-            // hashing differently.
+            // The * operator binds tighter than ^, so this is (Type*123) XOR hash(Id). A null Id
+            // hashes as zero, so two null-Id members that are Equal hash alike.
             if (!_requestedHashCode.HasValue)
-                _requestedHashCode = (int)Type * 123 ^ (Id == null ? base.GetHashCode() : Id.GetHashCode());
+                _requestedHashCode = (int)Type * 123 ^ (Id == null ? 0 : Id.GetHashCode());
 
             return _requestedHashCode.Value;
         }
