@@ -98,6 +98,31 @@ namespace MelvoZa.Tests.OrgSync
         }
 
         [Fact]
+        public void RunEditsAKnownUserAndKeepsItsSort()
+        {
+            var top = DataProviderManager.Instance.DepartmentDataProvider.Select().Single(d => d.Code == "top");
+            DataProviderManager.Instance.UserDataProvider.Create(null, new MelvoZa.Dto.Org.UserCreateInfo
+            {
+                Account = "li", Name = "李四", Password = "pw", Lang = "zh-cn", Sort = 7, MainDid = top.ID, MainPositionId = top.MasterPositionId,
+                UserPositions = new List<string> { top.MasterPositionId }, UserGroups = new List<string>()
+            });
+            Source("CREATE TABLE users_li (account varchar(20), code varchar(20), name varchar(50), status varchar(2), dept varchar(20));" +
+                   "INSERT INTO users_li VALUES ('li','U2','李四','0','top');");
+            var info = Source(600, "dept_b");
+            info.UserTable = "users_li";
+            int index = Save("edit", 1, info);
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 1);
+
+            Source("UPDATE users_li SET name = '李五'");
+            Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+            WaitForRuns(index, 2);
+            var user = DataProviderManager.Instance.UserDataProvider.GetUserByAccount("li");
+            Assert.Equal("李五", user.Name);
+            Assert.Equal(7, user.Sort);
+        }
+
+        [Fact]
         public void RunFromAnUnreachableSourceMarksTheConfigAndLogsTheError()
         {
             int index = Save("unreachable", 1, Source(600, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"));
