@@ -315,7 +315,7 @@ namespace MelvoZa.Data
                 #region 兼容在路径中加入单引号保存报错
                 //同时兼容文档路径文件版本是否加入单引号toUpper
                 //所有字段名(同时字段名变为大写保存)
-                Dictionary<string, string> sqlParameterDict = new Dictionary<string, string>();
+                Dictionary<string, object> sqlParameterDict = new Dictionary<string, object>();
                 List<string> sqlParameterList = new List<string>() { "file_name", "file_verName", "folder_deleteName", "file_lastVerName", "folder_name" };//加入一些可能有单引号的名字字段
                 IncrKeyGenerator incrKeyGenerator = new IncrKeyGenerator("p_");
                 var strDocPath = "";
@@ -336,19 +336,23 @@ namespace MelvoZa.Data
                         var propertyValue = classMapping.GetPropertyValue(entity, cell.PropertyName);
                         if (propertyValue != null)
                         {
-                            switch (propertyValue.GetType().Name.ToLower())
+                            switch (classMapping.GetPropertyType(cell.PropertyName) is NHibernate.Type.PersistentEnumType ? "enum" : propertyValue.GetType().Name.ToLower())
                             {
                                 case "int32":
                                 case "int64":
                                 case "double":
                                 case "single":
                                 case "byte":
-                                case "byte[]":
                                 case "sbyte":
                                     rowSql += propertyValue.ToString();
                                     break;
+                                case "byte[]":
+                                    strDocPath = ":" + incrKeyGenerator.Next();
+                                    sqlParameterDict.Add(incrKeyGenerator.Current, propertyValue);
+                                    rowSql += strDocPath;
+                                    break;
                                 case "enum":
-                                    rowSql += Enum.GetName(propertyValue.GetType(), propertyValue);
+                                    rowSql += Convert.ChangeType(propertyValue, Enum.GetUnderlyingType(propertyValue.GetType())).ToString();
                                     break;
                                 case "datetime":
                                     rowSql += "'" + DateTime.Parse(propertyValue.ToString()).ToString("yyyy-MM-dd HH:mm:ss.fff") + "'";
