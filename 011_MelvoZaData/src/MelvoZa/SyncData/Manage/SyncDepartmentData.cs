@@ -241,7 +241,7 @@ namespace MelvoZa.SyncData.Manage
 
             // Values go in as named parameters whose names are the column names themselves.
             var hql = "select a from "
-              + TableName + " a where a." + _colVersions + "=:" + _colVersions +" and a."+_colType+"=:"+ _colType+" ";
+              + TableName + " a where a." + _colVersions + "=:" + _colVersions +" and a."+_colType+"=:"+ _colType+" order by a." + _colId;
             using (var session = new DataAccessor().OpenSession()) {
                 var query = session.CreateQuery(hql)
                     .SetParameter(_colVersions, version)

@@ -211,7 +211,7 @@ namespace MelvoZa.SyncData.Manage
             List<SyncPositionModel> list = new List<SyncPositionModel>();
             // The property names double as named parameter names, so version and type are bound
             // rather than concatenated.
-            string sql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a." + _colType + "=:" + _colType + " ";
+            string sql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a." + _colType + "=:" + _colType + " order by a." + P(p => p.Id);
             using (ISession session = new DataAccessor().OpenSession())
             {
                 var query = session.CreateQuery(sql).SetParameter(_colVersions, version).SetParameter(_colType, type);

@@ -199,7 +199,7 @@ namespace MelvoZa.SyncData.Manage
         public List<SyncUserPositionModel> SelectByVersionPage(int version, int type, int pageIndex, int pageSize)
         {
             var lst = new List<SyncUserPositionModel>();
-            var strHql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a." + _colType + "=:" + _colType + " ";
+            var strHql = "select a from " + TableName + " a where a." + _colVersions + "=:" + _colVersions + " and a." + _colType + "=:" + _colType + " order by a." + P(p => p.Id);
             using (var session = new DataAccessor().OpenSession())
             {
                 var query = session.CreateQuery(strHql).SetParameter(_colVersions, version).SetParameter(_colType, type);
