@@ -51,11 +51,11 @@ namespace MelvoZa.Common.Cache.CacheProvider
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(CacheName, CacheKey);
         }
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsRedisCacheDataEntity other && CacheName == other.CacheName && CacheKey == other.CacheKey;
         }
 
     }

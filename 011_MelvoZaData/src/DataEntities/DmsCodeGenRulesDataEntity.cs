@@ -45,14 +45,14 @@ namespace MelvoZa.Data.DataEntities
 
         public override int GetHashCode()
         {
-            // Both overrides keep object's reference behaviour. Two instances with the same
-            // CodeType and CodeTypeId are equal only if they are the same object.
-            return base.GetHashCode();
+            // Both overrides use the key: two instances with the same CodeType and CodeTypeId
+            // are equal.
+            return HashCode.Combine(CodeType, CodeTypeId);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsCodeGenRulesDataEntity other && CodeType == other.CodeType && CodeTypeId == other.CodeTypeId;
         }
     }
 }

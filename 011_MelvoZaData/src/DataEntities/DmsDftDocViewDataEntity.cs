@@ -36,17 +36,16 @@ namespace MelvoZa.Data.DataEntities
         public virtual int ViewId { get; set; }
 
         /// <summary>
-        /// This only calls object.GetHashCode, so two instances with the same key are not treated
-        /// as equal. NHibernate expects a composite-id class to compare by key values.
+        /// Hashing and equality use the key values, as NHibernate expects of a composite-id class.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(EntryId, EntryType);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsDftDocViewDataEntity other && EntryId == other.EntryId && EntryType == other.EntryType;
         }
 
     }

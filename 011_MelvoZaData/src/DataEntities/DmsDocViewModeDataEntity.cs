@@ -29,17 +29,16 @@ namespace MelvoZa.Data.DataEntities
         [Property(Column = "mode_name", TypeType = typeof(string), Length = 50)]
         public virtual string ModeName { get; set; }
         /// <summary>
-        /// This uses the default reference-based hash and equality even though the entity has a
-        /// composite key; see the same note on DmsDftDocViewDataEntity.
+        /// Hash and equality use the composite key; see the same note on DmsDftDocViewDataEntity.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(InstanceId, ModeGuid);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsDocViewModeDataEntity other && InstanceId == other.InstanceId && ModeGuid == other.ModeGuid;
         }
     }
 }

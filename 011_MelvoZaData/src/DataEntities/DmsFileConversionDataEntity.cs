@@ -177,18 +177,17 @@ namespace MelvoZa.Data.DataEntities
         public virtual int RetryCount { get; set; }
 
         /// <summary>
-        /// Equals and GetHashCode keep reference identity, so two instances with the same composite
-        /// key do not compare equal; NHibernate expects composite-key entities to define both on
-        /// the key, and this class does not.
+        /// Equals and GetHashCode use the composite key, as NHibernate expects of composite-key
+        /// entities, so two instances with the same key compare equal.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(InstanceId, FileVerId, SystemType);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsFileConversionDataEntity other && InstanceId == other.InstanceId && FileVerId == other.FileVerId && SystemType == other.SystemType;
         }
     }
 }

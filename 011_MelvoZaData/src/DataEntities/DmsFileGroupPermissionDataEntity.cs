@@ -127,16 +127,16 @@ namespace MelvoZa.Data.DataEntities
 		}
 		#endregion
     /// <summary>
-    /// These overrides keep reference equality. NHibernate composite ids usually need value-based
-    /// equality for session lookups and caching, so keep that in mind when you use these keys.
+    /// These overrides compare the composite key, as NHibernate composite ids need for session
+    /// lookups and caching.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return HashCode.Combine(FileId, PermMemberType, PermMemberId);
     }
     public override bool Equals(object obj)
     {
-      return base.Equals(obj);
+      return obj is DmsFileGroupPermissionDataEntity other && FileId == other.FileId && PermMemberType == other.PermMemberType && PermMemberId == other.PermMemberId;
     }
   }
 }

@@ -36,15 +36,15 @@ namespace MelvoZa.Data.DataEntities
 		}
 		#endregion
     /// <summary>
-    /// These overrides only defer to object, so two instances with the same key are not equal.
+    /// These overrides compare the key, so two instances with the same key are equal.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return HashCode.Combine(MailId, FileVerId);
     }
     public override bool Equals(object obj)
     {
-      return base.Equals(obj);
+      return obj is DmsFileMailAttachmentDataEntity other && MailId == other.MailId && FileVerId == other.FileVerId;
     }
   }
 }

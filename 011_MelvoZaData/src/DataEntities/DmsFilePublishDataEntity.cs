@@ -177,16 +177,15 @@ namespace MelvoZa.Data.DataEntities
 		}
 		#endregion
     /// <summary>
-    /// Reference equality here means that two loaded objects with the same PublishCode compare
-    /// unequal.
+    /// Key equality: two loaded objects with the same PublishCode compare equal.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return HashCode.Combine(PublishCode);
     }
     public override bool Equals(object obj)
     {
-      return base.Equals(obj);
+      return obj is DmsFilePublishDataEntity other && PublishCode == other.PublishCode;
     }
   }
 }

@@ -64,21 +64,20 @@ public class DmsFilePublishFileListDataEntity
     public virtual int FolderId { get; set; }
 
     /// <summary>
-    /// Returns the inherited reference-based hash, so two instances loaded with the same
-    /// PublishCode and FileId hash differently.
+    /// Hash of the composite key, so two instances loaded with the same PublishCode and FileId
+    /// hash alike.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(PublishCode, FileId);
     }
 
     /// <summary>
-    /// Reference equality only: an entity matches itself and no other instance, even one holding
-    /// the same composite key.
+    /// Key equality: an entity matches any instance holding the same composite key.
     /// </summary>
     public override bool Equals(Object obj)
     {
-        return base.Equals(obj);
+        return obj is DmsFilePublishFileListDataEntity other && PublishCode == other.PublishCode && FileId == other.FileId;
     }
     #region Constructors
 

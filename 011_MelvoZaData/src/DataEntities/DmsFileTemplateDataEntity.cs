@@ -42,20 +42,19 @@ public class DmsFileTemplateDataEntity
     public virtual System.String TemplateFileName { get; set; }
 
     /// <summary>
-    /// Inherited reference hash; two instances with the same InstanceId and TemplateName still hash
-    /// differently.
+    /// Hash of the key; two instances with the same InstanceId and TemplateName hash alike.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(InstanceId, TemplateName);
     }
 
     /// <summary>
-    /// Reference equality only, so instances that share the composite key are never equal.
+    /// Key equality, so instances that share the composite key are equal.
     /// </summary>
     public override Boolean Equals(Object obj)
     {
-        return base.Equals(obj);
+        return obj is DmsFileTemplateDataEntity other && InstanceId == other.InstanceId && TemplateName == other.TemplateName;
     }
     #region Constructors
 

@@ -56,19 +56,19 @@ public class DmsFileThumbnailDataEntity
     public virtual System.DateTime ThumbTime { get; set; }
 
     /// <summary>
-    /// Inherited reference hash rather than a hash of the composite key.
+    /// Hash of the composite key.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(InstanceId, FileId);
     }
 
     /// <summary>
-    /// Reference equality only; two loads of the same (InstanceId, FileId) row are not Equal.
+    /// Key equality; two loads of the same (InstanceId, FileId) row are Equal.
     /// </summary>
     public override Boolean Equals(Object obj)
     {
-        return base.Equals(obj);
+        return obj is DmsFileThumbnailDataEntity other && InstanceId == other.InstanceId && FileId == other.FileId;
     }
     #region Constructors
 

@@ -70,19 +70,19 @@ public class DmsFileTypeDataEntity
     public virtual System.String Remark { get; set; }
 
     /// <summary>
-    /// Reference-based hash; the key values InstanceId and ExtName play no part.
+    /// Hash of the key values InstanceId and ExtName.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(InstanceId, ExtName);
     }
 
     /// <summary>
-    /// Reference equality only, even for the same InstanceId and ExtName pair.
+    /// Equal for the same InstanceId and ExtName pair.
     /// </summary>
     public override Boolean Equals(Object obj)
     {
-        return base.Equals(obj);
+        return obj is DmsFileTypeDataEntity other && InstanceId == other.InstanceId && ExtName == other.ExtName;
     }
     #region Constructors
 

@@ -121,19 +121,19 @@ public class DmsFileUserPermissionDataEntity
     public virtual int ParentFolderId { get; set; }
 
     /// <summary>
-    /// Reference-based hash; FileId and UserId, which form the key, are ignored.
+    /// Hash of FileId and UserId, which form the key.
     /// </summary>
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(FileId, UserId);
     }
 
     /// <summary>
-    /// Reference equality only, so instances with the same (FileId, UserId) are not Equal.
+    /// Key equality, so instances with the same (FileId, UserId) are Equal.
     /// </summary>
     public override Boolean Equals(Object obj)
     {
-        return base.Equals(obj);
+        return obj is DmsFileUserPermissionDataEntity other && FileId == other.FileId && UserId == other.UserId;
     }
     #region Constructors
 

@@ -117,16 +117,16 @@ namespace MelvoZa.Data.DataEntities
         public virtual int ParentFolderId { get; set; }
 
         /// <summary>
-        /// Equality and hashing stay reference based, so two loaded instances with the same key
-        /// pair are not equal.
+        /// Equality and hashing use the key pair, so two loaded instances with the same key pair
+        /// are equal.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(FolderId, UserId);
         }
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsFolderUserPermissionDataEntity other && FolderId == other.FolderId && UserId == other.UserId;
         }
         #endregion
     }

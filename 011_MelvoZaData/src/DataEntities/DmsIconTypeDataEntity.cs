@@ -31,15 +31,15 @@ namespace MelvoZa.Data.DataEntities
 		public virtual Nullable<System.DateTime> ModifiedTime { get; set; }
 
         /// <summary>
-        /// Hashing and equality stay reference based, not based on the key pair.
+        /// Hashing and equality are based on the key pair.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(InstanceId, IconType);
         }
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsIconTypeDataEntity other && InstanceId == other.InstanceId && IconType == other.IconType;
         }
     }
 }

@@ -35,15 +35,15 @@ namespace MelvoZa.Data.DataEntities
 		public virtual string CfgValue { get; set; }
 
         /// <summary>
-        /// Hashing and equality stay reference based, not based on InstanceId and CfgName.
+        /// Hashing and equality are based on InstanceId and CfgName.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(InstanceId, CfgName);
         }
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsInstanceCfgDataEntity other && InstanceId == other.InstanceId && CfgName == other.CfgName;
         }
     }
 }

@@ -33,8 +33,8 @@ namespace MelvoZa.Data.DataEntities
         [Property(Column = "cfg_modifiedTime")]
         [Description("修改时间戳")]
         public virtual DateTime? ModifiedTime { get; set; }
-        public override int GetHashCode() => base.GetHashCode();
-        public override bool Equals(object obj) => base.Equals(obj);
+        public override int GetHashCode() => HashCode.Combine(InstanceId, CfgName);
+        public override bool Equals(object obj) => obj is DmsInstanceImageDataEntity other && InstanceId == other.InstanceId && CfgName == other.CfgName;
     }
 
 }

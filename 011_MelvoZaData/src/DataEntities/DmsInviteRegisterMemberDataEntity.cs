@@ -32,7 +32,7 @@ namespace MelvoZa.Data.DataEntities
         /// </summary>
         [Property(Column = "team_id", TypeType = typeof(int))]
         public virtual int TeamId { get; set; }
-        public override int GetHashCode() => base.GetHashCode();
-        public override bool Equals(object obj) => base.Equals(obj);
+        public override int GetHashCode() => HashCode.Combine(InviteId, InviteMemberEmail);
+        public override bool Equals(object obj) => obj is DmsInviteRegisterMemberDataEntity other && InviteId == other.InviteId && InviteMemberEmail == other.InviteMemberEmail;
     }
 }

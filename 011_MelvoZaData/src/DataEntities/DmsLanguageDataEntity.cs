@@ -24,8 +24,8 @@ namespace MelvoZa.Data.DataEntities
         /// </summary>
         [Property(Column = "lang_name", TypeType = typeof(string), Length = 100)]
         public virtual string LangName { get; set; }
-        public override int GetHashCode() => base.GetHashCode();
-        public override bool Equals(object obj) => base.Equals(obj);
+        public override int GetHashCode() => HashCode.Combine(InstanceId, LangCode);
+        public override bool Equals(object obj) => obj is DmsLanguageDataEntity other && InstanceId == other.InstanceId && LangCode == other.LangCode;
     }
 
 }

@@ -26,16 +26,16 @@ namespace MelvoZa.Data.DataEntities
         public virtual int RelationType { get; set; }
 
         /// <summary>
-        /// Hashing stays reference-based even though the identity is the composite key.
+        /// Hashing and equality use the composite key.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(FileId, RelatedFileId);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsRelationshipFileToFileDataEntity other && FileId == other.FileId && RelatedFileId == other.RelatedFileId;
         }
     }
 }

@@ -23,12 +23,12 @@ namespace MelvoZa.Data.DataEntities
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(FileId, RelatedFolderId);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsRelationshipFileToFolderDataEntity other && FileId == other.FileId && RelatedFolderId == other.RelatedFolderId;
         }
     }
 }

@@ -57,17 +57,17 @@ namespace MelvoZa.Data.DataEntities
         public virtual string Remark { get; set; }
 
         /// <summary>
-        /// Hash and equality come from object, so two instances with the same FolderId and DomainId
-        /// do not compare equal.
+        /// Hash and equality use the key, so two instances with the same FolderId and DomainId
+        /// compare equal.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(FolderId, DomainId);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsSecurityDomainStrategyDataEntity other && FolderId == other.FolderId && DomainId == other.DomainId;
         }
     }
 }

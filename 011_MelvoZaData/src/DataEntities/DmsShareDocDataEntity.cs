@@ -28,16 +28,16 @@ namespace MelvoZa.Data.DataEntities
         public virtual string EntryName { get; set; }
 
         /// <summary>
-        /// Hashing stays reference-based even though identity is the three-part key.
+        /// Hashing and equality use the three-part key.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(ShareId, EntryType, EntryId);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsShareDocDataEntity other && ShareId == other.ShareId && EntryType == other.EntryType && EntryId == other.EntryId;
         }
     }
 }

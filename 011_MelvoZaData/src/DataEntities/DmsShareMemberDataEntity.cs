@@ -60,9 +60,8 @@ namespace MelvoZa.Data.DataEntities
         /// <returns>哈希码</returns>
         public override int GetHashCode()
         {
-            // Delegates to object.GetHashCode, so the hash follows object identity, not the
-            // ShareId, MemberType and MemberId key.
-            return base.GetHashCode();
+            // The hash follows the ShareId, MemberType and MemberId key.
+            return HashCode.Combine(ShareId, MemberType, MemberId);
         }
 
         /// <summary>
@@ -72,9 +71,8 @@ namespace MelvoZa.Data.DataEntities
         /// <returns>如果相等返回真，否则返回假。</returns>
         public override bool Equals(object obj)
         {
-            // Delegates to object.Equals, so two instances loaded with the same composite key are
-            // equal only when they are the same reference.
-            return base.Equals(obj);
+            // Two instances loaded with the same composite key are equal.
+            return obj is DmsShareMemberDataEntity other && ShareId == other.ShareId && MemberType == other.MemberType && MemberId == other.MemberId;
         }
 
         /// <summary>

@@ -36,20 +36,19 @@ namespace MelvoZa.Data.DataEntities
 		public virtual string TemplateContent { get; set; }
 
 	    /// <summary>
-	    /// Reference hash only, so two loads of the same key hash differently outside one session.
+	    /// Hash of the composite key, so two loads of the same key hash alike.
 	    /// </summary>
 	    public override int GetHashCode()
 	    {
-	        return base.GetHashCode();
+	        return HashCode.Combine(InstanceId, TemplateCategory, TemplateName, LanguageCode);
 	    }
 
 	    /// <summary>
-	    /// Reference equality, not key equality; the same template from two sessions compares
-	    /// unequal.
+	    /// Key equality; the same template from two sessions compares equal.
 	    /// </summary>
 	    public override bool Equals(object obj)
 	    {
-	        return base.Equals(obj);
+	        return obj is DmsTemplateDataEntity other && InstanceId == other.InstanceId && TemplateCategory == other.TemplateCategory && TemplateName == other.TemplateName && LanguageCode == other.LanguageCode;
 	    }
 	}
 }

@@ -16,8 +16,8 @@ namespace MelvoZa.Data.DataEntities
     public partial class DmsThemeDataEntity
     {
         /// <summary>
-        /// Key is instance plus theme code; same reference-based Equals and GetHashCode caveat as
-        /// the template entity applies.
+        /// Key is instance plus theme code; Equals and GetHashCode compare it, as on the template
+        /// entity.
         /// </summary>
         [CompositeId(0)]
         [KeyProperty(1, Name = "InstanceId", Column = "instance_id")]
@@ -29,17 +29,16 @@ namespace MelvoZa.Data.DataEntities
         public virtual string ThemeName { get; set; }
 
         /// <summary>
-        /// Reference equality, so theme instances from different sessions never compare equal even
-        /// with the same key.
+        /// Key equality, so theme instances from different sessions with the same key compare equal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is DmsThemeDataEntity other && InstanceId == other.InstanceId && ThemeCode == other.ThemeCode;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(InstanceId, ThemeCode);
         }
     }
 }

@@ -97,17 +97,17 @@ namespace MelvoZa.Data.DataEntities
         #endregion
 
         /// <summary>
-        /// Both overrides keep the reference equality of object. Two instances with the same key
-        /// values are not equal and usually hash differently.
+        /// Both overrides use the key: two instances with the same key values are equal and hash
+        /// alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(ObjType, ObjId, TypeId, IsDel);
         }
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is MetaObjTypeDataEntity other && ObjType == other.ObjType && ObjId == other.ObjId && TypeId == other.TypeId && IsDel == other.IsDel;
         }
     }
 }

@@ -94,14 +94,14 @@ namespace MelvoZa.Data.DataEntities
         public virtual int RptTagCount { get; set; }
 
         /// <summary>
-        /// NHibernate expects composite-id classes to override Equals and GetHashCode; these defer
-        /// to reference identity, so two instances with the same key do not compare equal.
+        /// NHibernate expects composite-id classes to override Equals and GetHashCode; these compare
+        /// the key, so two instances with the same key compare equal.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return HashCode.Combine(FileId, RptOperationTime);
         }
         public override bool Equals(object obj) {
-            return base.Equals(obj);
+            return obj is RptFileOperationCountDataEntity other && FileId == other.FileId && RptOperationTime == other.RptOperationTime;
         }
         #endregion
     }

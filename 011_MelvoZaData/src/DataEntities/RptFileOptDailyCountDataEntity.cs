@@ -76,14 +76,14 @@ namespace MelvoZa.Data.DataEntities
         public virtual int OptCount { get; set; }
 
         /// <summary>
-        /// Equality stays reference based, so looking up a row by a fresh instance with the same
-        /// key values will not match an instance already in the session.
+        /// Equality uses the key values, so a fresh instance with the same key values matches an
+        /// instance already in the session.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return HashCode.Combine(OptType, OptDate, FileId, UserId);
         }
         public override bool Equals(object obj) {
-            return base.Equals(obj);
+            return obj is RptFileOptDailyCountDataEntity other && OptType == other.OptType && OptDate == other.OptDate && FileId == other.FileId && UserId == other.UserId;
         }
         #endregion
     }

@@ -74,13 +74,13 @@ namespace MelvoZa.Data.DataEntities
         public virtual int OptCount { get; set; }
 
         /// <summary>
-        /// Reference equality only; key values are not compared.
+        /// Key equality; the key values are compared.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return HashCode.Combine(RankDate, RankType, OptType, FileId);
         }
         public override bool Equals(object obj) {
-            return base.Equals(obj);
+            return obj is RptFileOptRankArcDataEntity other && RankDate == other.RankDate && RankType == other.RankType && OptType == other.OptType && FileId == other.FileId;
         }
         #endregion
     }

@@ -75,14 +75,13 @@ namespace MelvoZa.Data.DataEntities
         public virtual int OptCount { get; set; }
 
         /// <summary>
-        /// Reference equality only; two instances with equal key values are still different
-        /// objects.
+        /// Key equality; two instances with equal key values are equal.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return HashCode.Combine(RankDate, RankType, OptType, FileId);
         }
         public override bool Equals(object obj) {
-            return base.Equals(obj);
+            return obj is RptFileOptRankDataEntity other && RankDate == other.RankDate && RankType == other.RankType && OptType == other.OptType && FileId == other.FileId;
         }
         #endregion
     }
