@@ -82,6 +82,17 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
+        public void SyncedUsersAreCleared()
+        {
+            var users = DataProviderManager.Instance.SyncUserDataProvider;
+            var id = (int)users.Insert(new SyncUserModel { Versions = 1, Type = 2, UserAccount = "lisi", UserCode = "u-lisi", UserName = "李四", SecLevel = "1" });
+
+            users.Delete();
+
+            Assert.Null(users.SelectByPrimaryKeys(id));
+        }
+
+        [Fact]
         public void DuplicateKeyIsRefusedByTheDatabase()
         {
             var departments = DataProviderManager.Instance.SyncDepartmentDataProvider;
