@@ -75,6 +75,8 @@ namespace MelvoZa.Data.MySqlDataProviders
     }
     public List<string> SelectPublishCodeByPublishCode(List<string> publishCodes)
     {
+      if (publishCodes.Count == 0)
+        return new List<string>();
       string str1 = Enumerable.Aggregate<string>(Enumerable.Select<string, string>((IEnumerable<string>) publishCodes, (Func<string, string>) (d => "'" + d?.Replace("'", "''") + "'")), (Func<string, string, string>) ((a, b) => a + "," + b));
       string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
       string sql = "select " + str2 + " from " + this.TableName + " where " + str2 + " in (" + str1 + ")";
