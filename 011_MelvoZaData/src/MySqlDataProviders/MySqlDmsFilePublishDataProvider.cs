@@ -43,8 +43,8 @@ namespace MelvoZa.Data.MySqlDataProviders
       string hql;
       if (string.IsNullOrEmpty(sortOrder))
       {
-        hql = "select a from " + this.TableName + " a where " + whereCause + " limit " + (skipNum > 0 ? skipNum.ToString() + "," + getNum.ToString() : getNum.ToString());
-        return Enumerable.ToList<DmsFilePublishDataEntity>((IEnumerable<DmsFilePublishDataEntity>) this.SelectByHQL(hql, parameters));
+        hql = "select a from " + this.TableName + " a where " + whereCause;
+        return this.SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
       }
       hql = "SELECT a from " + this.TableName + " a where " + whereCause + " ORDER BY " + sortOrder;
       return this.SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
