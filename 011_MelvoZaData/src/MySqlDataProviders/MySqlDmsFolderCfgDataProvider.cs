@@ -70,7 +70,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> orders = new List<Order>();
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                orders.Add(new Order(sortOrder, isDesc));
+                orders.Add(new Order(sortOrder, !isDesc));
             }
             var ctx = new NHibernateQueryParameter()
             {

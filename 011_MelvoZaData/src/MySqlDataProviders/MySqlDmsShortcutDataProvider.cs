@@ -46,7 +46,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> orders = new List<Order>();
             if (!string.IsNullOrEmpty(sortOrder))
             {
-                orders.Add(new Order(sortOrder, isDesc));
+                orders.Add(new Order(sortOrder, !isDesc));
             }
             //设置查询参数
             NHibernateQueryParameter queryParameter = new NHibernateQueryParameter

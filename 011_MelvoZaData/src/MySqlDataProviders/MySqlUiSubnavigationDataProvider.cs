@@ -68,7 +68,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> order = new List<Order>();
             if (!string.IsNullOrEmpty(_colIndexStor))
             {
-                order.Add(new Order(_colIndexStor, isSortDesc));
+                order.Add(new Order(_colIndexStor, !isSortDesc));
             }
             return base.Select(new NHibernateQueryParameter { QueryOrders = order }).ToList();
         }
@@ -84,7 +84,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             IList<Order> order = new List<Order>();
             if (!string.IsNullOrEmpty(_colIndexStor))
             {
-                order.Add(new Order(_colIndexStor, isSortDesc));
+                order.Add(new Order(_colIndexStor, !isSortDesc));
             }
             return base.Select(new NHibernateQueryParameter { QueryExpresses = expresses, QueryOrders = order }).ToList();
         }
