@@ -111,8 +111,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public List<DmsStorageDirectoryDataEntity> Select(List<AbstractCriterion> whereExpresses, List<Order> orderList)
         {
             var dataAccessor = new DataAccessor();
-            // The session opened here is not disposed in this method.
-            var session = dataAccessor.OpenSession();
+            using var session = dataAccessor.OpenSession();
             var queryOver = session.CreateCriteria(typeof(DmsStorageDirectoryDataEntity));
             // Null or empty filters return every directory row; null or empty orders leave
             // database order.

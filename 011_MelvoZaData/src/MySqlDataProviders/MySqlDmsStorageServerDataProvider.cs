@@ -75,7 +75,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public List<DmsStorageServerDataEntity> Select(List<AbstractCriterion> whereExpresses, List<Order> orderList)
         {
             var dataAccessor = new DataAccessor();
-            var session = dataAccessor.OpenSession();
+            using var session = dataAccessor.OpenSession();
             var queryOver = session.CreateCriteria(typeof(DmsStorageServerDataEntity));
             // Null or empty filters return every server row; null or empty orders leave database
             // order.
