@@ -299,7 +299,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                     var criteria = session.CreateCriteria<DmsFolderDataEntity>();
                     criteria.Add(criterion);
 
-                    var folders = criteria.List<DmsFolderDataEntity>().ToArray();
+                    var folders = criteria.List<DmsFolderDataEntity>().Where(f => f.FolderId != f.FolderParentFolderId).ToArray();
                     returnFolders.AddRange(folders);
                     return returnFolders;
                 }
