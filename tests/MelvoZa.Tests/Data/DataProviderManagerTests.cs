@@ -73,6 +73,53 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
+        public void PlainSqlPagingWithoutSortOrderReturnsTheRequestedPage()
+        {
+            Assert.NotNull(DataAccessor.SessionFactory);
+            var common = DataProviderManager.Instance.CommonDataProvider;
+            MariaDb.UseDatabase((string)common.ExecuteScalar("SELECT DATABASE()"));
+            var marker = Guid.NewGuid().ToString("N").Substring(0, 8);
+            foreach (var version in new[] { "p1-", "p2-" })
+                DataProviderManager.Instance.MobileTerminalUpgradeDataProvider.Insert(new MobileTerminalUpgradeDataEntity { Version = version + marker, AndroidUrl = "a", IosUrl = "i", Remark = "", Date = DateTime.Now });
+
+            object Page(int pageNum) => common.ExecuteScalar(common.WrapPaging("mobileterminalupgrade", "version like '%" + marker + "'", "", pageNum, 1, 2, "version"));
+
+            Assert.NotEqual(Page(1), Page(2));
+        }
+
+        [Fact]
+        public void FolderCreatorIsHandedOverOnlyUnderTheTopFolder()
+        {
+            var folders = DataProviderManager.Instance.DmsFolderDataProvider;
+            folders.Insert(new DmsFolderDataEntity { FolderId = 7003, FolderPath = @"1\7002\7003", FolderCreateOperator = 41 });
+            folders.Insert(new DmsFolderDataEntity { FolderId = 17003, FolderPath = @"1\17002\17003", FolderCreateOperator = 41 });
+
+            folders.AssignFolderCreator(42, "new owner", 41, 7002);
+
+            Assert.Equal(42, folders.SelectByPrimaryKeys(7003).FolderCreateOperator);
+            Assert.Equal(41, folders.SelectByPrimaryKeys(17003).FolderCreateOperator);
+        }
+
+        [Fact]
+        public void FolderPublishesArePagedWithoutSortOrder()
+        {
+            var publishes = DataProviderManager.Instance.DmsFolderPublishDataProvider;
+            publishes.Insert(new DmsFolderPublishDataEntity { PublishCode = "page-a", FolderId = 5005 });
+            publishes.Insert(new DmsFolderPublishDataEntity { PublishCode = "page-b", FolderId = 5005 });
+
+            var page = publishes.Select("a.FolderId = 5005", 1, 1, "", out var total, null);
+
+            Assert.Equal(2, total);
+            Assert.Single(page);
+        }
+
+        [Fact]
+        public void FileWithoutVersionsHasTotalSizeZero()
+        {
+            Assert.Equal(0, DataProviderManager.Instance.DmsFileVerDataProvider.GetFileTotalSizeByFileIdAndOther(987654));
+        }
+
+        [Fact]
         public void MissingRowReadsAsNullAndIsNotUpdated()
         {
             var users = DataProviderManager.Instance.SyncUserDataProvider;
