@@ -128,6 +128,10 @@ namespace MelvoZa.Data.MySqlDataProviders
             parameters.Add(_columnUserId, newUserId);
             parameters.Add("oldUserId", oldUserId);
             parameters.Add(_columnFileId, fileId);
+            if (oldUserId != newUserId && SelectByPrimaryKeys(fileId, oldUserId) != null)
+            {
+                DeleteByPrimaryKeys(fileId, newUserId);
+            }
 
             UpdateBYHQL(hqlWhere, parameters);
         }
