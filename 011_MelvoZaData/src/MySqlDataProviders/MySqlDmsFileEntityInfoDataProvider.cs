@@ -139,7 +139,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 pageSize = 20;
             }
-            hql.Append(string.Format(" limit {0}", pageSize));
+            hql.Append(string.Format(" take {0}", pageSize));
             string hsql = hql.ToString();
             return SelectByHQL(hsql, null).ToList();
         }
@@ -169,7 +169,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public List<DmsFileEntityInfoDataEntity> SelectByStoragePath(int regionId, string storagePath)
         {
             // Returns at most the five newest records for the path in the region.
-            string hql = "FROM " + TableName + " WHERE " + P<DmsFileEntityInfoDataEntity>(c => c.AreaId) + "=:regionId and " + P<DmsFileEntityInfoDataEntity>(c => c.StoragePath) + "=:storage_path order by " + P<DmsFileEntityInfoDataEntity>(c => c.CreateTime) + " desc limit 0,5";
+            string hql = "FROM " + TableName + " WHERE " + P<DmsFileEntityInfoDataEntity>(c => c.AreaId) + "=:regionId and " + P<DmsFileEntityInfoDataEntity>(c => c.StoragePath) + "=:storage_path order by " + P<DmsFileEntityInfoDataEntity>(c => c.CreateTime) + " desc take 5";
             var param = new Dictionary<string, Object>()
             {
                  { "regionId", regionId },
@@ -186,7 +186,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         public List<DmsFileEntityInfoDataEntity> GetByFileEntityByStorageIdLimit(int storageId, int limit)
         {
             // limit is placed into the query text unparameterised; the int type keeps it numeric.
-            string hql = string.Format("FROM {0} WHERE {1}=:storageId limit 0,{2}", TableName, P<DmsFileEntityInfoDataEntity>(c => c.StorageId), limit);
+            string hql = string.Format("FROM {0} WHERE {1}=:storageId take {2}", TableName, P<DmsFileEntityInfoDataEntity>(c => c.StorageId), limit);
             Dictionary<string, Object> parameters = new Dictionary<string, object>()
             {
                 { "storageId", storageId }

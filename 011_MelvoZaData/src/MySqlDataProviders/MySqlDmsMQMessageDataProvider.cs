@@ -32,7 +32,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             // Messages come oldest first by CreateTime, and at most top of them are returned. top
             // is formatted into the text, while serviceName and msgStatus are bound as parameters.
-            string hql = string.Format("FROM {0} WHERE {1}=:serviceName and {2}=:msgStatus order by {3} limit 0,{4}", TableName, P<DmsMQMessageDataEntity>(c => c.ServiceName), P<DmsMQMessageDataEntity>(c => c.MsgStatus), P<DmsMQMessageDataEntity>(c => c.CreateTime), top);
+            string hql = string.Format("FROM {0} WHERE {1}=:serviceName and {2}=:msgStatus order by {3} take {4}", TableName, P<DmsMQMessageDataEntity>(c => c.ServiceName), P<DmsMQMessageDataEntity>(c => c.MsgStatus), P<DmsMQMessageDataEntity>(c => c.CreateTime), top);
             var dic = new Dictionary<string, object>
             {
                 {"serviceName", serviceName},

@@ -147,7 +147,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 var hqlObject = hqlSelectObject ?? "";
                 if (PriroRo2Utility.DatabaseType == 3)
                     hqlObject = hqlObject + sortSql;
-                hqlObject = hqlObject + string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+                hqlObject = hqlObject + string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
                 var ls = SelectOneListCustomByHQL(hqlObject, criteria);
                 var idString = ls?.Select(t => t.ToString());
                 return idString?.ToList();
@@ -159,7 +159,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 var totalCountString = ExecuteScalarByHQL(hqlTotalCount, criteria);
                 totalCount = Convert.ToInt32(totalCountString);
                 hqlPageList = hqlPageList + sortSql;
-                hqlPageList = hqlPageList + string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+                hqlPageList = hqlPageList + string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
                 var ls = SelectByHQL(hqlPageList, criteria);
                 var objids = ls?.ToList().Select(t => t.TagObjId);
                 return objids?.ToList();

@@ -265,7 +265,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                 hqlResult = hqlResult + " order by " + orderBy;
             // The offset is (pageNum - 1) * pageSize, so page 3 of size 20 starts at row 40.
             // pageNum is taken to start at 1.
-            hqlResult += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+            hqlResult += string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
             var list = SelectByHQL(hqlResult, parameter);
             if (list == null) return null;
             return list.ToList();

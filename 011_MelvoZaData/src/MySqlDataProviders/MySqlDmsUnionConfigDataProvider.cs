@@ -27,7 +27,7 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         public DmsUnionConfigDataEntity GetUnionConfigByPlanId(int planId)
         {
-            string hql = @"FROM " + table_name + @" WHERE " + plan_id + @"=:plan_id limit 0,1";
+            string hql = @"FROM " + table_name + @" WHERE " + plan_id + @"=:plan_id take 1";
             Dictionary<string, object> hqlPara = new Dictionary<string, object>() { { "plan_id", planId } };
             return SelectByHQL(hql, (IDictionary)hqlPara).FirstOrDefault();
         }

@@ -61,7 +61,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// </summary>
         public DmsUnionLogDataEntity GetLastLogByPlanId(int planId)
         {
-            string hql = "FROM " + table_name + " WHERE " + plan_id + "=:plan_id and " + operation_id + "<>null order by " + create_time + " desc limit 0,1";
+            string hql = "FROM " + table_name + " WHERE " + plan_id + "=:plan_id and " + operation_id + "<>null order by " + create_time + " desc take 1";
             Dictionary<string, object> paramDic = new Dictionary<string, object>()
             {
                 { "plan_id", planId}
@@ -180,7 +180,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// </summary>
         public DmsUnionLogDataEntity GetLastLogByTaskId(int taskId)
         {
-            string hql = "FROM " + table_name + " WHERE " + task_id + "=:task_id order by " + create_time + " desc limit 0,1";
+            string hql = "FROM " + table_name + " WHERE " + task_id + "=:task_id order by " + create_time + " desc take 1";
             Dictionary<string, object> paramDic = new Dictionary<string, object>()
             {
                 { "task_id", taskId}

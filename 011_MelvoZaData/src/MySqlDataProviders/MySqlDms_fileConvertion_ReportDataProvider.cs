@@ -175,10 +175,10 @@ namespace MelvoZa.Data.MySqlDataProviders
             object objCount = ExecuteScalarByHQL(hqlTotal, ht);
             totalCount = Convert.ToInt32(objCount);
 
-            // Offset is (pageNum - 1) * pageSize, e.g. page 3 with size 20 gives "limit 40,20";
+            // Offset is (pageNum - 1) * pageSize, e.g. page 3 with size 20 gives "skip 40 take 20";
             // pageNum must be 1 or more or the offset goes negative.
             hqlData += " order by r." + _columnLastReportDateTime + (sortDesc ? " desc" : " asc");
-            hqlData += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+            hqlData += string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
             var list = SelectByHQL(hqlData, ht);
             // A null result from SelectByHQL is passed on as null rather than an empty list.
             if (list == null)

@@ -51,7 +51,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             // Newest record of the plan by StartTime; FirstOrDefault gives null when the plan has
             // no records.
-            string hql = "FROM " + table_name + " WHERE " + plan_id + "=:plan_id and " + operation_id + "<>null order by " + record_starttime + " desc limit 0,1";
+            string hql = "FROM " + table_name + " WHERE " + plan_id + "=:plan_id and " + operation_id + "<>null order by " + record_starttime + " desc take 1";
             var parameter = new Dictionary<string, object> { { "plan_id", planId } };
             var records = SelectByHQL(hql, parameter);
             return records.FirstOrDefault();
@@ -82,7 +82,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// </summary>
         public FtoPlanRecordDataEntity GetLastLogByStaticsId(int staticsId)
         {
-            string hql = "FROM " + table_name + " WHERE " + statics_id + "=:statics_id order by " + record_starttime + " desc limit 0,1";
+            string hql = "FROM " + table_name + " WHERE " + statics_id + "=:statics_id order by " + record_starttime + " desc take 1";
             var parameter = new Dictionary<string, object> { { "statics_id", staticsId } };
             var records = SelectByHQL(hql, parameter);
             return records.FirstOrDefault();

@@ -131,10 +131,10 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 pageSize = 20;
             }
-            // The offset is (page - 1) * size. For example, page 3 with size 20 gives "limit 40,
+            // The offset is (page - 1) * size. For example, page 3 with size 20 gives "skip 40 take
             // 20".
             int end = pageNumber * pageSize;
-            sb.Append(string.Format(" limit {0}, {1}", end - pageSize, pageSize));
+            sb.Append(string.Format(" skip {0} take {1}", end - pageSize, pageSize));
             string filter = sb.ToString();
             Dictionary<string, object> parameters = new Dictionary<string, object>() { { "plan_id", planId }};
             return SelectByHQL(filter, parameters).ToList();
@@ -168,7 +168,7 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             // isFirstSync is never assigned, so its value here is whatever the field holds at run
             // time.
-            string filter = "from " + table_name + " WHERE " + plan_id + "=:plan_id and " + isFirstSync + "=1 limit 0,1";
+            string filter = "from " + table_name + " WHERE " + plan_id + "=:plan_id and " + isFirstSync + "=1 take 1";
             Dictionary<string, object> parameters = new Dictionary<string, object>()
                 { { "plan_id", planId } };
             return SelectByHQL(filter, parameters).FirstOrDefault();
