@@ -148,5 +148,54 @@ namespace MelvoZa.Tests.Data
             var error = Assert.Throws<GenericADOException>(() => departments.Insert(new SyncDepartmentModel { DeptCode = "d2", DeptName = "市场部" }, id));
             Assert.Equal(1062, Assert.IsType<MySqlException>(error.InnerException).Number);
         }
+
+        [Fact]
+        public void UnionTasksOfAPlanArePagedAndItsFirstSyncTaskIsFound()
+        {
+            var tasks = DataProviderManager.Instance.DmsUnionTaskDataProvider;
+            for (var i = 0; i < 3; i++)
+                tasks.Insert(new DmsUnionTaskDataEntity { PlanId = 4711, IsFirstSync = i == 1, TaskStartDate = DateTime.Now, ErrorMsg = "" });
+
+            Assert.Equal(2, tasks.GetSyncFileLogByTaskId(1, 2, 4711, null, out var total).Count);
+            Assert.Equal(3, total);
+            Assert.True(tasks.SelectFirstTaskByPlanId(4711).IsFirstSync);
+        }
+
+        [Fact]
+        public void DeletedFavouriteIsMarkedDeleted()
+        {
+            var favourites = DataProviderManager.Instance.InWriterFavoriteDataProvider;
+            var id = (int)favourites.Insert(new IWFavoriteDataEntity { Name = "收藏", Created = DateTime.Now });
+
+            favourites.DelFavAndFavDir(id);
+
+            Assert.Equal(1, favourites.SelectByPrimaryKeys(id).Status);
+        }
+
+        [Fact]
+        public void DeletingAStringResourceKeepsItsOtherLanguages()
+        {
+            var resources = DataProviderManager.Instance.DmsStringResourceDataProvider;
+            resources.Insert(new DmsStringResourceDataEntity { InstanceId = 1, SrName = "title", LangCode = "zh-cn", SrValue = "标题" });
+            resources.Insert(new DmsStringResourceDataEntity { InstanceId = 1, SrName = "title", LangCode = "en", SrValue = "Title" });
+
+            resources.DeleteByPrimaryKeys(1, "title", "zh-cn");
+
+            Assert.Null(resources.SelectByPrimaryKeys(1, "title", "zh-cn"));
+            Assert.Equal("Title", resources.SelectByPrimaryKeys(1, "title", "en").SrValue);
+        }
+
+        [Fact]
+        public void FolderPermissionMovesToANewOwnerWhoAlreadyHoldsOne()
+        {
+            var permissions = DataProviderManager.Instance.DmsFolderUserPermissionDataProvider;
+            permissions.Insert(new DmsFolderUserPermissionDataEntity { FolderId = 7, UserId = 1, PermPermission = 1 });
+            permissions.Insert(new DmsFolderUserPermissionDataEntity { FolderId = 7, UserId = 2, PermPermission = 2 });
+
+            permissions.ChangeFolderPermOwner(7, 1, 2);
+
+            Assert.Null(permissions.SelectByPrimaryKeys(7, 1));
+            Assert.Equal(1, permissions.SelectByPrimaryKeys(7, 2).PermPermission);
+        }
     }
 }
