@@ -103,7 +103,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
         {
             using (ISession session = new DataAccessor().OpenSession())
             {
-                ICriterion cn = null;
+                ICriterion cn = Restrictions.Conjunction();
                 if (!string.IsNullOrEmpty(Account))
                 {
                     cn = Restrictions.Where<InWriterPermissionSettingModel>(x => x.Account == Account);
