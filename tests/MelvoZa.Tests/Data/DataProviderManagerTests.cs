@@ -1,6 +1,7 @@
 using MelvoZa.Data;
 using MelvoZa.Data.DataEntities;
 using MelvoZa.Data.DataProviders;
+using MelvoZa.Dto.Org;
 using MelvoZa.SyncData.Model;
 using MySql.Data.MySqlClient;
 using NHibernate;
@@ -196,6 +197,42 @@ namespace MelvoZa.Tests.Data
 
             Assert.Null(permissions.SelectByPrimaryKeys(7, 1));
             Assert.Equal(1, permissions.SelectByPrimaryKeys(7, 2).PermPermission);
+        }
+
+        [Fact]
+        public void UserOfADepartmentWithTwoPositionsIsInItAndIsChangedWithoutACode()
+        {
+            var department = new DepartmentModel { Name = "研发部", Code = "rd" };
+            var main = new PositionModel { Name = "研发部" };
+            DataProviderManager.Instance.DepartmentDataProvider.Create(department, main);
+            DataProviderManager.Instance.PositionDataProvider.Create(new PositionModel { Name = "工程师", ParentId = main.ID });
+            var users = DataProviderManager.Instance.UserDataProvider;
+            users.Create(null, new UserCreateInfo { Account = "lisi", Name = "李四", Password = "pw", Lang = "zh-cn", MainDid = department.ID,
+                MainPositionId = main.ID, UserPositions = new List<string> { main.ID }, UserGroups = new List<string>() });
+            var id = users.GetUserByAccount("lisi").ID;
+
+            Assert.True(DataProviderManager.Instance.DepartmentDataProvider.IsUserInDepartment(id, department.ID, false));
+            users.ChangeInfo(null, new UserChangeInfo { ID = id, Name = "李四四", UserPositions = new List<UserPositionDto>() });
+            Assert.Equal("李四四", users.GetUserByAccount("lisi").Name);
+        }
+
+        [Fact]
+        public void PositionWithoutAParentIsCreatedAtTheRoot()
+        {
+            var position = new PositionModel { Name = "顾问" };
+            DataProviderManager.Instance.PositionDataProvider.Create(position);
+            Assert.Equal($"\\{position.IdentityId}\\", DataProviderManager.Instance.PositionDataProvider.Select(position.ID).PositionPath);
+        }
+
+        [Fact]
+        public void DeletingTheFolderPathWithAnUnderscoreKeepsThePermissionsOfOtherFolders()
+        {
+            var permissions = DataProviderManager.Instance.DmsDocPermissionDataProvider;
+            permissions.Insert(new DmsDocPermissionDataEntity { DocId = 1, DocPath = "\\a_b\\" });
+            permissions.Insert(new DmsDocPermissionDataEntity { DocId = 2, DocPath = "\\axb\\" });
+
+            permissions.DeleteByDocPath("\\a_b");
+            Assert.Equal(new[] { "\\axb\\" }, permissions.SelectAll().Select(p => p.DocPath));
         }
     }
 }
