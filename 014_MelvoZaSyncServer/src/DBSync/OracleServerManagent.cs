@@ -306,16 +306,16 @@ namespace MelvoZa.SyncServer.DBSync
                             }
                         }
 
-                        // The user table must hold UserPositionUserId only when no separate link
-                        // table is configured. With a link table, the column is checked there
-                        // instead.
-                        if (!String.IsNullOrEmpty(dBConfig.UserPositionUserId))
+                        // The user table must hold UserPositionId only when no separate link
+                        // table is configured, because the user import then reads it from the
+                        // user row.
+                        if (!String.IsNullOrEmpty(dBConfig.UserPositionId))
                         {
                             if (string.IsNullOrWhiteSpace(dBConfig.UserPositionTable))
                             {
-                                if (!IsColumuName(ordr, dBConfig.UserPositionUserId))
+                                if (!IsColumuName(ordr, dBConfig.UserPositionId))
                                 {
-                                    throw new Exception(dBConfig.UserPositionUserId + " not found");
+                                    throw new Exception(dBConfig.UserPositionId + " not found");
                                 }
                             }
                         }

@@ -246,11 +246,11 @@ namespace MelvoZa.SyncServer.DBSync
                         {
                             throw new Exception(dBConfig.UserName + " not found");
                         }
-                        // The user-position user id column is looked for in the user table only
-                        // when no separate user-position table is configured.
-                        if (!string.IsNullOrEmpty(dBConfig.UserPositionUserId) && string.IsNullOrWhiteSpace(dBConfig.UserPositionTable) && !IsColumuName(reader, dBConfig.UserPositionUserId))
+                        // The user-position id column is looked for in the user table only when
+                        // no separate user-position table is configured.
+                        if (!string.IsNullOrEmpty(dBConfig.UserPositionId) && string.IsNullOrWhiteSpace(dBConfig.UserPositionTable) && !IsColumuName(reader, dBConfig.UserPositionId))
                         {
-                            throw new Exception(dBConfig.UserPositionUserId + " not found");
+                            throw new Exception(dBConfig.UserPositionId + " not found");
                         }
                         if (!string.IsNullOrEmpty(dBConfig.UserStatus) && !IsColumuName(reader, dBConfig.UserStatus))
                         {
