@@ -581,7 +581,7 @@ namespace MelvoZa.SyncServer.DBSync
           List<SyncUserPositionModel> userPositions = new List<SyncUserPositionModel>();
           Dictionary<string, string> dictionary = new Dictionary<string, string>();
           foreach (SyncUserPositionModel userPositionModel in this._documentManagement.SyncUserPositionData.SelectByVersion(this._version, _index))
-            dictionary.Add(userPositionModel.UserPositionId, userPositionModel.UserId);
+            dictionary[userPositionModel.UserPositionId] = userPositionModel.UserId;
           while (mySqlDataReader.Read())
           {
             // These reads run outside the try block, so a missing column throws straight to the
@@ -630,6 +630,8 @@ namespace MelvoZa.SyncServer.DBSync
               ++processed;
             }
           }
+          if (batch.Count > 0 && this._documentManagement.SyncUserPositionData.Insert(batch) <= 0)
+            throw new Exception("创建用户关联数据出错");
         }
       }
       catch (Exception ex)

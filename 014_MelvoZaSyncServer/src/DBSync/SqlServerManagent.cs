@@ -672,7 +672,7 @@ namespace MelvoZa.SyncServer.DBSync
                     Dictionary<string, string> _userPositions = new Dictionary<string, string>();
                     foreach (SyncUserPositionModel userPoIte in _documentManagement.SyncUserPositionData.SelectByVersion(_version, _index))
                     {
-                        _userPositions.Add(userPoIte.UserPositionId, userPoIte.UserId);
+                        _userPositions[userPoIte.UserPositionId] = userPoIte.UserId;
                     }
 
                     while (reader.Read())
