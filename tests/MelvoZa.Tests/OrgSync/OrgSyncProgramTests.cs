@@ -65,6 +65,9 @@ namespace MelvoZa.Tests.OrgSync
             string Json(SyncConfigInfo info) => Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = 1, SyncConfigInfo = info }));
             Assert.Equal(0, (int)Post("Testing", ("json", Json(Source(0, "dept"))))["result"]);
             Assert.Equal(1, (int)Post("Testing", ("json", Json(Source(0, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"))))["result"]);
+            var noDeptColumn = Source(0, "dept");
+            noDeptColumn.UserPositionId = "unit";
+            Assert.Equal("unit not found", (string)Post("Testing", ("json", Json(noDeptColumn)))["message"]);
         }
 
         [Fact]
@@ -90,10 +93,11 @@ namespace MelvoZa.Tests.OrgSync
             Assert.Equal(new[] { "1", "2", "3" }, JObject.Parse((string)Query("GetRecordCount")["data"]).Properties().Select(p => p.Name));
             Assert.True((int)JObject.Parse((string)Query("GetAddConunt")["data"])["DeptCount"] >= 3);
 
-            Source("DELETE FROM dept WHERE code = 'D3'");
+            Source("DELETE FROM dept WHERE code = 'D3'; INSERT INTO dept VALUES ('D4','销售部',''),('D4','销售部','')");
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 2);
             Assert.DoesNotContain("D3", Departments());
+            Assert.Contains("D4", Departments());
             Assert.Contains("D1", Departments());
         }
 
