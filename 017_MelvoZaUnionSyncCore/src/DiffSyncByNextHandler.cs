@@ -44,7 +44,7 @@ namespace MelvoZa.UnionSync.Core
                     return await new DiffSyncByFirstHandler() { UnionTask = task, Job = this.Job, Plan = this.Plan, TargetToken = this.TargetToken }.Sync(null);
                 }
 
-                finishDateTime = UnionUtil.ToDate(dt, DateTime.MaxValue);
+                finishDateTime = UnionUtil.ToDate(dt, DateTime.MinValue);
                 // Start one millisecond after the recorded time so the operation that was already
                 // synced is not queued again.
                 finishDateTime = finishDateTime.Value.AddMilliseconds(1);
