@@ -68,6 +68,7 @@ namespace MelvoZa.Tests.UnionSync
 
             var created = (int)WebCore(Source, ("module", "WebClient"), ("fun", "CreateFolder"), ("name", "New"), ("parentFolderId", 30), ("remark", ""))["folder"]["id"];
             Upload(Source, created, "n.txt", "new");
+            Upload(Source, created, "empty.txt", "");
             WebCore(Source, ("module", "WebClient"), ("fun", "RenameFile"), ("fileId", FileId("old.txt", 30)), ("newName", "renamed.txt"));
             WebCore(Source, ("module", "WebClient"), ("fun", "ChangeFolderName"), ("folderId", 32), ("newName", "B2"));
             Upload(Source, 32, "b.txt", "b changed");
@@ -142,6 +143,15 @@ namespace MelvoZa.Tests.UnionSync
 
             WaitForTasks(7, 1);
             Assert.Equal(new[] { "/f1.txt " + Base64("f1.txt bytes"), "/f3.txt " + Base64("f3.txt bytes") }, Tree(Target, 1007));
+        }
+
+        [Fact]
+        public void StopMessageEndsTheFileApprovalJob()
+        {
+            Assert.Equal(0, Send(new { Group = 2, JobId = 7, PlanId = 7, MsgType = 4, JobType = 1 }));
+            WaitUntil(() => JobExists(7), "Start did not add the job");
+            Assert.Equal(0, Send(new { Group = 2, JobId = 7, PlanId = 7, MsgType = 3, JobType = 1 }));
+            WaitUntil(() => !JobExists(7), "Stop did not end the job");
         }
 
         [Fact]
