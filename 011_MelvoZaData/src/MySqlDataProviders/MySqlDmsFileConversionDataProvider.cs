@@ -192,10 +192,10 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 hql += " order by " + sortString + " ";
             }
-            // Only a positive count appends a limit clause.
+            // Only a positive count appends a take clause.
             if (count > 0)
             {
-                hql += string.Format(" limit {0}", count);
+                hql += string.Format(" take {0}", count);
             }
 
             var list = SelectByHQL(hql, null);
@@ -265,9 +265,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 strHQLForResult += " order by " + orderFiled;
             }
-            // pageNum is 1-based. For example, pageNum 3 with pageSize 20 gives "limit 40,20",
+            // pageNum is 1-based. For example, pageNum 3 with pageSize 20 gives "skip 40 take 20",
             // which skips 40 rows and returns the next 20.
-            strHQLForResult += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+            strHQLForResult += string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
 
 
             var list = SelectByHQL(strHQLForResult, parameters);
@@ -326,7 +326,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 strHQLForResult += " order by " + orderFiled;
             }
-            strHQLForResult += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+            strHQLForResult += string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
             var list = SelectByHQL(strHQLForResult, parameters);
             if (list == null)
             {
@@ -445,7 +445,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 strHQLForResult += " order by " + orderFiled;
             }
-            strHQLForResult += string.Format(" limit {0},{1}", (pageNum - 1) * pageSize, pageSize);
+            strHQLForResult += string.Format(" skip {0} take {1}", (pageNum - 1) * pageSize, pageSize);
 
             var list = SelectByHQL(strHQLForResult, parameters);
             if (list == null)
