@@ -26,8 +26,7 @@ namespace MelvoZa.Data.DataEntities
         [Property(Column = "FileVerId", TypeType = typeof(Int32), NotNull = true)]
         public virtual int FileVerId { get; set; }
         /// <summary>
-        /// PageIndex may be null in the table, but the int property cannot hold null and loading
-        /// such a row fails.
+        /// PageIndex may be null in the table; NHibernate loads such a null as 0.
         /// </summary>
         [Property(Column = "PageIndex", TypeType = typeof(Int32))]
         public virtual int PageIndex { get; set; }

@@ -645,8 +645,8 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
         {
             using (ISession session = new DataAccessor().OpenSession())
             {
-                // Finds the first position whose ParentId is an empty string. The "=NULL"
-                // comparison does not match NULL rows in SQL.
+                // Finds the first position whose ParentId is an empty string or NULL (HQL turns
+                // "=NULL" into "is null").
                 string hql = "from " + this.tableName + " where " + this.ParentId + "='' or " + this.ParentId + "=NULL;";
                 return session.CreateQuery(hql).List<PositionModel>().FirstOrDefault();
             }
