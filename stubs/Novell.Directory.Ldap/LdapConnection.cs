@@ -193,7 +193,7 @@ namespace Novell.Directory.Ldap
         {
             if (ex.Response == null)
             {
-                return new LdapException(80, ex.Message, ex);
+                return new LdapException((int)ResultCode.Other, ex.Message, ex);
             }
             string message = string.IsNullOrEmpty(ex.Response.ErrorMessage) ? ex.Message : ex.Response.ErrorMessage;
             return new LdapException((int)ex.Response.ResultCode, message, ex);
