@@ -147,7 +147,7 @@ namespace MelvoZa.Tests.Data
             var id = departments.Insert(new SyncDepartmentModel { DeptCode = "d1", DeptName = "研发部" });
 
             var error = Assert.Throws<GenericADOException>(() => departments.Insert(new SyncDepartmentModel { DeptCode = "d2", DeptName = "市场部" }, id));
-            Assert.Equal(1062, Assert.IsType<MySqlException>(error.InnerException).Number);
+            Assert.Equal((int)MySqlErrorCode.DuplicateKeyEntry, Assert.IsType<MySqlException>(error.InnerException).Number);
         }
 
         [Fact]
