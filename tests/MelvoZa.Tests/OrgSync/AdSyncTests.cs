@@ -1,4 +1,5 @@
 using MelvoZa.Data.DataProviders;
+using MelvoZa.SyncApi;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -14,17 +15,17 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void TestingAnswersForAnAdConfig()
         {
-            Assert.Equal(0, (int)Testing(3, Directory("ad"))["result"]);
-            Assert.Equal(1, (int)Testing(3, Directory("ad", "wrong"))["result"]);
+            Assert.Equal(0, (int)Testing(SyncType.Ad, Directory("ad"))["result"]);
+            Assert.Equal(1, (int)Testing(SyncType.Ad, Directory("ad", "wrong"))["result"]);
             var noMobile = Directory("ad");
             noMobile.UserMobile = "telexNumber";
-            Assert.Equal(8, (int)Testing(3, noMobile)["result"]);
+            Assert.Equal(8, (int)Testing(SyncType.Ad, noMobile)["result"]);
         }
 
         [Fact]
         public void RunFromAdBringsDepartmentsAndPositionsAndStopsUsersAtTheLicence()
         {
-            int index = Save("ad", 3, Directory("ad"));
+            int index = Save("ad", SyncType.Ad, Directory("ad"));
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 1);
 
@@ -38,7 +39,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void AdRunWithAWrongPasswordMarksTheConfigAndLogsTheError()
         {
-            int index = Save("ad-wrong", 3, Directory("ad", "wrong"));
+            int index = Save("ad-wrong", SyncType.Ad, Directory("ad", "wrong"));
             RunAndWaitForLogout(index, "AD域同步出错");
         }
 
@@ -58,7 +59,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void AdNotDeptDataListsTheEntriesOutsideDepartments()
         {
-            int index = Save("ad-notdept", 3, Directory("ad"));
+            int index = Save("ad-notdept", SyncType.Ad, Directory("ad"));
             var tree = Query($"GetAdNotDeptData?index={index}");
             Assert.Equal(200, (int)tree["status"]["code"]);
             Assert.Equal("ou=Contractors,ou=ad,dc=example,dc=com", (string)Assert.Single(tree["data"])["id"]);

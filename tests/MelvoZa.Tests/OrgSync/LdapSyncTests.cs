@@ -27,7 +27,7 @@ namespace MelvoZa.Tests.OrgSync
             UserWhere = "(objectClass=inetOrgPerson)", UserAccount = "uid", UserCode = "employeeNumber", UserName = "cn", UserEmail = "mail"
         };
 
-        private static JToken Testing(int syncType, SyncConfigInfo info) =>
+        private static JToken Testing(SyncType syncType, SyncConfigInfo info) =>
             Post("Testing", ("json", Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = syncType, SyncConfigInfo = info }))));
 
         private static List<string> Positions() => DataProviderManager.Instance.PositionDataProvider.Select().Select(p => p.ThirdPartId).ToList();
@@ -45,23 +45,23 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void TestingAnswersForAnLdapConfig()
         {
-            Assert.Equal(0, (int)Testing(2, Directory("ldap"))["result"]);
-            Assert.Equal(1, (int)Testing(2, Directory("ldap", "wrong"))["result"]);
+            Assert.Equal(0, (int)Testing(SyncType.Ldap, Directory("ldap"))["result"]);
+            Assert.Equal(1, (int)Testing(SyncType.Ldap, Directory("ldap", "wrong"))["result"]);
         }
 
         [Fact]
         public void TestingTellsWhatTheDirectoryLacks()
         {
-            Assert.Equal(3, (int)Testing(2, Directory("missing"))["result"]);
+            Assert.Equal(3, (int)Testing(SyncType.Ldap, Directory("missing"))["result"]);
             var noPositions = Directory("ldap");
             noPositions.PositionWhere = "(objectClass=device)";
-            Assert.Equal(4, (int)Testing(2, noPositions)["result"]);
+            Assert.Equal(4, (int)Testing(SyncType.Ldap, noPositions)["result"]);
             var noUsers = Directory("ldap");
             noUsers.UserWhere = "(objectClass=device)";
-            Assert.Equal(5, (int)Testing(2, noUsers)["result"]);
+            Assert.Equal(5, (int)Testing(SyncType.Ldap, noUsers)["result"]);
             var noMobile = Directory("ldap");
             noMobile.UserMobile = "telexNumber";
-            var answer = Testing(2, noMobile);
+            var answer = Testing(SyncType.Ldap, noMobile);
             Assert.Equal(10, (int)answer["result"]);
             Assert.Equal("telexNumber not found", (string)answer["message"]);
         }
@@ -69,7 +69,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void RunFromLdapBringsDepartmentsAndPositionsStopsUsersAtTheLicenceAndDeletesWhatTheDirectoryDropped()
         {
-            int index = Save("ldap", 2, Directory("ldap"));
+            int index = Save("ldap", SyncType.Ldap, Directory("ldap"));
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 1);
 
@@ -85,7 +85,7 @@ namespace MelvoZa.Tests.OrgSync
 
             var narrowed = Directory("ldap");
             narrowed.DepartmentWhere = "(&(objectClass=organizationalUnit)(description=D1*))";
-            Save("ldap", 2, narrowed, index);
+            Save("ldap", SyncType.Ldap, narrowed, index);
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 2);
             Assert.DoesNotContain("D200", Departments());
@@ -95,7 +95,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void LdapRunWithAWrongPasswordMarksTheConfigAndLogsTheError()
         {
-            int index = Save("ldap-wrong", 2, Directory("ldap", "wrong"));
+            int index = Save("ldap-wrong", SyncType.Ldap, Directory("ldap", "wrong"));
             RunAndWaitForLogout(index, "Ldap同步出错");
         }
     }

@@ -47,7 +47,7 @@ namespace MelvoZa.Tests.OrgSync
                 AwaitTime = 600, PriroroAccount = "admin",
                 DBSyncConfigs = new List<DBSyncConfig> { new DBSyncConfig { Index = 1, Title = "old-db", DataType = DataType.MySql, Connection = SourceConnection } }
             }) });
-            configs.Insert(new SyncConfigModel { SyncType = 1, Title = "stuck", ConfigType = (int)ConfigType.Running, ValueJson = JsonConvert.SerializeObject(Source(0, "dept")) });
+            configs.Insert(new SyncConfigModel { SyncType = (int)SyncType.Db, Title = "stuck", ConfigType = (int)ConfigType.Running, ValueJson = JsonConvert.SerializeObject(Source(0, "dept")) });
 
             CreateSource();
             docServer = StartDocServer(DocServer, "--urls", "http://127.0.0.1:6260;http://127.0.0.1:6261");
@@ -106,7 +106,7 @@ namespace MelvoZa.Tests.OrgSync
         public static JToken Query(string route) => JToken.Parse(Get(Program + "/api/Server/" + route));
 
         /// <summary>SaveConfig of a new config, or of the config index; answers its id.</summary>
-        public static int Save(string title, int syncType, SyncConfigInfo info, int index = 0)
+        public static int Save(string title, SyncType syncType, SyncConfigInfo info, int index = 0)
         {
             var json = JsonConvert.SerializeObject(new { Index = index, Title = title, SyncType = syncType, IsStart = 1, SyncConfigInfo = info });
             Assert.Equal(0, (int)Post("SaveConfig", ("json", Uri.EscapeDataString(json)))["result"]);
@@ -123,7 +123,7 @@ namespace MelvoZa.Tests.OrgSync
         /// record is finished before the differential deletion, the config after it.
         /// </summary>
         public static void WaitForRuns(int index, int count, int seconds = 180) =>
-            WaitUntil(() => Records(index).Count(r => (int)r["Status"] == 2) >= count
+            WaitUntil(() => Records(index).Count(r => (int)r["Status"] == (int)SyncRecordStatus.SyncSuccess) >= count
                 && (int)Configs().Single(c => (int)c["Id"] == index)["ConfigType"] != (int)ConfigType.Running,
                 $"config {index} has not {count} finished runs", seconds);
 

@@ -25,23 +25,23 @@ namespace MelvoZa.Tests.OrgSync
             var configs = Configs();
             Assert.DoesNotContain(configs, c => (int)c["SyncType"] == 0);
             var migrated = configs.Single(c => (string)c["Title"] == "old-db");
-            Assert.Equal(1, (int)migrated["SyncType"]);
+            Assert.Equal((int)SyncType.Db, (int)migrated["SyncType"]);
             Assert.Equal(0, (int)migrated["IsStart"]);
             Assert.Equal(SourceConnection, (string)JObject.Parse((string)migrated["data"])["Connection"]);
-            Assert.Equal(0, (int)configs.Single(c => (string)c["Title"] == "stuck")["ConfigType"]);
+            Assert.Equal((int)ConfigType.Normal, (int)configs.Single(c => (string)c["Title"] == "stuck")["ConfigType"]);
         }
 
         [Fact]
         public void ConfigRoutesSaveReadStopAndDelete()
         {
-            int index = Save("routes", 1, Source(600, "dept"));
+            int index = Save("routes", SyncType.Db, Source(600, "dept"));
             Assert.Equal("routes", (string)JObject.Parse((string)Post("GetConfig", ("index", index))["data"])["Title"]);
             Assert.Equal(0, (int)Query($"GetConfigByid?Index={index}")["result"]);
 
             Assert.Equal(0, (int)Post("EditStatusConfig", ("Index", index), ("IsStart", 0))["result"]);
             var config = Configs().Single(c => (int)c["Id"] == index);
             Assert.Equal(0, (int)config["IsStart"]);
-            Assert.Equal(2, (int)config["ConfigType"]);
+            Assert.Equal((int)ConfigType.Stop, (int)config["ConfigType"]);
             Assert.Equal(3, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
 
             Assert.Equal(0, (int)Post("DelStatusConfig", ("index", index))["result"]);
@@ -62,7 +62,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void TestingConnectsToTheSourceAndReportsAnUnreachableOne()
         {
-            string Json(SyncConfigInfo info) => Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = 1, SyncConfigInfo = info }));
+            string Json(SyncConfigInfo info) => Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = SyncType.Db, SyncConfigInfo = info }));
             Assert.Equal(0, (int)Post("Testing", ("json", Json(Source(0, "dept"))))["result"]);
             Assert.Equal(1, (int)Post("Testing", ("json", Json(Source(0, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"))))["result"]);
             var noDeptColumn = Source(0, "dept");
@@ -73,7 +73,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void RunFromMySqlBringsDepartmentsAndPositionsStopsUsersAtTheLicenceAndDeletesWhatTheSourceDropped()
         {
-            int index = Save("mysql", 1, Source(600, "dept"));
+            int index = Save("mysql", SyncType.Db, Source(600, "dept"));
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 1);
 
@@ -114,7 +114,7 @@ namespace MelvoZa.Tests.OrgSync
                    "INSERT INTO users_li VALUES ('li','U2','李四','0','top');");
             var info = Source(600, "dept_b");
             info.UserTable = "users_li";
-            int index = Save("edit", 1, info);
+            int index = Save("edit", SyncType.Db, info);
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 1);
 
@@ -129,14 +129,14 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void RunFromAnUnreachableSourceMarksTheConfigAndLogsTheError()
         {
-            int index = Save("unreachable", 1, Source(600, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"));
+            int index = Save("unreachable", SyncType.Db, Source(600, "dept", "server=127.0.0.1;port=1;database=x;user=x;password=x;Connection Timeout=2"));
             RunAndWaitForLogout(index, "数据库同步出错");
         }
 
         [Fact]
         public void SchedulerRunsAStartedConfig()
         {
-            int index = Save("scheduled", 1, Source(0, "dept_b"));
+            int index = Save("scheduled", SyncType.Db, Source(0, "dept_b"));
             WaitForRuns(index, 1);
             Assert.Contains("S1", Departments());
         }

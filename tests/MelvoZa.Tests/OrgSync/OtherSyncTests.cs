@@ -53,7 +53,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void RunFromTheOtherApiBringsDepartmentsAndStopsUsersAtTheLicence()
         {
-            int index = Save("other", 4, OtherApi());
+            int index = Save("other", SyncType.Otrh, OtherApi());
             Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
             WaitForRuns(index, 1);
 
@@ -66,7 +66,7 @@ namespace MelvoZa.Tests.OrgSync
         [Fact]
         public void OtherRunWithAWrongAccessTokenMarksTheConfigAndLogsTheError()
         {
-            int index = Save("other-refused", 4, OtherApi());
+            int index = Save("other-refused", SyncType.Otrh, OtherApi());
             Environment.SetEnvironmentVariable("AccessToken", "wrong");
             try
             {
