@@ -1,6 +1,9 @@
 using System.Diagnostics;
 using System.Text;
+using MelvoZa.Scheduler;
+using MelvoZa.UnionSync;
 using MelvoZa.UnionSync.Core;
+using MelvoZa.UnionSync.Core.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -48,7 +51,8 @@ namespace MelvoZa.Tests.UnionSync
             for (int n = 1; n <= 11; n++)
             {
                 folders.Add(Folder(n * 10, "P" + n, 1));
-                plans.Add(Plan(n, n == 9 ? "0/5 * * * * ?" : n == 7 ? null : FarCron, n == 5 ? "http://127.0.0.1:6299" : Target, n == 6 ? "wrong" : "pw", n == 7 ? 1 : 0, n == 4 ? 0 : 1, n == 4 ? 2 : 0));
+                plans.Add(Plan(n, n == 9 ? "0/5 * * * * ?" : n == 7 ? null : FarCron, n == 5 ? "http://127.0.0.1:6299" : Target, n == 6 ? "wrong" : "pw", n == 7 ? JobType.FileApproval : JobType.Plan,
+                    n == 4 ? UnionDeleteStrategy.Save : UnionDeleteStrategy.Delete, n == 4 ? UnionUpdateStrategy.Skip : UnionUpdateStrategy.UpdateVersion));
             }
             plans.Add(new { PlanId = 12, JobId = 12, PlanName = "disabled", SourceFolderId = 10, TargetFolderId = 1001, IsEnabled = false, JobCron = FarCron });
             folders.AddRange(new[] { Folder(11, "A", 10), Folder(12, "B", 11), Folder(31, "A", 30), Folder(32, "B", 30), Folder(33, "C", 30), Folder(34, "D", 30), Folder(35, "E", 30) });
@@ -72,12 +76,12 @@ namespace MelvoZa.Tests.UnionSync
                 // is still Syncing, and a file was created at the source after the first sync.
                 Tasks = new object[]
                 {
-                    new { TaskId = 1, PlanId = 10, IsFirstSync = true, TaskStatus = 0, FileCompleted = 1, TaskStartDate = new DateTime(2020, 1, 1), TaskEndDate = new DateTime(2020, 1, 1) },
-                    new { TaskId = 2, PlanId = 10, IsFirstSync = false, TaskStatus = 2, TaskStartDate = new DateTime(2020, 1, 3) }
+                    new { TaskId = 1, PlanId = 10, IsFirstSync = true, TaskStatus = UnionTaskStatus.Success, FileCompleted = 1, TaskStartDate = new DateTime(2020, 1, 1), TaskEndDate = new DateTime(2020, 1, 1) },
+                    new { TaskId = 2, PlanId = 10, IsFirstSync = false, TaskStatus = UnionTaskStatus.Syncing, TaskStartDate = new DateTime(2020, 1, 3) }
                 },
                 Operations = new[]
                 {
-                    new { OpationID = "seed", Type = 8, MessageTime = new DateTime(2020, 1, 2), ObjectId = files.Count - 2, ObjectName = "late.txt", ObjectType = 2, ParentFolderId = 100, ParentFolderName = "P10", RelativePath = "\\Root\\P10\\late.txt" }
+                    new { OpationID = "seed", Type = OperationType.FileCreate, MessageTime = new DateTime(2020, 1, 2), ObjectId = files.Count - 2, ObjectName = "late.txt", ObjectType = 2, ParentFolderId = 100, ParentFolderName = "P10", RelativePath = "\\Root\\P10\\late.txt" }
                 }
             };
         }
@@ -91,11 +95,11 @@ namespace MelvoZa.Tests.UnionSync
 
         private static object Folder(int id, string name, int parentId) => new { Id = id, Name = name, ParentId = parentId, Remark = "" };
 
-        private static object Plan(int n, string cron, string server, string pwd, int jobType, int deleteStrategy, int updateStrategy) => new
+        private static object Plan(int n, string cron, string server, string pwd, JobType jobType, UnionDeleteStrategy deleteStrategy, UnionUpdateStrategy updateStrategy) => new
         {
             PlanId = n, JobId = n, PlanName = "plan" + n, SourceSyncId = 1, TargetSyncId = 2, SourceFolderId = n * 10, TargetFolderId = 1000 + n,
             UpdateStrategy = updateStrategy, DeleteStrategy = deleteStrategy, JobType = jobType, IsEnabled = true, JobCron = cron,
-            TargetUnionSyncServer = jobType == 1 ? null : server, TargetUnionSyncUserName = "syncuser", TargetUnionSyncServerPwd = pwd
+            TargetUnionSyncServer = jobType == JobType.FileApproval ? null : server, TargetUnionSyncUserName = "syncuser", TargetUnionSyncServerPwd = pwd
         };
 
         public static string Get(string url)
@@ -122,7 +126,7 @@ namespace MelvoZa.Tests.UnionSync
         }
 
         /// <summary>A Start message (MsgType Trigger) for plan n.</summary>
-        public static void Start(int n) => Assert.Equal(0, Send(new { Group = 2, JobId = n, PlanId = n, MsgType = 4, JobType = 0 }));
+        public static void Start(int n) => Assert.Equal(0, Send(new { Group = SchedulerJobGroup.UnionSync, JobId = n, PlanId = n, MsgType = SchedulerMessageType.Start, JobType = JobType.Plan }));
 
         public static List<JObject> Tasks(int planId) => State(Source)["Tasks"].Cast<JObject>().Where(t => (int)t["PlanId"] == planId).ToList();
 

@@ -1,4 +1,6 @@
 using System.Text;
+using MelvoZa.Scheduler;
+using MelvoZa.UnionSync;
 using MelvoZa.UnionSync.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -44,7 +46,7 @@ namespace MelvoZa.Tests.UnionSync
         [Fact]
         public void EmptyJsonMsgAnswers7()
         {
-            Assert.Equal(7, Send(""));
+            Assert.Equal(PriroRo2ApiConst.ERROR_WRONG_FORMAT, Send(""));
         }
 
         [Fact]
@@ -109,7 +111,7 @@ namespace MelvoZa.Tests.UnionSync
         {
             Start(2);
             WaitUntil(() => Tree(Target, 1002).Count >= 2, "the sync did not start copying");
-            Assert.Equal(0, Send(new { Group = 2, JobId = 2, PlanId = 2, MsgType = 3, JobType = 0 }));
+            Assert.Equal(0, Send(new { Group = SchedulerJobGroup.UnionSync, JobId = 2, PlanId = 2, MsgType = SchedulerMessageType.Stop, JobType = JobType.Plan }));
             WaitForTasks(2, 1);
             var copied = Tree(Target, 1002).Count;
 
@@ -122,24 +124,24 @@ namespace MelvoZa.Tests.UnionSync
         public void MessagesChangeTheScheduledJobs()
         {
             const string modified = "0 0 12 1 1 ? 2099", added = "0 30 0 1 1 ? 2099";
-            var job = new { Group = 2, JobId = 8, PlanId = 8, JobType = 0 };
-            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = 6 });
+            var job = new { Group = SchedulerJobGroup.UnionSync, JobId = 8, PlanId = 8, JobType = JobType.Plan };
+            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = SchedulerMessageType.Disable });
             WaitUntil(() => UnionUtil.Instance.JobManager.GetTriggerState("UnionSync", 8, 8).Result == TriggerState.Paused, "Disable did not pause the job");
-            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = 5 });
+            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = SchedulerMessageType.Enable });
             WaitUntil(() => UnionUtil.Instance.JobManager.GetTriggerState("UnionSync", 8, 8).Result == TriggerState.Normal, "Enable did not resume the job");
-            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = 1, Cron = modified });
+            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = SchedulerMessageType.Modify, Cron = modified });
             WaitUntil(() => Trigger(8)?.CronExpressionString == modified, "Modify did not change the cron");
-            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = 2 });
+            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = SchedulerMessageType.Del });
             WaitUntil(() => !JobExists(8), "Del did not delete the job");
-            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = 0, Cron = added });
+            Send(new { job.Group, job.JobId, job.PlanId, job.JobType, MsgType = SchedulerMessageType.New, Cron = added });
             WaitUntil(() => Trigger(8)?.CronExpressionString == added, "New did not add the job");
         }
 
         [Fact]
         public void FileApprovalStartSyncsTheNamedFiles()
         {
-            var parameter = new { FileIds = new[] { FileId("f1.txt", 70), FileId("f3.txt", 70) }, TargetFolderId = 1007, UpdateStrategy = 0, TaskId = 0, TargetSyncId = 2 };
-            Assert.Equal(0, Send(new { Group = 2, JobId = 7, PlanId = 7, MsgType = 4, JobType = 1, ExtendedAttr = JsonConvert.SerializeObject(parameter) }));
+            var parameter = new { FileIds = new[] { FileId("f1.txt", 70), FileId("f3.txt", 70) }, TargetFolderId = 1007, UpdateStrategy = UnionUpdateStrategy.UpdateVersion, TaskId = 0, TargetSyncId = 2 };
+            Assert.Equal(0, Send(new { Group = SchedulerJobGroup.UnionSync, JobId = 7, PlanId = 7, MsgType = SchedulerMessageType.Start, JobType = JobType.FileApproval, ExtendedAttr = JsonConvert.SerializeObject(parameter) }));
 
             WaitForTasks(7, 1);
             Assert.Equal(new[] { "/f1.txt " + Base64("f1.txt bytes"), "/f3.txt " + Base64("f3.txt bytes") }, Tree(Target, 1007));
@@ -148,9 +150,9 @@ namespace MelvoZa.Tests.UnionSync
         [Fact]
         public void StopMessageEndsTheFileApprovalJob()
         {
-            Assert.Equal(0, Send(new { Group = 2, JobId = 7, PlanId = 7, MsgType = 4, JobType = 1 }));
+            Assert.Equal(0, Send(new { Group = SchedulerJobGroup.UnionSync, JobId = 7, PlanId = 7, MsgType = SchedulerMessageType.Start, JobType = JobType.FileApproval }));
             WaitUntil(() => JobExists(7), "Start did not add the job");
-            Assert.Equal(0, Send(new { Group = 2, JobId = 7, PlanId = 7, MsgType = 3, JobType = 1 }));
+            Assert.Equal(0, Send(new { Group = SchedulerJobGroup.UnionSync, JobId = 7, PlanId = 7, MsgType = SchedulerMessageType.Stop, JobType = JobType.FileApproval }));
             WaitUntil(() => !JobExists(7), "Stop did not end the job");
         }
 
@@ -173,15 +175,15 @@ namespace MelvoZa.Tests.UnionSync
         {
             Start(5);
             var task = WaitForTasks(5, 1);
-            Assert.Equal(4512, (int)task["ErrorCode"]);
-            Assert.Equal(1, (int)task["TaskStatus"]);
+            Assert.Equal(PriroRo2ApiConst.ERROR_UNIONSYNC_TARGETCONNECTERROR, (int)task["ErrorCode"]);
+            Assert.Equal((int)UnionTaskStatus.Failed, (int)task["TaskStatus"]);
         }
 
         [Fact]
         public void WrongTargetPasswordRecordsAFailedTask()
         {
             Start(6);
-            Assert.Equal(4514, (int)WaitForTasks(6, 1)["ErrorCode"]);
+            Assert.Equal(PriroRo2ApiConst.ERROR_UNIONSYNC_TARGETACCOUNTERROR, (int)WaitForTasks(6, 1)["ErrorCode"]);
             Assert.Empty(Tree(Target, 1006));
         }
 
@@ -191,7 +193,7 @@ namespace MelvoZa.Tests.UnionSync
             Start(11);
             WaitForTasks(11, 1);
             Assert.Equal(new[] { "/ok.txt " + Base64("ok.txt bytes") }, Tree(Target, 1011));
-            Assert.Contains(State(Source)["Logs"], l => (string)l["ObjectName"] == "busy.txt" && (int)l["ErrorCode"] == 635 && (int)l["SyncStatus"] == 3);
+            Assert.Contains(State(Source)["Logs"], l => (string)l["ObjectName"] == "busy.txt" && (int)l["ErrorCode"] == PriroRo2ApiConst.ERROR_FILE_DOWNLOAD_STATE_UPLOADING && (int)l["SyncStatus"] == (int)UnionSyncLogStatus.Skip);
         }
 
         private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
