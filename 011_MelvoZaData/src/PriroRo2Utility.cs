@@ -1,6 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Text;
+using MelvoZa.Data;
 using MelvoZa.Package.Log;
 
 namespace MelvoZa
@@ -15,7 +16,7 @@ namespace MelvoZa
         /// </summary>
         public static int DatabaseType
         {
-            get { return PageHelper.GetConfigurationSettingsValue("DatabaseType", 3); }
+            get { return PageHelper.GetConfigurationSettingsValue("DatabaseType", (int)PriroRo2DbType.MY_SQL); }
         }
 
         /// <summary>
@@ -75,9 +76,9 @@ namespace MelvoZa
         {
             switch (dbType)
             {
-                case 1:
+                case (int)PriroRo2DbType.MSSQL:
                     return string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};Pooling={4}", server, database, user, password, pooling);
-                case 2:
+                case (int)PriroRo2DbType.ORACLE:
                     return string.Format("Data Source={0}/{1};User Id={2};Password={3};Pooling={4}", server, database, user, password, pooling);
                 default:
                     string[] hostPort = server.Split(':');

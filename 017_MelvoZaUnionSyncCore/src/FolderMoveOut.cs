@@ -22,7 +22,7 @@ namespace MelvoZa.UnionSync.Core
             MoveOutPath = MoveOutPath.Replace("[moveout]", string.Empty);
 
             //当前机构包含目标[TargetOrCompanyCode]的文件夹，通过目标机构代码为索引找到同步到目标端的根目录
-            var moveOutPath = UnionUtil.GetTargetObjectFolderRelativePath(syncHandler.Plan, MoveOutPath, 1);
+            var moveOutPath = UnionUtil.GetTargetObjectFolderRelativePath(syncHandler.Plan, MoveOutPath, (int)SyncObjectType.FolderMoveOut);
             _ = UnionUtil.Instance.SourceToken;
             var sourceToken = syncHandler.TargetToken;
             var sourceServer = syncHandler.Plan.TargetUnionSyncServer;
@@ -47,7 +47,7 @@ namespace MelvoZa.UnionSync.Core
             if (moveInPath.StartsWith(contain))
             {
                 //外面移到这个机构目录的情况，如果在目标端不存在还需要创建
-                moveInPath = UnionUtil.GetTargetObjectFolderRelativePath(syncHandler.Plan, moveInPath, 1);
+                moveInPath = UnionUtil.GetTargetObjectFolderRelativePath(syncHandler.Plan, moveInPath, (int)SyncObjectType.FolderMoveOut);
                 if (UnionUtil.Instance.PriroRo2Api.GetFolderByFolderPath(sourceToken, moveInPath, sourceServer) == 0)
                 {
                     // Strips "\\" plus ObjectName from the end, e.g. "\\a\\c" with name "c" gives

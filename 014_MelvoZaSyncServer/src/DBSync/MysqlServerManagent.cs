@@ -383,7 +383,7 @@ namespace MelvoZa.SyncServer.DBSync
               LogCentent = "添加用户到数据库未成功",
               LogTitle = "mysql添加用户失败:" + batch[batch.Count - 1].UserName,
               LogTime = DateTime.Now,
-              LogType = 3,
+              LogType = (int)LogType.User,
               Type = _index
             });
           }

@@ -796,7 +796,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             {
                 //部门
                 var department = session.QueryOver<PositionModel>()
-                    .Where(x => x.DeptId == departmentId && x.PositionType == 16).SingleOrDefault();
+                    .Where(x => x.DeptId == departmentId && x.PositionType == (int)OrgType.ManagerialPosition).SingleOrDefault();
                 if (department == null)
                 {
                     throw new DepartmentNotFoundException();
