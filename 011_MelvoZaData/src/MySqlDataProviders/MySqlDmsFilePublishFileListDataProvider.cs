@@ -27,7 +27,7 @@ namespace MelvoZa.Data.MySqlDataProviders
       if (!string.IsNullOrEmpty(fileIds))
       {
         hql = hql + " and a." + property + " in (:" + property + ") ";
-        parameters.Add((object) property, (object) Enumerable.ToList<int>(Enumerable.Select<string, int>((IEnumerable<string>) fileIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), (Func<string, int>) (s => int.Parse(s.Trim())))));
+        parameters.Add((object) property, (object) Enumerable.ToList<int>(Enumerable.Select<string, int>(fileIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), s => int.Parse(s.Trim()))));
       }
       this.UpdateBYHQL(hql, parameters);
     }
