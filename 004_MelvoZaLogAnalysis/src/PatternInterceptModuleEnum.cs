@@ -14,7 +14,7 @@ namespace MelvoZa.LogAnalysis
         PriroRo2InterfaceInterceptor = 8,
         DB = 16,
         /// <summary>
-        /// The ADO.NET accessors (005) log their SQL as database calls.
+        /// The ADO.NET accessors (MelvoZa.Package.DataAccess) log their SQL as database calls.
         /// </summary>
         MySql = DB,
         Data = DB,

@@ -11,7 +11,7 @@ using LogType = MelvoZa.SyncApi.LogType;
 namespace MelvoZa.SyncServer
 {
     /// <summary>
-    /// The document server's positions as the sync reads and changes them, over the 011
+    /// The document server's positions as the sync reads and changes them, over the
     /// organisation providers, in the manner of PriroroDepartmentinfoService.
     /// </summary>
     public class PriroroPositioninfoService

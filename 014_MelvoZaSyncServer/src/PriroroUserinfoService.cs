@@ -11,9 +11,9 @@ using LogType = MelvoZa.SyncApi.LogType;
 namespace MelvoZa.SyncServer
 {
     /// <summary>
-    /// The document server's users as the sync reads and changes them, over the 011 organisation
+    /// The document server's users as the sync reads and changes them, over the organisation
     /// providers. The password strategy and the default personal folder size are the instance
-    /// settings of 008 InstanceConfigInfo (dms_instanceCfg).
+    /// settings of InstanceConfigInfo (dms_instanceCfg).
     /// </summary>
     public class PriroroUserinfoService
     {

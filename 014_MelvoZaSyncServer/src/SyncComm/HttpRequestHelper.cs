@@ -7,7 +7,7 @@ using System.Text;
 namespace MelvoZa.SyncComm
 {
     /// <summary>
-    /// GET or POST of form parameters through 010's HttpWebResponseUtility. A failed request does
+    /// GET or POST of form parameters through HttpWebResponseUtility. A failed request does
     /// not throw: it answers its error text, "GET请求出错:..." or "POST请求出错:...".
     /// </summary>
     public static class HttpRequestHelper

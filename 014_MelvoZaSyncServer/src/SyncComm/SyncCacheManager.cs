@@ -3,7 +3,7 @@ using MelvoZa.Package.Cache;
 namespace MelvoZa.SyncComm
 {
     /// <summary>
-    /// The org sync's values in the shared cache (007), under the cache name "SyncCache".
+    /// The org sync's values in the shared cache, under the cache name "SyncCache".
     /// </summary>
     public static class SyncCacheManager
     {
