@@ -44,7 +44,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             {
                 using (ISession session = new DataAccessor().OpenSession())
                 {
-                    string hqlquery = string.Format("select a from {0} as a where a.{1}=:{2} and a.{3}=:{4} and a.{5}={6}", TableName, ObjectId, ObjectId, ClientType, ClientType, OrgType, (int)OrgType1.Personnel);
+                    string hqlquery = string.Format("select a from {0} as a where a.{1}=:{2} and a.{3}=:{4} and a.{5}={6}", TableName, ObjectId, ObjectId, ClientType, ClientType, OrgType, (int)MelvoZa.Dto.Org.OrganizationType.User);
                     OrgMulticontrolDataEntity Mode = session.CreateQuery(hqlquery).SetParameter(ObjectId, userId).SetParameter(ClientType, clientType).List<OrgMulticontrolDataEntity>().FirstOrDefault();
                     if (Mode != null)
                     {
@@ -68,7 +68,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                             pathIds.Add(pathId);
                         }
                     }
-                    string hqlquerysum = string.Format("select a.{0} as {1},a.{2} as {3}  from {4} as a where a.{5}=:{6} and a.{7}={8} and a.{9} in(:{10})", ObjectId, ObjectId, IsOpen, IsOpen, TableName, ClientType, ClientType, OrgType, (int)OrgType1.Organize, ObjectId, "pathIds");
+                    string hqlquerysum = string.Format("select a.{0} as {1},a.{2} as {3}  from {4} as a where a.{5}=:{6} and a.{7}={8} and a.{9} in(:{10})", ObjectId, ObjectId, IsOpen, IsOpen, TableName, ClientType, ClientType, OrgType, (int)MelvoZa.Dto.Org.OrganizationType.Department, ObjectId, "pathIds");
                     var sumlistmode = session.CreateQuery(hqlquerysum).SetParameter(ClientType, clientType).SetParameterList("pathIds", pathIds).SetResultTransformer(Transformers.AliasToBean(typeof(OrgMulticontrolDataSumEntity))).List<OrgMulticontrolDataSumEntity>().ToList().OrderByDescending(x => x.ObjectId);
                     Apath = Apath.OrderByDescending(x => x.Key).ToDictionary(o => o.Key, o => o.Value);
                     foreach (var dic in Apath)
