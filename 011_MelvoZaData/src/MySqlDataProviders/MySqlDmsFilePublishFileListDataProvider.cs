@@ -17,13 +17,13 @@ namespace MelvoZa.Data.MySqlDataProviders
     }
     public void UpdateDownloadTimesByPrimaryKeys(string fileIds, string publishCode, int downloadTimes)
     {
-      string item1 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.DownloadTimes));
-      string item2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.PublishCode));
+      string downloadTimesProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.DownloadTimes));
+      string publishCodeProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.PublishCode));
       string property = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (p => (object) p.FileId));
-      string hql = "UPDATE " + this.TableName + " a set a." + item1 + "=:" + item1 + " where a." + item2 + "=:" + item2;
+      string hql = "UPDATE " + this.TableName + " a set a." + downloadTimesProperty + "=:" + downloadTimesProperty + " where a." + publishCodeProperty + "=:" + publishCodeProperty;
       IDictionary parameters = (IDictionary) new Dictionary<string, object>();
-      parameters.Add((object) item1, (object) downloadTimes);
-      parameters.Add((object) item2, (object) publishCode);
+      parameters.Add((object) downloadTimesProperty, (object) downloadTimes);
+      parameters.Add((object) publishCodeProperty, (object) publishCode);
       if (!string.IsNullOrEmpty(fileIds))
       {
         hql = hql + " and a." + property + " in (:" + property + ") ";
@@ -67,19 +67,19 @@ namespace MelvoZa.Data.MySqlDataProviders
     {
       if (fileIds.Count == 0)
         return new List<string>();
-      string str1 = Enumerable.Aggregate<string>(Enumerable.Select<int, string>((IEnumerable<int>) fileIds, (Func<int, string>) (d => d.ToString())), (Func<string, string, string>) ((a, b) => a + "," + b));
-      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
-      string str3 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
-      string sql = "select " + str2 + " from " + this.TableName + " where " + str3 + " in (" + str1 + ")";
+      string fileIdList = Enumerable.Aggregate<string>(Enumerable.Select<int, string>((IEnumerable<int>) fileIds, (Func<int, string>) (d => d.ToString())), (Func<string, string, string>) ((a, b) => a + "," + b));
+      string publishCodeProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string fileIdProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
+      string sql = "select " + publishCodeProperty + " from " + this.TableName + " where " + fileIdProperty + " in (" + fileIdList + ")";
       return this.SelectPublishCodeByHQL(sql);
     }
     public List<string> SelectPublishCodeByPublishCode(List<string> publishCodes)
     {
       if (publishCodes.Count == 0)
         return new List<string>();
-      string str1 = Enumerable.Aggregate<string>(Enumerable.Select<string, string>((IEnumerable<string>) publishCodes, (Func<string, string>) (d => "'" + d?.Replace("'", "''") + "'")), (Func<string, string, string>) ((a, b) => a + "," + b));
-      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
-      string sql = "select " + str2 + " from " + this.TableName + " where " + str2 + " in (" + str1 + ")";
+      string publishCodeList = Enumerable.Aggregate<string>(Enumerable.Select<string, string>((IEnumerable<string>) publishCodes, (Func<string, string>) (d => "'" + d?.Replace("'", "''") + "'")), (Func<string, string, string>) ((a, b) => a + "," + b));
+      string publishCodeProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string sql = "select " + publishCodeProperty + " from " + this.TableName + " where " + publishCodeProperty + " in (" + publishCodeList + ")";
       return this.SelectPublishCodeByHQL(sql);
     }
     public List<string> SelectPublishCodeByHQL(string hql)
@@ -98,9 +98,9 @@ namespace MelvoZa.Data.MySqlDataProviders
     }
     public List<string> SelectPublishCodeByFileId(int fileId)
     {
-      string str1 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
-      string str2 = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
-      string hql = string.Format("select {0} from {1} where {2}={3}", (object) str1, (object) this.TableName, (object) str2, (object) fileId);
+      string publishCodeProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.PublishCode));
+      string fileIdProperty = this.P((System.Linq.Expressions.Expression<Func<DmsFilePublishFileListDataEntity,object>>) (d => (object) d.FileId));
+      string hql = string.Format("select {0} from {1} where {2}={3}", (object) publishCodeProperty, (object) this.TableName, (object) fileIdProperty, (object) fileId);
       return this.SelectPublishCodeByHQL(hql);
     }
   }
