@@ -612,7 +612,7 @@ namespace MelvoZa.SyncServer.DBSync
                         }
                     }
 
-                    List<SyncPositionModel> departments = new List<SyncPositionModel>();
+                    List<SyncPositionModel> positions = new List<SyncPositionModel>();
                     foreach (SyncPositionModel depItem in depList)
                     {
                         if (deps.ContainsKey(depItem.PositionCode))
@@ -620,21 +620,21 @@ namespace MelvoZa.SyncServer.DBSync
                             count++;
                             continue;
                         }
-                        departments.Add(depItem);
+                        positions.Add(depItem);
                         deps.Add(depItem.PositionCode, depItem.PositionName);
                         if (pageNumber == 1000 || count >= coun)
                         {
-                            if (_documentManagement.SyncPositionData.Insert(departments) <= 0)
+                            if (_documentManagement.SyncPositionData.Insert(positions) <= 0)
                             {
                                 throw new Exception("创建职位数据出错");
                             }
-                            departments.Clear();
+                            positions.Clear();
                             pageNumber = 0;
                         }
                         pageNumber++;
                         count++;
                     }
-                    if (departments.Count > 0 && _documentManagement.SyncPositionData.Insert(departments) <= 0)
+                    if (positions.Count > 0 && _documentManagement.SyncPositionData.Insert(positions) <= 0)
                     {
                         throw new Exception("创建职位数据出错");
                     }
