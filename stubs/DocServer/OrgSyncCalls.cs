@@ -1,5 +1,5 @@
-// Stand-in for the document server: the calls the org sync program makes (014 LoginGetToken,
-// DocumentApi; 003 Verification): sign-in for a token, the licence (always refused), the user's
+// Stand-in for the document server: the calls the org sync program makes (MelvoZa.SyncServer LoginGetToken,
+// DocumentApi; MelvoZa.Synchronization Verification): sign-in for a token, the licence (always refused), the user's
 // function permission, and the clearing of users' org and permission cache.
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-// Stand-in for the document server: the calls the union sync program makes (017 PriroRo2Api,
+// Stand-in for the document server: the calls the union sync program makes (MelvoZa.UnionSync.Core PriroRo2Api,
 // UnionHttpClient, FileDownload), as source and as target server. It keeps folders, files (their
 // bytes), plans, tasks, logs and an operation log in memory, filled from the --data file (JSON
 // properties of UnionState below). Every change made through its calls is appended to the
@@ -38,11 +38,11 @@ namespace DocServer
         public int DownloadDelayMs { get; set; }
     }
 
-    /// <summary>One entry of the operation log, in the shape of 017 Model/DiffObject.</summary>
+    /// <summary>One entry of the operation log, in the shape of MelvoZa.UnionSync.Core Model/DiffObject.</summary>
     public class UnionOperation
     {
         public string OpationID { get; set; }
-        /// <summary>017 Model/OperationType: 0 FolderCreate, 1 FolderDelete, 2 FolderReName, 3 FolderMove,
+        /// <summary>MelvoZa.UnionSync.Core Model/OperationType: 0 FolderCreate, 1 FolderDelete, 2 FolderReName, 3 FolderMove,
         /// 4 FileDelete, 5 FileUpdate, 6 FileReName, 7 FileMove, 8 FileCreate, 10 FolderCopy.</summary>
         public int Type { get; set; }
         public DateTime MessageTime { get; set; }
@@ -61,7 +61,7 @@ namespace DocServer
     }
 
     /// <summary>What the union sync calls work on. Plans, configs, union sync servers, tasks and logs
-    /// are kept as the JSON objects the program sends and reads (008/017 shapes).</summary>
+    /// are kept as the JSON objects the program sends and reads (MelvoZa and MelvoZa.UnionSync.Core shapes).</summary>
     public class UnionState
     {
         public List<UnionFolder> Folders { get; set; } = new List<UnionFolder>();

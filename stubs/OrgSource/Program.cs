@@ -1,5 +1,5 @@
 // Stand-in for the third-party HTTP API that the "Other" org sync reads
-// (014 OtherSync/OtherServerManagent through DocumentApi.GetOrgApi): POST /api/org,
+// (MelvoZa.SyncServer OtherSync/OtherServerManagent through DocumentApi.GetOrgApi): POST /api/org,
 // /api/user/list and /api/acc/list, each posted as a form with an accessToken field.
 //
 // Start:  dotnet run --project stubs/OrgSource -- --data /path/org.json --urls http://127.0.0.1:PORT

@@ -5,7 +5,7 @@ using MelvoZa.Package.Cache;
 namespace MelvoZa.Tests.Caches;
 
 /// <summary>
-/// What 001's providers add to the manager's: counters, locks and sorted sets.
+/// What the MelvoZa.Common.Cache providers add to the manager's: counters, locks and sorted sets.
 /// </summary>
 public class CommonCacheProviderTests
 {

@@ -5,7 +5,7 @@ using MelvoZa.Package.Cache;
 namespace MelvoZa.Tests.Caches;
 
 /// <summary>
-/// What 001's Redis provider adds: counters, locks and sorted sets kept in Redis.
+/// What the MelvoZa.Common.Cache Redis provider adds: counters, locks and sorted sets kept in Redis.
 /// </summary>
 public class CommonRedisProviderTests
 {

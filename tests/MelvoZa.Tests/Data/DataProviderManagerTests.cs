@@ -18,7 +18,7 @@ namespace MelvoZa.Tests.Data
     /// <summary>
     /// The data providers as callers reach them, through DataProviderManager.Instance, against a
     /// new MariaDB database: NHibernate providers (AccessBase over DataAccessor) and plain-SQL ones
-    /// (005 MySqlDataAccess from the factory that DataProviderFactoryBuilder made).
+    /// (MySqlDataAccess from the factory that DataProviderFactoryBuilder made).
     /// </summary>
     [Collection(MariaDb.Name)]
     public class DataProviderManagerTests : IClassFixture<ProvidersDatabase>
@@ -58,7 +58,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void PlainSqlProviderRunsItsSqlThroughMySqlDataAccess()
         {
-            // The plain-SQL side (the factory's connection string, the 005 pool) is bound to the
+            // The plain-SQL side (the factory's connection string, the MySqlDataAccess pool) is bound to the
             // database of the first DataProviderManager.Instance in the process; NHibernate
             // follows the settings, so it is pointed at that database too.
             Assert.NotNull(DataAccessor.SessionFactory);

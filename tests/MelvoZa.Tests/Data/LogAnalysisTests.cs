@@ -30,7 +30,7 @@ namespace MelvoZa.Tests.Data
     }
 
     /// <summary>
-    /// 004 with the shipped priroro2LogAnalysis.config: the rule decides which AccessBase calls are
+    /// The log analysis with the shipped priroro2LogAnalysis.config: the rule decides which AccessBase calls are
     /// written to the analysis log.
     /// </summary>
     [Collection(MariaDb.Name)]
