@@ -43,11 +43,11 @@ namespace MelvoZa.Data.MySqlDataProviders
       string hql;
       if (string.IsNullOrEmpty(sortOrder))
       {
-        hql = "select a from " + this.TableName + " a where " + whereCause;
-        return this.SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
+        hql = "select a from " + this.TableName + " a where " + whereCause + " skip " + (skipNum > 0 ? skipNum : 0) + " take " + getNum;
+        return Enumerable.ToList<DmsFilePublishDataEntity>((IEnumerable<DmsFilePublishDataEntity>) this.SelectByHQL(hql, parameters));
       }
-      hql = "SELECT a from " + this.TableName + " a where " + whereCause + " ORDER BY " + sortOrder;
-      return this.SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
+      hql = "SELECT a from " + this.TableName + " a where " + whereCause + " ORDER BY " + sortOrder + " skip " + (skipNum > 0 ? skipNum : 0) + " take " + getNum;
+      return Enumerable.ToList<DmsFilePublishDataEntity>((IEnumerable<DmsFilePublishDataEntity>) this.SelectByHQL(hql, parameters));
     }
     public List<DmsFilePublishDataEntity> GetExpirePublishFiles(DateTime expireDay, int size)
     {

@@ -114,14 +114,14 @@ namespace MelvoZa.Data.MySqlDataProviders
             totalCount = SelectByHQL(totalSql, parameters).ToList().Count;
             if (string.IsNullOrEmpty(sortOrder))
             {
-                string hql = "select a from " + TableName + " a where " + whereCause;
-                return SelectByHQL(hql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
+                string hql = "select a from " + TableName + " a where " + whereCause + " skip " + (skipNum > 0 ? skipNum : 0) + " take " + getNum;
+                return SelectByHQL(hql, parameters).ToList();
             }
             else
             {
-                string sql = "SELECT a from " + TableName + " a where " + whereCause + " " + sortOrder;
-                var list1 = SelectByHQL(sql, parameters).Skip(skipNum > 0 ? skipNum : 0).Take(getNum).ToList();
-                string hql = "from " + TableName + " a where " + whereCause + " " + sortOrder;
+                string sql = "SELECT a from " + TableName + " a where " + whereCause + " " + sortOrder + " skip " + (skipNum > 0 ? skipNum : 0) + " take " + getNum;
+                var list1 = SelectByHQL(sql, parameters).ToList();
+                string hql = "from " + TableName + " a where " + whereCause + " " + sortOrder + " skip " + (skipNum > 0 ? skipNum : 0) + " take " + getNum;
                 var list = SelectByHQL(hql, parameters).ToList();
                 return list1.Join(list, a => a.PublishCode, b => b.PublishCode, (a, b) => a).ToList();
             }
