@@ -286,7 +286,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
             {
                 docPath = docPath + "\\";
             }
-            docPath = docPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
+            docPath = EscapeLikeWildcards(docPath);
 
             int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
             // For any database type other than MySQL, each backslash is prefixed with '/', the
@@ -468,7 +468,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                 {
                     docPath = docPath + "\\";
                 }
-                docPath = docPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
+                docPath = EscapeLikeWildcards(docPath);
 
                 int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
                 if (dbType != (int)DatabaseTypes.mysql)
@@ -517,7 +517,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
                 int dbType = PageHelper.GetConfigurationSettingsValue("DatabaseType", 3);
                 // The escaped form is used only in the LIKE pattern. replace() and the exact match
                 // use the raw old path.
-                string docPath = oldDocPath.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
+                string docPath = EscapeLikeWildcards(oldDocPath);
                 if (dbType != (int)DatabaseTypes.mysql)
                 {
                     //mssql需要
@@ -690,6 +690,15 @@ namespace MelvoZa.Data._jc.MySqlDataProviders
 
             }
             return queryDic;
+        }
+
+        /// <summary>
+        /// Escapes '/', '%' and '_' with '/', the escape character of the LIKE clauses here, so a
+        /// path matches only itself.
+        /// </summary>
+        private static string EscapeLikeWildcards(string path)
+        {
+            return path.Replace("/", "//").Replace("%", "/%").Replace("_", "/_");
         }
     }
 
