@@ -96,7 +96,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             // requested page.
             TotalCount = SelectByHQL<InwriterPermissInfo>(hql, parameters).Count();
             // Ordering by Account happens in the query before paging, so pages follow one order.
-            return  SelectByHQL<InwriterPermissInfo>(hql + " order by b." + ModelAccount + ",a." + ID, parameters , pagingContext).OrderBy(x=>x.Account).ToList();
+            return  SelectByHQL<InwriterPermissInfo>(hql + " order by b." + ModelAccount + ",a." + ID, parameters , pagingContext).ToList();
         }
 
         public InWriterPermissionSettingModel SelectByAccunt(string Account)
