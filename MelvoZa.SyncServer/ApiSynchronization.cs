@@ -10,6 +10,7 @@ using MelvoZa.SyncData.Model;
 using MelvoZa.SyncManager;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -25,7 +26,7 @@ namespace MelvoZa.SyncServer
         /// <summary>
         /// 用房批量生成SDK用户
         /// </summary>
-        Queue<UserCreateInfo> QueueUsers = new Queue<UserCreateInfo>();
+        ConcurrentQueue<UserCreateInfo> QueueUsers = new ConcurrentQueue<UserCreateInfo>();
 
 
         string oldTopDept = "";
@@ -427,7 +428,7 @@ namespace MelvoZa.SyncServer
                                 try
                                 {
                                     //拿出一个
-                                    var userInfo = QueueUsers.Dequeue();
+                                    QueueUsers.TryDequeue(out var userInfo);
                                     num++;
 
                                     SyncOrganizationRecordModel syncOrganizationRecord = new SyncOrganizationRecordModel();
@@ -514,6 +515,8 @@ namespace MelvoZa.SyncServer
             {
                 syncRecord.Status = (int)SyncRecordStatus.SyncFailed;
                 LogUtil.LogSyncRecord(syncRecord);
+                // Lets the background logging task record what is queued and end.
+                IsSyncFulfill = true;
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
