@@ -24,6 +24,6 @@ namespace MelvoZa.Dto.Org
         /// <summary>
         /// 隐藏三员（任何人、系统、审计员）
         /// </summary>
-        HideThreeGroup = 9
+        HideThreeGroup = 13
 	}
 }

@@ -20,8 +20,8 @@ namespace MelvoZa.Dto.Org
 
         /// <summary>
         /// Copies the shared filters from whereInfo, which must not be null. DeptIds, GroupIds,
-        /// PositionIds, AllowTypes, IsStartWith and OrderBy are not copied, so OrgType, OrgId,
-        /// IsStartWith and OrderBy keep their own defaults.
+        /// PositionIds, AllowTypes and OrderBy are not copied, so OrgType, OrgId and OrderBy keep
+        /// their own defaults.
         /// </summary>
         public OrgQueryInfo(OrgWhereInfo whereInfo)
         {
@@ -31,6 +31,7 @@ namespace MelvoZa.Dto.Org
             SearchContent = whereInfo.SearchContent;
             IsChild = whereInfo.IsChild;
             IsLike = whereInfo.IsLike;
+            IsStartWith = whereInfo.IsStartWith;
             Descending = whereInfo.Descending;
             // OrgWhereInfo defaults DisplayExternalUser to false, so this replaces the true
             // default unless the caller set it.

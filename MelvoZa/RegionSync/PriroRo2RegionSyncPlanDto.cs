@@ -50,6 +50,6 @@ namespace MelvoZa.RegionSync
         /// <summary>
         /// 同步JOB类型
         /// </summary>
-        public new JobType JobType { get; set; }
+        public new JobType JobType { get => base.JobType; set => base.JobType = value; }
     }
 }
