@@ -155,7 +155,7 @@ namespace MelvoZa.LogAnalysis
         private bool CheckRuleByInterceptModule(LogAnalysisMessageModel logAnalysisMessageModel)
         {
             // The module must be fully contained in the rule's bit mask. With the mask 255 every
-            // value passes, including CoreAPI = 33 (bits 32 and 1).
+            // value passes.
             if ((this.logRuleInfo.PatternInterceptModule & (int)logAnalysisMessageModel.InterceptModuleId) != (int)logAnalysisMessageModel.InterceptModuleId)
             {
                 LogAnalysisHelper.GetSelfLogger().Debug(string.Format("LogRuleManager.CheckRuleByInterceptModule， return false,logAnalysisMessageModel.InterceptModuleId is {0}",logAnalysisMessageModel.InterceptModuleId.ToString()));

@@ -20,11 +20,7 @@ namespace MelvoZa.LogAnalysis
         Data = DB,
         OracleDataAccess = DB,
         WebAPI = 32,
-        /// <summary>
-        /// 33 is not a single bit; it equals WebAPI | ProcessClientEvents, so the mask test needs
-        /// both of those bits set.
-        /// </summary>
-        CoreAPI = 33,
+        CoreAPI = 128,
         /// <summary>
         /// NHibernate calls through AccessBase.
         /// </summary>

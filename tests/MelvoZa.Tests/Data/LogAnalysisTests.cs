@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using MelvoZa.Data;
 using MelvoZa.Package.Cache;
 using MelvoZa.Data.DataProviders;
+using MelvoZa.LogAnalysis;
 using Xunit;
 
 namespace MelvoZa.Tests.Data
@@ -62,6 +63,29 @@ namespace MelvoZa.Tests.Data
             var path = Path.Combine(AppContext.BaseDirectory, "logs", "priroro2LogAnalysis.log");
             using var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             return new StreamReader(stream).ReadToEnd();
+        }
+    }
+
+    /// <summary>
+    /// The rule's module mask: each module is its own bit, so a rule for some modules passes those
+    /// and no other.
+    /// </summary>
+    public class LogRuleModuleMaskTests
+    {
+        private static bool Passes(PatternInterceptModuleEnum mask, PatternInterceptModuleEnum module)
+        {
+            var rules = new LogRuleManager(Path.Combine(AppContext.BaseDirectory, "priroro2LogAnalysis.config"));
+            rules.LogRuleInfo.PatternInterceptModule = (int)mask;
+            return rules.CheckRule(new LogAnalysisMessageModel { InterceptModuleId = module, MethodName = "Get" });
+        }
+
+        [Fact]
+        public void CoreApiIsNeitherWebApiNorClientEvents()
+        {
+            Assert.True(Passes(PatternInterceptModuleEnum.CoreAPI, PatternInterceptModuleEnum.CoreAPI));
+            Assert.False(Passes(PatternInterceptModuleEnum.CoreAPI, PatternInterceptModuleEnum.WebAPI));
+            Assert.False(Passes(PatternInterceptModuleEnum.CoreAPI, PatternInterceptModuleEnum.ProcessClientEvents));
+            Assert.False(Passes(PatternInterceptModuleEnum.WebAPI | PatternInterceptModuleEnum.ProcessClientEvents, PatternInterceptModuleEnum.CoreAPI));
         }
     }
 }
