@@ -213,10 +213,8 @@ namespace MelvoZa.Data.DataEntities
 			get; set;
 		}
 
-		/// <summary>
-		/// This has no mapping attribute, so it is never saved or loaded and is lost on every round
-		/// trip.
-		/// </summary>
+		[Property(Column = "file_archiveOperator", TypeType = typeof(int))]
+		[Column(Name = "file_archiveOperator", Default = "0")]
 		public virtual int FileArchiveOperator
 		{
 			get; set;
