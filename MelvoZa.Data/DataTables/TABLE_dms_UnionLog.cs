@@ -145,9 +145,9 @@ namespace MelvoZa.Data.DataTables
             }
         }
         /// <summary>
-        /// 字段名——object_path
+        /// 字段名——operation_id
         /// </summary>
-        private string FIELD_operation_id = "object_path";
+        private string FIELD_operation_id = "operation_id";
         private string _FIELD_operation_id_QUOTED;
         public string FIELD_operation_id_QUOTED
         {
@@ -183,8 +183,7 @@ namespace MelvoZa.Data.DataTables
 
 
         /// <summary>
-        /// Example: backticks give `dms_unionlog` for the table and `log_id` for the first column;
-        /// both the operation and path fields give `object_path`.
+        /// Example: backticks give `dms_unionlog` for the table and `log_id` for the first column.
         /// </summary>
         public TABLE_dms_UnionLog(char tablePrefix, char tableSuffix, char fieldPrefix, char fieldSuffix)
         {
@@ -204,8 +203,6 @@ namespace MelvoZa.Data.DataTables
             _FIELD_object_path_QUOTED = _fieldPrefix.ToString() + FIELD_object_path + _fieldSuffix;
             _FIELD_sync_status_QUOTED = _fieldPrefix.ToString() + FIELD_sync_status + _fieldSuffix;
             _FIELD_create_time_QUOTED = _fieldPrefix.ToString() + FIELD_create_time + _fieldSuffix;
-            // Built from FIELD_operation_id, so it has the same text as the object_path line
-            // above.
             _FIELD_operation_id_QUOTED = _fieldPrefix.ToString() + FIELD_operation_id + _fieldSuffix;
             _FIELD_error_code_QUOTED = _fieldPrefix.ToString() + FIELD_error_code + _fieldSuffix;
             _FIELD_error_msg_QUOTED = _fieldPrefix.ToString() + FIELD_error_msg + _fieldSuffix;
