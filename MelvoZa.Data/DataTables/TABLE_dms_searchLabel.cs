@@ -12,10 +12,10 @@ namespace MelvoZa.Data.DataTables
         char _fieldSuffix;
 
         /// <summary>
-        /// This is the only table name here that starts with a capital letter. On a case-sensitive
-        /// MySQL server it matches only a table spelled the same way, so keep the spelling.
+        /// The table name as the entity maps it, all lower case. On a case-sensitive MySQL server
+        /// it matches only a table spelled the same way, so keep the spelling.
         /// </summary>
-        private string TABLE_NAME = "Dms_searchLabel";
+        private string TABLE_NAME = "dms_searchlabel";
 
         public TABLE_dms_searchLabel(char tablePrefix, char tableSuffix, char fieldPrefix, char fieldSuffix)
         {
