@@ -798,7 +798,7 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
                 var folderIds = new List<int> { folderId };
                 for (var d = 0; d < depth; d++)
                 {
-                    // Once a level yields no files, the remaining depth iterations stop.
+                    // Once a level has no subfolders, the remaining depth iterations stop.
                     if (folderIds.Count == 0) break;
                     //查询条件
                     ICriterion criterion =
@@ -810,7 +810,9 @@ order by " + sortName + @" " + (isDesc ? "desc" : "asc") + @"
                     criteria.Add(criterion);
 
                     IList<DmsFileDataEntity> files = criteria.List<DmsFileDataEntity>();
-                    folderIds = files.Select(f => f.FolderId).ToList();
+                    folderIds = session.QueryOver<DmsFolderDataEntity>()
+                        .WhereRestrictionOn(f => f.FolderParentFolderId).IsIn(folderIds)
+                        .Select(f => f.FolderId).List<int>().ToList();
 
                     result.AddRange(files);
                 }
