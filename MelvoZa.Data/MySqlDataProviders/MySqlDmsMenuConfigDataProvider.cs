@@ -86,13 +86,6 @@ namespace MelvoZa.Data.MySqlDataProviders
         {
             try
             {
-                // The quote characters become part of the bound value, so the equality on ModuleId
-                // and the like patterns compare against 'x' with quotes; stored values must
-                // include them to match.
-                moduleType = "'" + moduleType + "'";
-                // Same for type, wrapped in double quotes; both the equality and the typeLike
-                // pattern carry them.
-                type = "\"" + type + "\"";
                 var entityName = typeof(DmsMenuConfigDataEntity).Name;
                 var entityModuleMenuName = typeof(DmsModuleMenuDataEntity).Name;
                 //DmsModuleMenuDataEntity -N-to--DmsMenuConfigDataEntity
@@ -117,7 +110,6 @@ namespace MelvoZa.Data.MySqlDataProviders
                 var param = new Dictionary<string, object>();
                 param.Add(ModuleId, moduleType);
                 param.Add(TypeId, type);
-                // Built from the already quoted value, e.g. module A gives %'A'%.
                 param.Add("modeleTypeLike", "%" + moduleType + "%");
                 param.Add("typeLike", "%" + type + "%");
 
@@ -195,9 +187,9 @@ namespace MelvoZa.Data.MySqlDataProviders
 
                     var idsExpress = Restrictions.In(_columnParentId, ids);
 
-                    // Only ModeleType is matched against typeName; moduleName is used only in the
+                    // ModeleType is matched against moduleName; typeName is used only in the
                     // join condition.
-                    AbstractCriterion express = idsExpress && Restrictions.Like(_columnModeleType, "%" + typeName + "%");
+                    AbstractCriterion express = idsExpress && Restrictions.Like(_columnModeleType, "%" + moduleName + "%");
 
                     DmsModuleMenuDataEntity moduleMenuAlias = null;
 
