@@ -16,8 +16,8 @@ namespace MelvoZa.UnionSync.Core
 {
     /// <summary>
     /// Wraps the server's web API for sync work. Every call goes through Post, so a call never
-    /// returns while the server is unreachable: it blocks and retries until a connection test
-    /// succeeds. Most methods take an optional server; an empty one means LocalServer.
+    /// returns while the server is unreachable: it blocks until a connection test succeeds and
+    /// then resends once. Most methods take an optional server; an empty one means LocalServer.
     /// </summary>
     public class PriroRo2Api
     {
@@ -633,7 +633,7 @@ namespace MelvoZa.UnionSync.Core
         /// <param name="parameter">传递的参数</param>
         /// <param name="server">服务端地址</param>
         /// <returns></returns>
-        public HttpRequest.ApiResult Post(IDictionary<string, string> parameter, string server = "", string controllerName = "")
+        public HttpRequest.ApiResult Post(IDictionary<string, string> parameter, string server = "", string controllerName = "", bool isRetry = false)
         {
             // A null parameter set still gets sent, because accessToken is always added below.
             if (parameter == null)
@@ -682,14 +682,21 @@ namespace MelvoZa.UnionSync.Core
             catch (Exception ex)
             {
                 LogManager.Info("Connecting to " + server + " error: " + ex.Message);
+                // The resend failed too: the failure goes back to the caller, with Code 1 and the
+                // exception text in RawData.
+                if (isRetry)
+                {
+                    result.Code = 1;
+                    result.RawData = ex.ToString();
+                    return result;
+                }
                 LogManager.Info("Retry the connection after 10 seconds...");
                 // The first retry always waits 10 seconds, even when the server would answer at
                 // once.
                 Thread.Sleep(1000 * 10);//10秒后重试
                 var isConneted = false;
                 // Loops until TryConnectServer succeeds, with no upper limit. It probes
-                // /api/values on the same server, not the original endpoint, so a server that
-                // answers the probe but keeps failing the real call cycles through here again.
+                // /api/values on the same server, not the original endpoint.
                 while (!isConneted)
                 {
                     #region 测试连接没问题之后继续重试执行
@@ -707,11 +714,11 @@ namespace MelvoZa.UnionSync.Core
                     }
                     #endregion
                 }
-                // Resends the whole request, with the same parameters and a refreshed accessToken.
-                // Each further failure adds one more recursive Post frame. A non-idempotent call
+                // Resends the whole request once, with the same parameters and a refreshed
+                // accessToken; a failed resend returns above. A non-idempotent call
                 // such as CreateFolder may reach the server twice if the first attempt was applied
                 // but its response was lost.
-                return Post(parameter, server, controllerName);
+                return Post(parameter, server, controllerName, true);
             }
 
         }

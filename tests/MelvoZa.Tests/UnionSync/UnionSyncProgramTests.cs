@@ -196,6 +196,14 @@ namespace MelvoZa.Tests.UnionSync
             Assert.Contains(State(Source)["Logs"], l => (string)l["ObjectName"] == "busy.txt" && (int)l["ErrorCode"] == PriroRo2ApiConst.ERROR_FILE_DOWNLOAD_STATE_UPLOADING && (int)l["SyncStatus"] == (int)UnionSyncLogStatus.Skip);
         }
 
+        [Fact]
+        public void PostReturnsAFailureWhenTheServerAnswersTheProbeButRefusesTheCall()
+        {
+            var post = Task.Run(() => UnionUtil.Instance.PriroRo2Api.Post(new Dictionary<string, string> { ["module"] = "WebClient", ["fun"] = "NoSuchFunction" }, Target));
+            Assert.True(post.Wait(TimeSpan.FromSeconds(40)), "Post did not return");
+            Assert.Equal(1, post.Result.Code);
+        }
+
         private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
     }
 }
