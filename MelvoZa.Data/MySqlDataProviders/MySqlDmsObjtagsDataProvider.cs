@@ -79,11 +79,11 @@ namespace MelvoZa.Data.MySqlDataProviders
             var hqlSelectObject = "";
             if (string.IsNullOrEmpty(tagName))
             {
-                hqlSelectObject = "select  distinct a." + _columnTagObjId + " from " + dmsObjtag + " a where a." + _columnTagObjId + " is not null";
+                hqlSelectObject = "select  distinct a." + _columnTagObjId + " from " + dmsObjtag + " a left join a.Files f where a." + _columnTagObjId + " is not null";
             }
             else
             {
-                hqlSelectObject = "select {0} from " + dmsObjtag + " a where a." + _columnTagObjId + " is not null";
+                hqlSelectObject = "select {0} from " + dmsObjtag + " a left join a.Files f where a." + _columnTagObjId + " is not null";
             }
 
             IDictionary criteria = new Dictionary<string, object>();
@@ -138,6 +138,7 @@ namespace MelvoZa.Data.MySqlDataProviders
                         sortFields = P<DmsFileDataEntity>(p => p.FileCreateTime);
                         break;
                 }
+                sortSql = " order by f." + sortFields + (sortDesc ? " desc" : " asc");
             }
             if (string.IsNullOrEmpty(tagName))
             {

@@ -1,0 +1,42 @@
+using MelvoZa.Data;
+using MelvoZa.Data.DataEntities;
+using MelvoZa.Data.DataProviders;
+using MelvoZa.Data.MySqlDataProviders;
+using Xunit;
+
+namespace MelvoZa.Tests.Data
+{
+    public sealed class SettingsAndTagProvidersDatabase : NewDatabase
+    {
+        public SettingsAndTagProvidersDatabase() : base("melvoza_test_settings_tags") { }
+    }
+
+    /// <summary>
+    /// Providers of tags, product configs, templates, quick navigation and attribute types,
+    /// through DataProviderManager.Instance against a new MariaDB database.
+    /// </summary>
+    [Collection(MariaDb.Name)]
+    public class SettingsAndTagProvidersTests : IClassFixture<SettingsAndTagProvidersDatabase>
+    {
+        public SettingsAndTagProvidersTests(SettingsAndTagProvidersDatabase database)
+        {
+            MariaDb.UseDatabase(database.Database);
+        }
+
+        [Fact]
+        public void TaggedFilesArePagedInTheRequestedSortOrder()
+        {
+            var files = DataProviderManager.Instance.DmsFileDataProvider;
+            var tags = DataProviderManager.Instance.DmsObjtagsDataProvider;
+            var ids = new[] { "b", "c", "a" }.Select(name => files.Insert(new DmsFileDataEntity { FileName = name + ".txt" }).ToString()).ToList();
+            foreach (var id in ids)
+                tags.Insert(new DmsObjtagsDataEntity { TagId = "tag-" + id, TagObjId = id, TagName = "sorted", TagContent = "" });
+
+            Assert.Equal(new[] { ids[1], ids[0], ids[2] }, tags.SelectObjIdsByTag(null, null, null, null, null, 1, 3, out var total, true, "fileName"));
+            Assert.Equal(3, total);
+            Assert.Equal(new[] { ids[2], ids[0] }, tags.SelectObjIdsByTag(null, "sorted", null, null, null, 1, 2, out total, false, "fileName"));
+            Assert.Equal(3, total);
+        }
+
+    }
+}
