@@ -28,9 +28,10 @@ namespace MelvoZa.Data.MySqlDataProviders
 
         public void UpdateProductCfgOemById(int typeId, int isOem)
         {
-            string hql = "update " + TableName + " set " + _columnIsOem + "=:columnIsOem ";
+            string hql = "update " + TableName + " set " + _columnIsOem + "=:columnIsOem where " + P<DmsProductConfigDataEntity>(p => p.PType) + "=:typeId";
             var param = new Dictionary<string, object>();
-            param.Add("columnIsOem", 1);
+            param.Add("columnIsOem", isOem);
+            param.Add("typeId", typeId);
             UpdateBYHQL(hql, param);
         }
     }

@@ -38,5 +38,20 @@ namespace MelvoZa.Tests.Data
             Assert.Equal(3, total);
         }
 
+        [Fact]
+        public void OemFlagChangesOnlyForTheGivenProductType()
+        {
+            var configs = (MySqlDmsProductConfigDataProvider)DataProviderManager.Instance.DmsProductConfigDataProvider;
+            configs.Insert(new DmsProductConfigDataEntity { PType = 901, PName = "free" });
+            configs.Insert(new DmsProductConfigDataEntity { PType = 902, PName = "paid" });
+
+            configs.UpdateProductCfgOemById(901, 1);
+            Assert.Null(configs.GetListByPType(901));
+            Assert.Equal("paid", configs.GetListByPType(902).PName);
+
+            configs.UpdateProductCfgOemById(901, 0);
+            Assert.Equal("free", configs.GetListByPType(901).PName);
+        }
+
     }
 }
