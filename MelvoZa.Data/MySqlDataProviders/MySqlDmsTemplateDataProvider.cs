@@ -76,6 +76,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             var oldentity = SelectByPrimaryKeys(instanceId, templateCategory, templateName, languageCode);
             if (oldentity != null)
             {
+                // The name is part of the key, which an update by key cannot change, so the row is renamed first.
+                UpdateBYHQL("update " + TableName + " set " + P(p => p.TemplateName) + "=:newName where " + P(p => p.InstanceId) + "=:instanceId and " + P(p => p.TemplateCategory) + "=:category and " + P(p => p.TemplateName) + "=:oldName and " + P(p => p.LanguageCode) + "=:languageCode",
+                    new Dictionary<string, object> { { "newName", newtemplateName }, { "instanceId", instanceId }, { "category", templateCategory }, { "oldName", templateName }, { "languageCode", languageCode } });
                 oldentity.InstanceId = instanceId;
                 oldentity.TemplateCategory = templateCategory;
                 oldentity.TemplateName = newtemplateName;

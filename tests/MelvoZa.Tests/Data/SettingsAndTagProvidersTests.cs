@@ -53,5 +53,17 @@ namespace MelvoZa.Tests.Data
             Assert.Equal("free", configs.GetListByPType(901).PName);
         }
 
+        [Fact]
+        public void RenamedTemplateKeepsItsRowUnderTheNewName()
+        {
+            var templates = DataProviderManager.Instance.DmsTemplateDataProvider;
+            templates.Insert(new DmsTemplateDataEntity { InstanceId = 1, TemplateCategory = "mail", TemplateName = "old", LanguageCode = "zh-cn", TemplateContent = "a" });
+
+            templates.UpdateByPrimaryKeys(new DmsTemplateDataEntity { TemplateContent = "b" }, 1, "mail", "old", "zh-cn", "new");
+
+            Assert.Null(templates.SelectByPrimaryKeys(1, "mail", "old", "zh-cn"));
+            Assert.Equal("b", templates.SelectByPrimaryKeys(1, "mail", "new", "zh-cn").TemplateContent);
+        }
+
     }
 }
