@@ -57,11 +57,11 @@ namespace MelvoZa.Data.MySqlDataProviders
             string sort2 = P(p => p.NavSort)+"2";
             if (direct == "down")
             {
-                sql = String.Format(SQL_UPDATE_SORT_DOWN, TableName, sort, nav_sort1, nav_sort2, sort, sort2);
+                sql = String.Format(SQL_UPDATE_SORT_UP, TableName, sort, nav_sort1, nav_sort2, sort, sort2);
             }
             else if (direct == "up")
             {
-                sql = String.Format(SQL_UPDATE_SORT_UP, TableName, sort, nav_sort1, nav_sort2, sort, sort2);
+                sql = String.Format(SQL_UPDATE_SORT_DOWN, TableName, sort, nav_sort1, nav_sort2, sort2, sort);
             }
             IDictionary paramters = new Dictionary<string, object>()
             {

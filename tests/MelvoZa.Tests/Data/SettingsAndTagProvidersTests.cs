@@ -65,5 +65,20 @@ namespace MelvoZa.Tests.Data
             Assert.Equal("b", templates.SelectByPrimaryKeys(1, "mail", "new", "zh-cn").TemplateContent);
         }
 
+        [Fact]
+        public void QuickNavigationEntryMovesDownAndUp()
+        {
+            var navigations = DataProviderManager.Instance.UIQuickNavigationDataProvider;
+            foreach (var sort in new[] { 1, 2, 3, 4 })
+                navigations.Insert(new UI_QuickNavigationDataEntity { NavTitle = "n" + sort, NavSort = sort });
+            string Order() => string.Join(",", navigations.SelectAll().OrderBy(n => n.NavSort).Select(n => n.NavTitle + ":" + n.NavSort));
+
+            navigations.UpdateSort(1, 3, "down");
+            Assert.Equal("n2:1,n3:2,n1:3,n4:4", Order());
+
+            navigations.UpdateSort(4, 2, "up");
+            Assert.Equal("n2:1,n4:2,n3:3,n1:4", Order());
+        }
+
     }
 }
