@@ -110,6 +110,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             dataAccess.AddInputParameter(textCommand, "@attrType_name", MySqlDbType.VarChar, entity.AttrTypeName);
             dataAccess.AddInputParameter(textCommand, "@attrType_assembly", MySqlDbType.VarChar, entity.AttrTypeAssembly);
             dataAccess.AddInputParameter(textCommand, "@attrType_sortOrder", MySqlDbType.Int32, entity.AttrTypeSortOrder);
+            dataAccess.AddInputParameter(textCommand, "@is_del", MySqlDbType.Int32, 0);
             dataAccess.AddReturnValueParameter(textCommand, "@returnValue");
 
             dataAccess.ExecuteScalar(textCommand);
@@ -156,6 +157,7 @@ namespace MelvoZa.Data.MySqlDataProviders
             dataAccess.AddInputParameter(textCommand, "@attrType_name", MySqlDbType.VarChar, entity.AttrTypeName);
             dataAccess.AddInputParameter(textCommand, "@attrType_assembly", MySqlDbType.VarChar, entity.AttrTypeAssembly);
             dataAccess.AddInputParameter(textCommand, "@attrType_sortOrder", MySqlDbType.Int32, entity.AttrTypeSortOrder);
+            dataAccess.AddInputParameter(textCommand, "@is_del", MySqlDbType.Int32, 0);
 
             dataAccess.ExecuteNonQuery(textCommand);
         }

@@ -80,5 +80,23 @@ namespace MelvoZa.Tests.Data
             Assert.Equal("n2:1,n4:2,n3:3,n1:4", Order());
         }
 
+        [Fact]
+        public void AttributeTypeIsInsertedAndUpdated()
+        {
+            // The plain-SQL side is bound to the database of the first DataProviderManager.Instance
+            // in the process, and the mappings create no meta_attrType table.
+            Assert.NotNull(DataAccessor.SessionFactory);
+            var common = DataProviderManager.Instance.CommonDataProvider;
+            common.ExecuteScalar("CREATE TABLE IF NOT EXISTS meta_attrType (instance_id int NOT NULL, attrType_id varchar(50) NOT NULL, attrType_name varchar(200), " +
+                "attrType_assembly varchar(500), attrType_sortOrder int, is_del int NOT NULL, PRIMARY KEY (instance_id, attrType_id))");
+            var types = DataProviderManager.Instance.MetaAttrTypeDataProvider;
+            var id = Guid.NewGuid().ToString("N");
+
+            types.Insert(new MetaAttrTypeDataEntity { InstanceId = 1, AttrTypeId = id, AttrTypeName = "text", AttrTypeAssembly = "", AttrTypeSortOrder = 1 });
+            types.UpdateByPrimaryKeys(new MetaAttrTypeDataEntity { InstanceId = 1, AttrTypeId = id, AttrTypeName = "date", AttrTypeAssembly = "", AttrTypeSortOrder = 2 }, 1, id);
+
+            Assert.Equal("date", types.SelectByPrimaryKeys(1, id).AttrTypeName);
+            Assert.Equal(0, Convert.ToInt32(common.ExecuteScalar("SELECT is_del FROM meta_attrType WHERE attrType_id = '" + id + "'")));
+        }
     }
 }
