@@ -58,11 +58,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void PlainSqlProviderRunsItsSqlThroughMySqlDataAccess()
         {
-            // The plain-SQL side (the factory's connection string, the MySqlDataAccess pool) is bound to the
-            // database of the first DataProviderManager.Instance in the process; NHibernate
-            // follows the settings, so it is pointed at that database too.
-            Assert.NotNull(DataAccessor.SessionFactory);
-            MariaDb.UseDatabase((string)DataProviderManager.Instance.CommonDataProvider.ExecuteScalar("SELECT DATABASE()"));
+            MariaDb.UsePlainSqlDatabase();
             var upgrades = DataProviderManager.Instance.MobileTerminalUpgradeDataProvider;
             var marker = Guid.NewGuid().ToString("N").Substring(0, 8);
             upgrades.Insert(new MobileTerminalUpgradeDataEntity { Version = "old-" + marker, AndroidUrl = "a", IosUrl = "i", Remark = "", Date = DateTime.Now });
@@ -76,9 +72,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void PlainSqlPagingWithoutSortOrderReturnsTheRequestedPage()
         {
-            Assert.NotNull(DataAccessor.SessionFactory);
-            var common = DataProviderManager.Instance.CommonDataProvider;
-            MariaDb.UseDatabase((string)common.ExecuteScalar("SELECT DATABASE()"));
+            var common = MariaDb.UsePlainSqlDatabase();
             var marker = Guid.NewGuid().ToString("N").Substring(0, 8);
             foreach (var version in new[] { "p1-", "p2-" })
                 DataProviderManager.Instance.MobileTerminalUpgradeDataProvider.Insert(new MobileTerminalUpgradeDataEntity { Version = version + marker, AndroidUrl = "a", IosUrl = "i", Remark = "", Date = DateTime.Now });

@@ -29,15 +29,6 @@ namespace MelvoZa.Tests.Data
             FileCreateTime = DateTime.Now, FileModifyTime = DateTime.Now,
         };
 
-        /// <summary>The plain-SQL side is bound to the first database of the process; NHibernate follows it here.</summary>
-        private static MelvoZa.Data.MySqlDataProviders.MySqlCommonDataProvider UsePlainSqlDatabase()
-        {
-            Assert.NotNull(DataAccessor.SessionFactory);
-            var common = DataProviderManager.Instance.CommonDataProvider;
-            MariaDb.UseDatabase((string)common.ExecuteScalar("SELECT DATABASE()"));
-            return common;
-        }
-
         [Fact]
         public void ArchivedFileKeepsItsArchiveOperator()
         {
@@ -99,7 +90,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void UnionLogOperationIdIsReadFromItsOwnColumn()
         {
-            var common = UsePlainSqlDatabase();
+            var common = MariaDb.UsePlainSqlDatabase();
             var logId = Guid.NewGuid().ToString("N");
             DataProviderManager.Instance.DmsUnionLogDataProvider.Insert(new DmsUnionLogDataEntity
                 { LogId = logId, ObjectPath = @"1\2", OperationId = "op-7", CreateTime = DateTime.Now });
@@ -113,7 +104,7 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void SearchLabelQueryFindsTheCreatedTable()
         {
-            var common = UsePlainSqlDatabase();
+            var common = MariaDb.UsePlainSqlDatabase();
             DataProviderManager.Instance.DmsSearchLabelDataProvider.Insert(new DmsSearchLabelDataEntity { LabelName = "label", CreateTime = DateTime.Now });
             var table = new TABLE_dms_searchLabel(' ', ' ', ' ', ' ');
 

@@ -1,3 +1,6 @@
+using MelvoZa.Data;
+using MelvoZa.Data.DataProviders;
+using MelvoZa.Data.MySqlDataProviders;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -24,6 +27,19 @@ namespace MelvoZa.Tests.Data
         public static void UseDatabase(string database)
         {
             Environment.SetEnvironmentVariable("DatabaseName", database);
+        }
+
+        /// <summary>
+        /// The plain-SQL side (the factory's connection string, the MySqlDataAccess pool) is bound to
+        /// the database of the first DataProviderManager.Instance in the process; NHibernate follows
+        /// the settings, so it is pointed at that database too.
+        /// </summary>
+        public static MySqlCommonDataProvider UsePlainSqlDatabase()
+        {
+            Assert.NotNull(DataAccessor.SessionFactory);
+            var common = DataProviderManager.Instance.CommonDataProvider;
+            UseDatabase((string)common.ExecuteScalar("SELECT DATABASE()"));
+            return common;
         }
 
         /// <summary>Whether the current database has the table.</summary>

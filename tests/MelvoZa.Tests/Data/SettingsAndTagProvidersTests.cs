@@ -83,10 +83,8 @@ namespace MelvoZa.Tests.Data
         [Fact]
         public void AttributeTypeIsInsertedAndUpdated()
         {
-            // The plain-SQL side is bound to the database of the first DataProviderManager.Instance
-            // in the process, and the mappings create no meta_attrType table.
-            Assert.NotNull(DataAccessor.SessionFactory);
-            var common = DataProviderManager.Instance.CommonDataProvider;
+            // The mappings create no meta_attrType table.
+            var common = MariaDb.UsePlainSqlDatabase();
             common.ExecuteScalar("CREATE TABLE IF NOT EXISTS meta_attrType (instance_id int NOT NULL, attrType_id varchar(50) NOT NULL, attrType_name varchar(200), " +
                 "attrType_assembly varchar(500), attrType_sortOrder int, is_del int NOT NULL, PRIMARY KEY (instance_id, attrType_id))");
             var types = DataProviderManager.Instance.MetaAttrTypeDataProvider;
