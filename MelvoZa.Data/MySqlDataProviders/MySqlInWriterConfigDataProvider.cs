@@ -153,9 +153,9 @@ namespace MelvoZa.Data.MySqlDataProviders
             using (ISession _session = new DataAccessor().OpenSession())
             {
                 ICriterion qor = Restrictions.Where<IWConfigDataEntity>(e => e.IsDeleted == false);
-                // MatchMode.Anywhere makes this a substring match on the comma-style list. For
-                // example, "doc" also matches a row listing "docx".
-                qor = Restrictions.And(qor, Restrictions.Like(P<MelvoZa.Data.DataEntities.IWConfigDataEntity>(e => e.FileExtNames), fileExtName, MatchMode.Anywhere));
+                // The comma-separated list and the name are wrapped in commas, so only a whole
+                // entry matches: "doc" does not match a row listing "docx".
+                qor = Restrictions.And(qor, Restrictions.Like(Projections.SqlFunction("concat", NHibernateUtil.String, Projections.Constant(","), Projections.Property(P<MelvoZa.Data.DataEntities.IWConfigDataEntity>(e => e.FileExtNames)), Projections.Constant(",")), "," + fileExtName + ",", MatchMode.Anywhere));
                 return _session.QueryOver<IWConfigDataEntity>().Where(qor).List().ToList();
             }
         }

@@ -96,5 +96,16 @@ namespace MelvoZa.Tests.Data
             Assert.Equal("date", types.SelectByPrimaryKeys(1, id).AttrTypeName);
             Assert.Equal(0, Convert.ToInt32(common.ExecuteScalar("SELECT is_del FROM meta_attrType WHERE attrType_id = '" + id + "'")));
         }
+
+        [Fact]
+        public void InWriterConfigsAreFoundByAWholeExtensionName()
+        {
+            var configs = DataProviderManager.Instance.InWriterConfigDataProvider;
+            configs.Insert(new IWConfigDataEntity { DocType = 1, FileExtNames = "docx,xlsx", FolderName = "a", FolderPath = "a", Created = DateTime.Now });
+            configs.Insert(new IWConfigDataEntity { DocType = 2, FileExtNames = "pdf,doc", FolderName = "b", FolderPath = "b", Created = DateTime.Now });
+
+            Assert.Equal(new[] { 2 }, configs.GetConfigListByExtName("doc").Select(c => c.DocType));
+            Assert.Equal(new[] { 1 }, configs.GetConfigListByExtName("xlsx").Select(c => c.DocType));
+        }
     }
 }
