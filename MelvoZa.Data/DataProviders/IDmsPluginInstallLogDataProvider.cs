@@ -5,7 +5,7 @@ using NHibernate;
 namespace MelvoZa.Data.DataProviders
 {
 	/// <summary>
-	/// Contract for plugin install logs; the key methods take no arguments.
+	/// Contract for plugin install logs; a row is keyed by client address, target version and plugin type.
 	/// </summary>
 	public interface IDmsPluginInstallLogDataProvider
 	{
@@ -17,7 +17,7 @@ namespace MelvoZa.Data.DataProviders
 		/// <summary>
 		/// 删除
 		/// </summary>
-		void DeleteByPrimaryKeys();
+		void DeleteByPrimaryKeys(string installIpAdress, string targetVersion, int pluginType);
 		/// <summary>
 		/// Deletes by a raw where clause; an empty clause may match all rows.
 		/// </summary>
@@ -31,7 +31,7 @@ namespace MelvoZa.Data.DataProviders
         /// <summary>
 		/// 查询
 		/// </summary>
-		DmsPluginInstallLogDataEntity SelectByPrimaryKeys();
+		DmsPluginInstallLogDataEntity SelectByPrimaryKeys(string installIpAdress, string targetVersion, int pluginType);
         /// <summary>
         /// Returns one row for a raw where clause.
         /// </summary>

@@ -15,10 +15,10 @@ namespace MelvoZa.Data.MySqlDataProviders
 
 
         private const string SQL_INSERT = "INSERT INTO dms_pluginInstallLog (install_IpAdress,target_Version,plugin_type,install_status,install_remark,before_installTime,last_installTime) VALUES (@install_IpAdress,@target_Version,@plugin_type,@install_status,@install_remark,@before_installTime,@last_installTime); SELECT @@IDENTITY;";
-        private const string SQL_DELETE = "DELETE FROM dms_pluginInstallLog WHERE ";
+        private const string SQL_DELETE = "DELETE FROM dms_pluginInstallLog WHERE install_IpAdress=@install_IpAdress AND target_Version=@target_Version AND plugin_type=@plugin_type";
         private const string SQL_UPDATE = "UPDATE dms_pluginInstallLog SET install_IpAdress=@install_IpAdress,target_Version=@target_Version,plugin_type=@plugin_type,install_status=@install_status,install_remark=@install_remark,before_installTime=@before_installTime,last_installTime=@last_installTime WHERE  install_IpAdress=@install_IpAdress AND target_Version=@target_Version AND plugin_type=@plugin_type";
 
-        private const string SQL_SELECT_BY_PRIMARY_KEYS = "SELECT * FROM dms_pluginInstallLog WHERE ";
+        private const string SQL_SELECT_BY_PRIMARY_KEYS = "SELECT * FROM dms_pluginInstallLog WHERE install_IpAdress=@install_IpAdress AND target_Version=@target_Version AND plugin_type=@plugin_type";
         private const string SQL_SELECT_ALL = "SELECT * FROM dms_pluginInstallLog";
         private const string SQL_SELECT_ALL_DESC = "SELECT * FROM dms_pluginInstallLog ORDER BY id DESC";
 
@@ -121,10 +121,13 @@ namespace MelvoZa.Data.MySqlDataProviders
             }
         }
 
-        public void DeleteByPrimaryKeys()
+        public void DeleteByPrimaryKeys(string installIpAdress, string targetVersion, int pluginType)
         {
             MySqlDataAccess dataAccess = _dataProviderFactory.CreateMySqlDataAccess();
             MySqlCommand cmd = dataAccess.CreateTextCommand(SQL_DELETE);
+            dataAccess.AddInputParameter(cmd, "@install_IpAdress", MySqlDbType.VarChar, installIpAdress);
+            dataAccess.AddInputParameter(cmd, "@target_Version", MySqlDbType.VarChar, targetVersion);
+            dataAccess.AddInputParameter(cmd, "@plugin_type", MySqlDbType.Int32, pluginType);
             dataAccess.ExecuteNonQuery(cmd);
         }
 
@@ -150,11 +153,14 @@ namespace MelvoZa.Data.MySqlDataProviders
             dataAccess.ExecuteNonQuery(cmd);
         }
 
-        public DmsPluginInstallLogDataEntity SelectByPrimaryKeys()
+        public DmsPluginInstallLogDataEntity SelectByPrimaryKeys(string installIpAdress, string targetVersion, int pluginType)
         {
             MySqlDataAccess dataAccess = _dataProviderFactory.CreateMySqlDataAccess();
 
             MySqlCommand cmd = dataAccess.CreateTextCommand(SQL_SELECT_BY_PRIMARY_KEYS);
+            dataAccess.AddInputParameter(cmd, "@install_IpAdress", MySqlDbType.VarChar, installIpAdress);
+            dataAccess.AddInputParameter(cmd, "@target_Version", MySqlDbType.VarChar, targetVersion);
+            dataAccess.AddInputParameter(cmd, "@plugin_type", MySqlDbType.Int32, pluginType);
 
             DmsPluginInstallLogDataEntity entity = null;
 

@@ -157,6 +157,23 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
+        public void PluginInstallLogIsReadAndDeletedByItsKey()
+        {
+            // The mappings create no dms_pluginInstallLog table.
+            var common = MariaDb.UsePlainSqlDatabase();
+            common.ExecuteScalar("CREATE TABLE IF NOT EXISTS dms_pluginInstallLog (id int AUTO_INCREMENT PRIMARY KEY, install_IpAdress varchar(50), target_Version varchar(50), " +
+                "plugin_type int, install_status int, install_remark varchar(500), before_installTime datetime, last_installTime datetime)");
+            var logs = DataProviderManager.Instance.DmsPluginInstallLogDataProvider;
+            foreach (var version in new[] { "1.0", "2.0" })
+                logs.Insert(new DmsPluginInstallLogDataEntity { InstallIpAdress = "10.0.0.9", TargetVersion = version, PluginType = 2, InstallRemark = "v" + version, BeforeInstallTime = DateTime.Now });
+
+            logs.DeleteByPrimaryKeys("10.0.0.9", "1.0", 2);
+
+            Assert.Null(logs.SelectByPrimaryKeys("10.0.0.9", "1.0", 2));
+            Assert.Equal("v2.0", logs.SelectByPrimaryKeys("10.0.0.9", "2.0", 2).InstallRemark);
+        }
+
+        [Fact]
         public void DeletedFavouriteIsMarkedDeleted()
         {
             var favourites = DataProviderManager.Instance.InWriterFavoriteDataProvider;
