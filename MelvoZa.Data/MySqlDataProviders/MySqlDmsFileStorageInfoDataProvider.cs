@@ -422,15 +422,17 @@ namespace MelvoZa.Data.MySqlDataProviders
                                 {
                                     rInde++;
                                     //造查询
-                                    var folderIdStr = JsonConvert.DeserializeObject<List<PriroRo2RuleParameterInfo>>(rcond.MethodParams).Where(r => r.ParameterName == "folderId").FirstOrDefault().Value;
+                                    var folderIdStr = JsonConvert.DeserializeObject<List<PriroRo2RuleParameterInfo>>(rcond.MethodParams).Where(r => r.ParameterName == "folderId").FirstOrDefault()?.Value;
                                     Int32 folderId = Convert.ToInt32(folderIdStr);
-                                    string folderPath = ((IQueryOver<DmsFolderDataEntity, DmsFolderDataEntity>)session.QueryOver<DmsFolderDataEntity>().Where(e => e.FolderId == folderId)).List().FirstOrDefault().FolderPath;
+                                    string folderPath = ((IQueryOver<DmsFolderDataEntity, DmsFolderDataEntity>)session.QueryOver<DmsFolderDataEntity>().Where(e => e.FolderId == folderId)).List().FirstOrDefault()?.FolderPath;
                                     string likeStr = DbUtils.ConvertLikeBackslash(dbType);
                                     // Single quotes are doubled because the path goes straight
                                     // into the SQL text as a literal. The trailing % makes the
                                     // match include every file below the folder path.
-                                    string esc = DbUtils.ConvertDocPath(DbUtils.ConvertDocPath(folderPath)).Replace("'", "''");
-                                    string add = String.Format(" {0} like '{1}{2}%' ", " f.file_path ", esc, likeStr);
+                                    string esc = DbUtils.ConvertDocPath(DbUtils.ConvertDocPath(folderPath ?? "")).Replace("'", "''");
+                                    // A condition without a folderId or whose folder is gone
+                                    // matches no file, and the others still apply.
+                                    string add = folderPath == null ? " 1=0 " : String.Format(" {0} like '{1}{2}%' ", " f.file_path ", esc, likeStr);
                                     // Conditions in a group are joined by the AndOr of the
                                     // preceding condition, in the same way groups are joined.
                                     whereExpress += (rInde == 1 ? "" : rIndex) + add;
