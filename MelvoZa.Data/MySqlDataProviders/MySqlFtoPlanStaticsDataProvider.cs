@@ -61,10 +61,10 @@ namespace MelvoZa.Data.MySqlDataProviders
         /// <returns></returns>
         public List<FtoPlanStaticsDataEntity> GetTaskByPlanIdAndStatus(int planId, int taskStatus)
         {
-            // Only the plan filter is in the HQL. The task_status value is passed as a parameter,
-            // but no clause refers to it.
+            // Plan statics rows have no status column, so taskStatus cannot narrow the result and
+            // only plan_id is bound; binding a parameter that the HQL does not name throws.
             string filter = "FROM " + table_name + " WHERE " + plan_id + "=:plan_id";
-            Dictionary<string, object> parameters = new Dictionary<string, object>() { { "plan_id", planId }, { "task_status", taskStatus } };
+            Dictionary<string, object> parameters = new Dictionary<string, object>() { { "plan_id", planId } };
             return SelectByHQL(filter, parameters).ToList();
         }
 

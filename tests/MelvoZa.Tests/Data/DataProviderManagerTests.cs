@@ -157,6 +157,16 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
+        public void PlanStaticsOfAPlanAreFoundWhateverTheStatusAsked()
+        {
+            var statics = DataProviderManager.Instance.FtoPlanStaticsDataProvider;
+            statics.Insert(new FtoPlanStaticsDataEntity { PlanId = 4712, StartTime = "first", EndTime = DateTime.Now });
+            statics.Insert(new FtoPlanStaticsDataEntity { PlanId = 4713, StartTime = "other", EndTime = DateTime.Now });
+
+            Assert.Equal(new[] { "first" }, statics.GetTaskByPlanIdAndStatus(4712, 2).Select(s => s.StartTime));
+        }
+
+        [Fact]
         public void PluginInstallLogIsReadAndDeletedByItsKey()
         {
             // The mappings create no dms_pluginInstallLog table.
