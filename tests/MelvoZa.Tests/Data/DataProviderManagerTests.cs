@@ -238,6 +238,20 @@ namespace MelvoZa.Tests.Data
         }
 
         [Fact]
+        public void ExternalUsersAreFoundOnlyWhenTheyAreToBeDisplayed()
+        {
+            var users = DataProviderManager.Instance.UserDataProvider;
+            foreach (var (account, role) in new[] { ("ext-in", UserRole.Normal), ("ext-out", UserRole.ExternalUser) })
+                users.Insert(new UserModel { ID = Guid.NewGuid().ToString(), Account = account, Password = "pw", Name = account, Role = (int)role,
+                    CreateTime = DateTime.Now, PasswordChangeTime = DateTime.Now });
+            IEnumerable<string> Found(bool displayExternal) => users.GetUserInfos(new OrgQueryInfo { OrgType = OrganizationType.User, Account = "ext-",
+                IsStartWith = true, DisplayExternalUser = displayExternal }, null, 1, 10, out _).Select(u => u.Account).OrderBy(a => a);
+
+            Assert.Equal(new[] { "ext-in", "ext-out" }, Found(true));
+            Assert.Equal(new[] { "ext-in" }, Found(false));
+        }
+
+        [Fact]
         public void PositionWithoutAParentIsCreatedAtTheRoot()
         {
             var position = new PositionModel { Name = "顾问" };

@@ -1517,9 +1517,9 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
                 }
             }
 
-            // Combined flags keep only Normal role. HideAdmin alone drops Aadmin and Sadmin.
-            // DisplayExternalUser alone drops external users.
-            if (queryInfo.HideAdmin && queryInfo.DisplayExternalUser)
+            // HideAdmin with external users hidden keeps only Normal role. HideAdmin alone drops
+            // Aadmin and Sadmin; hiding external users (DisplayExternalUser false) alone drops them.
+            if (queryInfo.HideAdmin && !queryInfo.DisplayExternalUser)
             {
                 hqlbuilder.AppendFormat("and u.{0}={1} ", _colRole, (int)UserRole.Normal);
             }
@@ -1527,7 +1527,7 @@ namespace MelvoZa.Data._jc.MySqlDataProviders.Organization
             {
                 hqlbuilder.AppendFormat("and u.{0}!={1} and u.{0}!={2} ", _colRole, (int)UserRole.Aadmin, (int)UserRole.Sadmin);
             }
-            else if (queryInfo.DisplayExternalUser)
+            else if (!queryInfo.DisplayExternalUser)
             {
                 hqlbuilder.AppendFormat("and u.{0}!={1} ", _colRole, (int)UserRole.ExternalUser);
             }
