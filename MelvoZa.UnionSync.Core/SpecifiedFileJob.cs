@@ -74,8 +74,11 @@ namespace MelvoZa.UnionSync.Core
                         continue;
                     }
                     // TryDequeue fails when the queue was emptied in the meantime; the loop then
-                    // simply polls again.
-                    if (queue.TryDequeue(out SyncParameter param))
+                    // simply polls again. The queue is its own lock, as in JoinQueue.
+                    SyncParameter param;
+                    bool dequeued;
+                    lock (queue) dequeued = queue.TryDequeue(out param);
+                    if (dequeued)
                     {
                         // Each file runs in a task that is not awaited, so several files of the
                         // same plan can sync at the same time.

@@ -53,20 +53,16 @@ namespace MelvoZa.UnionSync.Core
                     }
                 }
             }
-            // The duplicate check and the enqueue use a different lock from the one around the
-            // dictionary.
+            // The duplicate check and the enqueue hold the queue itself as lock, as the job's
+            // dequeue does.
             Queue<SyncParameter> queue = PlanQueue[planId];
             // A parameter whose TaskId is already queued for this plan is ignored.
-            var task = queue.FirstOrDefault(s => s.TaskId == parameter.TaskId);
-            if (task == null)
+            lock (queue)
             {
-                lock (_root)
+                var task = queue.FirstOrDefault(s => s.TaskId == parameter.TaskId);
+                if (task == null)
                 {
-                    task = queue.FirstOrDefault(s => s.TaskId == parameter.TaskId);
-                    if (task == null)
-                    {
-                        PlanQueue[planId].Enqueue(parameter);
-                    }
+                    queue.Enqueue(parameter);
                 }
             }
         }
