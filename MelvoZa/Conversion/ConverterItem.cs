@@ -185,9 +185,8 @@ namespace MelvoZa.Conversion
 
 
         /// <summary>
-        /// ExtraAttribute objects are shared with the clone, not copied, so a Value changed on one
-        /// shows on both. Priority, APPEnabled, H5Enabled and the XmlIgnore flags are not copied:
-        /// Priority goes back to 0 and the rest stay false, 0 or empty.
+        /// ExtraAttribute and ConverterRegionPreviewUrl objects are shared with the clone, not
+        /// copied, so a value changed on one shows on both; the lists themselves are new.
         /// </summary>
         public object Clone()
         {
@@ -204,6 +203,16 @@ namespace MelvoZa.Conversion
             cloneConverter.Type = this.Type;
             cloneConverter.SupportExts = this.SupportExts;
             cloneConverter.RequiredLicMdlName = this.RequiredLicMdlName;
+            cloneConverter.Id = this.Id;
+            cloneConverter.Priority = this.Priority;
+            cloneConverter.H5Enabled = this.H5Enabled;
+            cloneConverter.APPEnabled = this.APPEnabled;
+            cloneConverter.ThumbnailExts = this.ThumbnailExts;
+            cloneConverter.EnabledThumbnail = this.EnabledThumbnail;
+            cloneConverter.OnlineEditing = this.OnlineEditing;
+            cloneConverter.CollaborativeEditing = this.CollaborativeEditing;
+            cloneConverter.Timeout = this.Timeout;
+            cloneConverter.RegionPreviewUrls = new List<ConverterRegionPreviewUrl>(this.RegionPreviewUrls);
 
             return cloneConverter;
         }

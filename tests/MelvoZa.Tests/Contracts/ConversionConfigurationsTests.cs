@@ -49,5 +49,21 @@ namespace MelvoZa.Tests.Contracts
             Assert.Equal(".docx", office.SupportExts);
             Assert.Equal("300", office.ExtraAttributes.Single().Value);
         }
+
+        [Fact]
+        public void CloneKeepsEveryMember()
+        {
+            var office = Read().LookupItem("OfficeConverter");
+            office.Id = 7;
+            office.Timeout = 60;
+            office.ThumbnailExts = ".doc";
+            office.EnabledThumbnail = office.OnlineEditing = office.CollaborativeEditing = true;
+            office.RegionPreviewUrls.Add(new ConverterRegionPreviewUrl { RegionId = 1, PreviewerInternalUrl = "http://in" });
+
+            var clone = (ConverterItem)office.Clone();
+
+            Assert.Equivalent(office, clone, strict: true);
+            Assert.NotSame(office.RegionPreviewUrls, clone.RegionPreviewUrls);
+        }
     }
 }
