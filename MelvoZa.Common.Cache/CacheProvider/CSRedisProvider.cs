@@ -38,9 +38,9 @@ namespace MelvoZa.Common.Cache.CacheProvider
         {
             get
             {
-                // The region's version counter lives under the bare region name and is raised by
-                // InternalClear.
-                var version = RedisHelper.Get(Name);
+                // The region's version counter lives under region + ":version", apart from the
+                // region-named hash and sorted set, and is raised by InternalClear.
+                var version = RedisHelper.Get(Name + ":version");
                 if (version != null && int.TryParse(version.ToString(), out var v))
                 {
                     return v;
@@ -609,7 +609,7 @@ namespace MelvoZa.Common.Cache.CacheProvider
             // The region counter is raised instead of deleting keys. Every instance builds the new
             // inner key at once, so none of them can read a partly cleared region. Old entries
             // stay in Redis until their TTL runs out, and hkey is ignored.
-            var ver = RedisHelper.IncrBy(Name, 1);
+            var ver = RedisHelper.IncrBy(Name + ":version", 1);
         }
 
         public virtual void InternalDbToRedis(string key, RedisCacheItem item)

@@ -34,15 +34,15 @@ namespace MelvoZa.Package.Cache.CacheProvider
         protected bool EnableCSC { get; set; }
 
         /// <summary>
-        /// Generation number kept in Redis under the cache name. A missing or non-numeric value
-        /// reads as 0. It is read each time a key is built, which costs an extra Redis round trip
-        /// per access.
+        /// Generation number kept in Redis under the cache name + ":version", apart from the hash
+        /// named by the region. A missing or non-numeric value reads as 0. It is read each time a
+        /// key is built, which costs an extra Redis round trip per access.
         /// </summary>
         protected int Version
         {
             get
             {
-                var val = RedisHelper.Get(Name);
+                var val = RedisHelper.Get(Name + ":version");
                 if (val != null && Int32.TryParse(val.ToString(), out int currentVersion))
                 {
                     return currentVersion;
@@ -342,7 +342,7 @@ namespace MelvoZa.Package.Cache.CacheProvider
         /// </summary>
         public virtual void InternalClear(string hkey)
         {
-            RedisHelper.IncrBy(Name, 1);
+            RedisHelper.IncrBy(Name + ":version", 1);
         }
 
         /// <summary>

@@ -34,4 +34,18 @@ public class CommonRedisProviderTests
         redis.ZDel();
         Assert.Equal(0, redis.ZCard());
     }
+
+    [Fact]
+    public void RegionSortedSetLeavesTheVersionToAddGetAndClear()
+    {
+        var redis = new CSRedisProvider();
+        redis.Init(new CacheConfig { CacheName = "common" + Guid.NewGuid().ToString("N") });
+
+        Assert.True(redis.ZAdd(1m, "a"));
+        redis.Add("k", "v");
+        Assert.Equal("v", redis.Get("k"));
+        redis.Clear();
+        Assert.Null(redis.Get("k"));
+        Assert.Equal(1, redis.ZCard());
+    }
 }

@@ -64,6 +64,19 @@ public class PriroRo2CacheManagerTests
     }
 
     [Fact]
+    public void RedisRegionHashLeavesTheVersionToAddGetAndClear()
+    {
+        var cache = new PriroRo2CacheManager(NewName());
+
+        cache.Hincrby(new List<string> { "n" });
+        cache.Add("a", "x");
+        Assert.Equal("x", cache.Get("a"));
+        cache.Clear();
+        Assert.Null(cache.Get("a"));
+        Assert.Equal("1", cache.HGetIncr("n").ToString());
+    }
+
+    [Fact]
     public void RedisLikeQueryCacheRemovesKeysByPrefix()
     {
         var cache = new PriroRo2CacheManager(new CacheConfig { CacheName = NewName(), LikeQuery = true });
