@@ -867,14 +867,14 @@ namespace MelvoZa.ElasticSearch
         public IEnumerable<T> SearchByHttpClinet<T>(string indexName, string querySchema, out long pageTotal)
         {
             pageTotal = 0;
-            // This takes its client from the service locator and posts to a fixed host, ignoring
-            // the configured connection settings. Nothing is logged here, and the call blocks on
-            // .Result.
+            // This takes its client from the service locator and posts to the first node of the
+            // configured connection pool. Nothing is logged here, and the call blocks on .Result.
             var _httpClient = EsExtensions.GetEsHttpClient(EsServiceLocator.Instance.GetRequiredService<IHttpClientFactory>());
+            var node = ((IConnectionConfigurationValues)_connectionSettings).ConnectionPool.Nodes.First().Uri;
 
             var content = new StringContent(querySchema);
             content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            var responseMessage = _httpClient.PostAsync($"http://es:9200/{indexName}/_search", content).Result;
+            var responseMessage = _httpClient.PostAsync(new Uri(node, $"{indexName}/_search"), content).Result;
             var obj = JsonConvert.DeserializeObject(responseMessage.Content.ReadAsStringAsync().Result) as JObject;
 
             // There is no success check on this path, so an error body without hits makes this
