@@ -140,9 +140,9 @@ namespace MelvoZa.Package.DataAccess
         /// <returns>查询命令</returns>
         public DbCommand CreateTableCommand(string tableName)
         {
-            // TableDirect is only honoured by providers that support it, so the table name is sent
-            // as the command text.
-            return CreateCommand(tableName, CommandType.TableDirect);
+            // Neither SqlClient nor the Oracle client accepts TableDirect, so the table is selected
+            // by a text command, its name quoted as an identifier.
+            return CreateCommand("SELECT * FROM " + _factory.CreateCommandBuilder().QuoteIdentifier(tableName), CommandType.Text);
         }
         /// <summary>
         /// 创建文本查询命令

@@ -124,7 +124,9 @@ namespace MelvoZa.Package.DataAccess
         /// <returns>查询命令</returns>
         public SqlCommand CreateTableCommand(string tableName)
         {
-            return CreateCommand(tableName, CommandType.TableDirect);
+            // SqlClient rejects TableDirect, so the table is selected by a text command, its name
+            // quoted as an identifier.
+            return CreateCommand("SELECT * FROM " + new SqlCommandBuilder().QuoteIdentifier(tableName), CommandType.Text);
         }
         /// <summary>
         /// 创建文本查询命令

@@ -142,7 +142,9 @@ namespace MelvoZa.Package.DataAccess
         /// </summary>
         public OracleCommand CreateTableCommand(string tableName)
         {
-            return CreateCommand(tableName, CommandType.TableDirect);
+            // The Oracle client rejects TableDirect, so the table is selected by a text command,
+            // its name quoted as an identifier (which Oracle matches case-sensitively).
+            return CreateCommand("SELECT * FROM " + new OracleCommandBuilder().QuoteIdentifier(tableName), CommandType.Text);
         }
 
         /// <summary>

@@ -123,7 +123,9 @@ namespace MelvoZa.Package.DataAccess
         /// <returns>SqlCommand</returns>
         public SqlCommand CreateTableCommand(string tableName)
         {
-            return CreateCommand(tableName, CommandType.TableDirect);
+            // SqlClient rejects TableDirect, so the table is selected by a text command, its name
+            // quoted as an identifier.
+            return CreateCommand("SELECT * FROM " + new SqlCommandBuilder().QuoteIdentifier(tableName), CommandType.Text);
         }
 
         /// <summary>
