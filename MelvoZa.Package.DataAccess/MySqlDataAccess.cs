@@ -10,14 +10,14 @@ using MelvoZa.LogAnalysis;
 namespace MelvoZa.Package.DataAccess
 {
     /// <summary>
-    /// Runs MySQL commands over one process-wide connection pool and logs timing and arguments when
-    /// analysis logging is on.
+    /// Runs MySQL commands over process-wide connection pools, one per connection string, and logs
+    /// timing and arguments when analysis logging is on.
     /// </summary>
     public class MySqlDataAccess : IDisposable
     {
         private static readonly int poolcount = 100;
 
-        private static MySqlConnectionPool _mySqlConnectionPool = null;
+        private static Dictionary<string, MySqlConnectionPool> _mySqlConnectionPools = new Dictionary<string, MySqlConnectionPool>();
         private MySqlConnection _connection;
         private MySqlTransaction _transaction;
 
@@ -27,23 +27,24 @@ namespace MelvoZa.Package.DataAccess
         LogAnalysisMessageModel logAnalysisMessageModel;
 
         /// <summary>
-        /// The pool is created once under the lock with the first connection string seen; later
-        /// calls with another string still get connections for the first one.
+        /// Each connection string gets its own pool, created under the lock the first time that
+        /// string is seen.
         /// </summary>
         private static MySqlConnection RequireConnection(string connectionString)
         {
-
+            MySqlConnectionPool pool;
             lock (lockObj)
             {
-                if (null == _mySqlConnectionPool)
+                if (!_mySqlConnectionPools.TryGetValue(connectionString, out pool))
                 {
-                    _mySqlConnectionPool = new MySqlConnectionPool(connectionString);
-                    _mySqlConnectionPool.PoolCount = poolcount;
+                    pool = new MySqlConnectionPool(connectionString);
+                    pool.PoolCount = poolcount;
+                    _mySqlConnectionPools[connectionString] = pool;
                 }
 
             }
             // Require runs outside the lock, so concurrency is left to the pool itself.
-            var conn = _mySqlConnectionPool.Require();
+            var conn = pool.Require();
             return conn;
         }
 
@@ -174,7 +175,10 @@ namespace MelvoZa.Package.DataAccess
 
         private void SqlException(MySqlException ex, MySql.Data.MySqlClient.MySqlConnection conn)
         {
-            _mySqlConnectionPool.Release(conn);
+            lock (lockObj)
+            {
+                _mySqlConnectionPools[_connectionString].Release(conn);
+            }
             throw ex;
         }
 
@@ -187,9 +191,9 @@ namespace MelvoZa.Package.DataAccess
         {
             lock (lockObj)
             {
-                if (_mySqlConnectionPool != null)
+                if (_mySqlConnectionPools.TryGetValue(_connectionString, out MySqlConnectionPool pool))
                 {
-                    _mySqlConnectionPool.Release(conn);
+                    pool.Release(conn);
                 }
                 else
                 {

@@ -12,7 +12,7 @@ namespace MelvoZa.Package.DataAccess
     public class OracleDataAccess : IDisposable
     {
         #region -- Field member --
-        private static OracleConnectionPool _sqlConnectionPool;
+        private static Dictionary<string, OracleConnectionPool> _sqlConnectionPools = new Dictionary<string, OracleConnectionPool>();
         private OracleConnection _connection;
 
         private static string _defaultConnectionString;
@@ -30,18 +30,19 @@ namespace MelvoZa.Package.DataAccess
         private LogAnalysisMessageModel logAnalysisMessageModel;
 
         /// <summary>
-        /// Builds the shared pool on the first call only. Its connection string and size are fixed
-        /// from then on; later calls ignore their connectionString argument and take from the same
-        /// pool.
+        /// Builds a pool for each connection string on the first call with that string; its size
+        /// is fixed from then on.
         /// </summary>
         private static OracleConnection RequireConnection(string connectionString)
         {
+            OracleConnectionPool pool;
             lock (lockObj)
             {
-                if (_sqlConnectionPool == null)
+                if (!_sqlConnectionPools.TryGetValue(connectionString, out pool))
                 {
                     //创建连接池
-                    _sqlConnectionPool = new OracleConnectionPool(connectionString);
+                    pool = new OracleConnectionPool(connectionString);
+                    _sqlConnectionPools[connectionString] = pool;
                     //设置连接池容量
                     string poolNumKey = Environment.GetEnvironmentVariable("OraclePoolNum");
                     // OraclePoolNum sets the pool size. If it is missing or not an integer, the
@@ -54,13 +55,13 @@ namespace MelvoZa.Package.DataAccess
                             poolcount = poolNum;
                         }
                     }
-                    // Pool size is set only when the pool is built, so changing OraclePoolNum
-                    // later has no effect.
-                    _sqlConnectionPool.PoolCount = poolcount;
+                    // Pool size is set only when a pool is built, so changing OraclePoolNum
+                    // later does not resize existing pools.
+                    pool.PoolCount = poolcount;
                 }
             }
             //返回连接
-            return _sqlConnectionPool.Require();
+            return pool.Require();
         }
         #endregion
 
@@ -100,7 +101,9 @@ namespace MelvoZa.Package.DataAccess
         public OracleDataAccess()
         {
             // Takes a connection from the pool at once and keeps it in _connection. The execute
-            // methods do not use it; they take their own connection for each call.
+            // methods do not use it; they take their own connection for each call, from the pool
+            // of the default connection string.
+            _connectionString = _defaultConnectionString;
             CreateConnection(_defaultConnectionString);
         }
 
@@ -314,7 +317,10 @@ namespace MelvoZa.Package.DataAccess
             if (ex.Number == -2146232008 || ex.Number == 12541)
             {
                 //销毁连接池
-                _sqlConnectionPool.Dispose();
+                lock (lockObj)
+                {
+                    _sqlConnectionPools[_connectionString].Dispose();
+                }
             }
 
             //跳出系统，转至系统默认错误提示处理
@@ -325,10 +331,10 @@ namespace MelvoZa.Package.DataAccess
         {
             lock (lockObj)
             {
-                if (_sqlConnectionPool != null)
+                if (_sqlConnectionPools.TryGetValue(_connectionString, out OracleConnectionPool pool))
                 {
                     //释放连接
-                    _sqlConnectionPool.Release(conn);
+                    pool.Release(conn);
                 }
             }
         }

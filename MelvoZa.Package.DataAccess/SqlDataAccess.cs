@@ -7,35 +7,38 @@ using System.Data.SqlClient;
 namespace MelvoZa.Package.DataAccess
 {
     /// <summary>
-    /// Runs commands on connections taken from one static pool shared by every instance; an
-    /// instance only holds its own connection string and its own optional transaction.
+    /// Runs commands on connections taken from static pools, one per connection string, shared by
+    /// every instance; an instance only holds its own connection string and its own optional
+    /// transaction.
     /// </summary>
     public class SqlDataAccess:IDisposable
     {
-        private static SqlConnectionPool _sqlConnectionPool;
+        private static Dictionary<string, SqlConnectionPool> _sqlConnectionPools = new Dictionary<string, SqlConnectionPool>();
         private static string _defaultConnectionString;
         private SqlConnection _connection;
         private SqlTransaction _transaction;
         private string _connectionString;
         private LogAnalysisMessageModel logAnalysisMessageModel = null;//日志研判插入参数
         /// <summary>
-        /// Default pool size; the SqlPoolNum environment variable can override it when the pool is
-        /// first created.
+        /// Default pool size; the SqlPoolNum environment variable can override it when a pool is
+        /// created.
         /// </summary>
         private static int poolcount = 100;
         private static object lockObj = new object();
         
         /// <summary>
-        /// The pool is built only once, from the first connection string passed in; later calls
-        /// with a different string still get connections from that same pool.
+        /// Each connection string gets its own pool, built the first time that string is passed
+        /// in.
         /// </summary>
         private static SqlConnection RequireConnection(string connectionString)
         {
+            SqlConnectionPool pool;
             lock (lockObj)
             {
-                if (_sqlConnectionPool == null)
+                if (!_sqlConnectionPools.TryGetValue(connectionString, out pool))
                 {
-                    _sqlConnectionPool = new SqlConnectionPool(connectionString);
+                    pool = new SqlConnectionPool(connectionString);
+                    _sqlConnectionPools[connectionString] = pool;
                     string poolnum = System.Environment.GetEnvironmentVariable("SqlPoolNum");
                     int count;
                     // A value of SqlPoolNum that is blank or not a number leaves the default of
@@ -46,12 +49,12 @@ namespace MelvoZa.Package.DataAccess
                     }
                     // The limit is kept at or below SQL Server's own default maximum pool size of
                     // 100.
-                    _sqlConnectionPool.PoolCount = poolcount; // 防止数量超过Sql的默认Max连接池数100
+                    pool.PoolCount = poolcount; // 防止数量超过Sql的默认Max连接池数100
                 }
             }
             // Require runs outside the lock, so callers waiting on a full pool don't block
             // creation or release by other threads.
-            return _sqlConnectionPool.Require();
+            return pool.Require();
         }
 
         /// <summary>
@@ -280,11 +283,14 @@ namespace MelvoZa.Package.DataAccess
         /// <param name="ex">SqlException</param>
         private void SqlException(SqlException ex)
         {
-            // On this error code the whole shared pool is disposed, which affects every instance;
-            // the exception is then thrown again.
+            // On this error code the pool of this connection string is disposed, which affects
+            // every instance using it; the exception is then thrown again.
             if (ex.ErrorCode == -2146232060)
             {
-                _sqlConnectionPool.Dispose();
+                lock (lockObj)
+                {
+                    _sqlConnectionPools[_connectionString].Dispose();
+                }
             }
             // Throwing ex this way resets its stack trace to this method.
             throw ex;
@@ -304,8 +310,8 @@ namespace MelvoZa.Package.DataAccess
         {
             lock (lockObj)
             {
-                if (_sqlConnectionPool != null)
-                    _sqlConnectionPool.Release(conn);
+                if (_sqlConnectionPools.TryGetValue(_connectionString, out SqlConnectionPool pool))
+                    pool.Release(conn);
                 else
                 {
                     WriteLog2("来了 没有进||" + "key:" + _connectionString + "||" + "keys:" + "||" + key);

@@ -10,10 +10,10 @@ namespace MelvoZa.Package.DataAccess.Pool
     public abstract class PoolBase<T> : IDisposable
     {
         /// <summary>
-        /// This list is static, so every instance of the same closed PoolBase&lt;T&gt; type shares
-        /// it. Disposing one instance clears it for all of them.
+        /// Each pool keeps its own entries, so pools built for different connection strings never
+        /// hand out each other's connections.
         /// </summary>
-        static List<T> _store = new List<T>();
+        List<T> _store = new List<T>();
 
         private int _usedCount = 0;
 

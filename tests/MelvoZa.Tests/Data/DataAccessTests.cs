@@ -27,5 +27,17 @@ namespace MelvoZa.Tests.Data
             Assert.All(sqlServer, command => Assert.Equal((CommandType.Text, "SELECT * FROM [users]"), (command.CommandType, command.CommandText)));
             Assert.All(oracle, command => Assert.Equal((CommandType.Text, "SELECT * FROM \"USERS\""), (command.CommandType, command.CommandText)));
         }
+
+        [Fact]
+        public void MySqlDataAccessQueriesTheDatabaseOfItsOwnConnectionString()
+        {
+            foreach (var database in new[] { "mysql", "information_schema" })
+            {
+                var dataAccess = new MySqlDataAccess(PriroRo2Utility.GenerateConnectionString(PriroRo2Utility.DatabaseType, PriroRo2Utility.DatabaseServer, database,
+                    PriroRo2Utility.DatabaseUser, PriroRo2Utility.DatabasePassword, false));
+
+                Assert.Equal(database, dataAccess.ExecuteScalar(dataAccess.CreateTextCommand("SELECT DATABASE()")));
+            }
+        }
     }
 }
