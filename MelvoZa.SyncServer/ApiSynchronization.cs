@@ -908,7 +908,7 @@ namespace MelvoZa.SyncServer
                 List<PositionInfo> positionInfos = new List<PositionInfo>();
                 if (userPositionModels.Count > 0)
                 {
-                    userPositionModels = userPositionModels.Where(x => x.IsMain.ToLower() != "true" || x.IsMain.ToLower() != "1").ToList();
+                    userPositionModels = userPositionModels.Where(x => x.IsMain.ToLower() != "true" && x.IsMain.ToLower() != "1").ToList();
                     foreach (var item in userPositionModels)
                     {
                         PositionInfo positionInfo1 = GetPosition(item.PositionId);
@@ -1239,7 +1239,7 @@ namespace MelvoZa.SyncServer
                 List<PositionInfo> positionInfos = new List<PositionInfo>();
                 if (userPositionModels.Count > 0)
                 {
-                    userPositionModels = userPositionModels.Where(x => x.IsMain.ToLower() != "true" || x.IsMain.ToLower() != "1").ToList();
+                    userPositionModels = userPositionModels.Where(x => x.IsMain.ToLower() != "true" && x.IsMain.ToLower() != "1").ToList();
                     foreach (var item in userPositionModels)
                     {
                         PositionInfo positionInfo1 = GetPosition(item.PositionId);

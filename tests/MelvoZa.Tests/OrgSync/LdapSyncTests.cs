@@ -1,3 +1,5 @@
+using System.DirectoryServices.Protocols;
+using System.Net;
 using MelvoZa.Data.DataProviders;
 using MelvoZa.SyncApi;
 using Newtonsoft.Json;
@@ -31,6 +33,22 @@ namespace MelvoZa.Tests.OrgSync
             Post("Testing", ("json", Uri.EscapeDataString(JsonConvert.SerializeObject(new { SyncType = syncType, SyncConfigInfo = info }))));
 
         private static List<string> Positions() => DataProviderManager.Instance.PositionDataProvider.Select().Select(p => p.ThirdPartId).ToList();
+
+        /// <summary>Adds the entry with the attributes to the test directory, or with none deletes it if it is there.</summary>
+        private static void DirectoryEntry(string dn, params (string Name, string Value)[] attributes)
+        {
+            using var connection = new LdapConnection(new LdapDirectoryIdentifier("127.0.0.1", Directory("ldap").Port.Value)) { AuthType = AuthType.Basic };
+            connection.SessionOptions.ProtocolVersion = 3;
+            connection.Bind(new NetworkCredential("cn=admin,dc=example,dc=com", "secret"));
+            try
+            {
+                connection.SendRequest(attributes.Length == 0 ? new DeleteRequest(dn)
+                    : new AddRequest(dn, attributes.Select(a => new DirectoryAttribute(a.Name, a.Value)).ToArray()));
+            }
+            catch (DirectoryOperationException ex) when (attributes.Length == 0 && ex.Response.ResultCode == ResultCode.NoSuchObject)
+            {
+            }
+        }
 
         private static JToken Logs(int index) => Query($"Synclog?page=1&limit=100&type={index}")["data"];
 
@@ -90,6 +108,39 @@ namespace MelvoZa.Tests.OrgSync
             WaitForRuns(index, 2);
             Assert.DoesNotContain("D200", Departments());
             Assert.Contains("D110", Departments());
+        }
+
+        [Fact]
+        public void LdapRunEditsAKnownUserWhoseMainPositionTheDirectoryNames()
+        {
+            const string ops = "ou=Ops,ou=groups,dc=example,dc=com", hal = "uid=hal," + ops;
+            DirectoryEntry(hal);
+            DirectoryEntry(ops);
+            DirectoryEntry(ops, ("objectClass", "organizationalUnit"), ("ou", "Ops"), ("description", "D900"));
+            DirectoryEntry(hal, ("objectClass", "inetOrgPerson"), ("uid", "hal"), ("cn", "Hal Hope"), ("sn", "Hope"), ("employeeNumber", "U900"), ("departmentNumber", "D900"));
+            try
+            {
+                var info = Directory("groups");
+                info.UserPositionId = "departmentNumber";
+                int index = Save("ldap-main", SyncType.Ldap, info);
+                Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+                WaitForRuns(index, 1);
+                var dept = DataProviderManager.Instance.DepartmentDataProvider.Select().Single(d => d.ThirdPartId == "D900");
+                DataProviderManager.Instance.UserDataProvider.Create(null, new MelvoZa.Dto.Org.UserCreateInfo
+                {
+                    Account = "hal", Name = "Hal", Password = "pw", Lang = "zh-cn", MainDid = dept.ID, MainPositionId = dept.MasterPositionId,
+                    UserPositions = new List<string> { dept.MasterPositionId }, UserGroups = new List<string>()
+                });
+
+                Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+                WaitForRuns(index, 2);
+                Assert.Equal("Hal Hope", DataProviderManager.Instance.UserDataProvider.GetUserByAccount("hal").Name);
+            }
+            finally
+            {
+                DirectoryEntry(hal);
+                DirectoryEntry(ops);
+            }
         }
 
         [Fact]
