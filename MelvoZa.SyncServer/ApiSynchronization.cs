@@ -978,10 +978,8 @@ namespace MelvoZa.SyncServer
                     int userstatus = 0;
                     int.TryParse(userInfo.UserStatus, out userstatus);
 
-                    // TryParse overwrites this 6 with 0 when SecLevel is missing or not a number,
-                    // so the initial value never reaches the created user.
-                    int userSecLevel = 6;
-                    int.TryParse(userInfo.SecLevel, out userSecLevel);
+                    // A missing or non-numeric SecLevel keeps the default 6.
+                    int userSecLevel = int.TryParse(userInfo.SecLevel, out var secLevel) ? secLevel : 6;
                     if (DicUserAccountInfos.ContainsKey(userAccount) == false)
                     {
                         // Status 1 marks a disabled user. Such users are never created, only
@@ -1297,8 +1295,7 @@ namespace MelvoZa.SyncServer
                     int userstatus = 0;
                     int.TryParse(userInfo.UserStatus, out userstatus);
 
-                    int userSecLevel = 6;
-                    int.TryParse(userInfo.SecLevel, out userSecLevel);
+                    int userSecLevel = int.TryParse(userInfo.SecLevel, out var secLevel) ? secLevel : 6;
                     // After SyncNewUser, DicUserAccountInfos also holds every account queued
                     // there. This branch therefore only creates accounts carried over from the
                     // last version that are missing from the system.

@@ -102,7 +102,7 @@ namespace MelvoZa.Tests.OrgSync
         }
 
         [Fact]
-        public void RunEditsAKnownUserAndKeepsItsSort()
+        public void RunEditsAKnownUserKeepsItsSortAndGivesTheDefaultSecurityLevel()
         {
             var top = DataProviderManager.Instance.DepartmentDataProvider.Select().Single(d => d.Code == "top");
             DataProviderManager.Instance.UserDataProvider.Create(null, new MelvoZa.Dto.Org.UserCreateInfo
@@ -124,6 +124,7 @@ namespace MelvoZa.Tests.OrgSync
             var user = DataProviderManager.Instance.UserDataProvider.GetUserByAccount("li");
             Assert.Equal("李五", user.Name);
             Assert.Equal(7, user.Sort);
+            Assert.Equal(6, user.SecLevel);
         }
 
         [Fact]
