@@ -255,7 +255,7 @@ namespace MelvoZa.SyncServer.OtherSync
                             UserGender = "",
                             UserMobile = "",
                             UserName = item.user_name,
-                            UserStatus = "0",
+                            UserStatus = item.is_active.ToString(),
                             Versions = _version,
                             UserGroups = "",
                             SecLevel = LevelMap(other.mlevel)

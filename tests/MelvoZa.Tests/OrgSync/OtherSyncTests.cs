@@ -14,7 +14,7 @@ namespace MelvoZa.Tests.OrgSync
     public class OrgSourceFixture : IDisposable
     {
         public const string Url = "http://127.0.0.1:6280";
-        public readonly string Data = Path.Combine(Directory.CreateTempSubdirectory("orgsource").FullName, "org.json");
+        public static readonly string Data = Path.Combine(Directory.CreateTempSubdirectory("orgsource").FullName, "org.json");
         private readonly Process process;
 
         public OrgSourceFixture()
@@ -61,6 +61,37 @@ namespace MelvoZa.Tests.OrgSync
             Assert.Null(DataProviderManager.Instance.UserDataProvider.GetUserByAccount("gina"));
             Assert.Equal(3, (int)Records(index).First()["DepartmentCount"]);
             Assert.Contains(Logs(index), l => ((string)l["LogCentent"]).Contains("License已过期"));
+        }
+
+        [Fact]
+        public void OtherRunLogsOffAKnownUserWhoseAccountIsInactive()
+        {
+            var original = File.ReadAllText(OrgSourceFixture.Data);
+            File.WriteAllText(OrgSourceFixture.Data, """
+                { "accessToken": "orgsource-token",
+                  "org": [ { "id": "Q1", "name": "Quality", "parent_id": "0", "flag": 2 } ],
+                  "user/list": [ { "id": "q1", "org_id": "Q1", "mlevel": 1, "orders": 1, "name": "Hank Hill" } ],
+                  "acc/list": [ { "id": "qa1", "user_id": "q1", "is_active": 1, "user_name": "Hank Hill", "name": "hank", "flag": 4, "orders": 1 } ] }
+                """);
+            try
+            {
+                var top = DataProviderManager.Instance.DepartmentDataProvider.Select().Single(d => d.Code == "top");
+                DataProviderManager.Instance.UserDataProvider.Create(null, new MelvoZa.Dto.Org.UserCreateInfo
+                {
+                    Account = "hank", Name = "Hank Hill", Password = "pw", Lang = "zh-cn", MainDid = top.ID, MainPositionId = top.MasterPositionId,
+                    UserPositions = new List<string> { top.MasterPositionId }, UserGroups = new List<string>()
+                });
+                int index = Save("other-inactive", SyncType.Otrh, OtherApi());
+                Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+                WaitForRuns(index, 1);
+                Assert.Equal(0, (int)Post("ExecuteImmediately", ("Index", index))["result"]);
+                WaitForRuns(index, 2);
+                Assert.Equal(MelvoZa.Dto.Org.UserStatus.Logoff, DataProviderManager.Instance.UserDataProvider.GetUserByAccount("hank").Status);
+            }
+            finally
+            {
+                File.WriteAllText(OrgSourceFixture.Data, original);
+            }
         }
 
         [Fact]
