@@ -1360,6 +1360,18 @@ namespace MelvoZa.SyncServer
                             ThirdPartId = userCode,
                             SecLevel = userSecLevel
                         };
+                        if (!string.IsNullOrEmpty(userInfo.UserGroups))
+                        {
+                            foreach (var groupItem in userInfo.UserGroups.Split(','))
+                            {
+                                MelvoZa.SyncApi.Model.GroupInfo groupInfo = PriroroGroupService.GetGroupInfoByCode(token, groupItem);
+
+                                if (groupInfo != null)
+                                {
+                                    userCreateInfo.UserGroups.Add(groupInfo.ID);
+                                }
+                            }
+                        }
 
                         if (_config.IsOff == 1)
                         {
