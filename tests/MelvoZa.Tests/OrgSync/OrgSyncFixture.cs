@@ -16,8 +16,8 @@ namespace MelvoZa.Tests.OrgSync
     /// <summary>
     /// The org sync program as it starts (its Main, in this process, on 8989) with the DocServer
     /// stand-in on 6260/6261, the document server's database new on MariaDB (holding, before the
-    /// start, a top department with the account admin, a config of the old format and a config
-    /// left Running) and a second database as the source.
+    /// start, a top department with the account admin, two configs of the old format, database and
+    /// LDAP, and a config left Running) and a second database as the source.
     /// </summary>
     public class OrgSyncFixture : IDisposable
     {
@@ -46,6 +46,12 @@ namespace MelvoZa.Tests.OrgSync
             {
                 AwaitTime = 600, PriroroAccount = "admin",
                 DBSyncConfigs = new List<DBSyncConfig> { new DBSyncConfig { Index = 1, Title = "old-db", DataType = DataType.MySql, Connection = SourceConnection } }
+            }) });
+            // The second (id 2, the old LDAP kind) holds a list of LDAP sources.
+            configs.Insert(new SyncConfigModel { SyncType = 0, Title = "old-ldap-list", ValueJson = JsonConvert.SerializeObject(new LdapConfigs
+            {
+                AwaitTime = 600, PriroroAccount = "admin",
+                ldapConfigs = new List<LdapConfig> { new LdapConfig { Index = 1, Title = "old-ldap", Host = "127.0.0.1", BaseDC = "ou=ldap,dc=example,dc=com" } }
             }) });
             configs.Insert(new SyncConfigModel { SyncType = (int)SyncType.Db, Title = "stuck", ConfigType = (int)ConfigType.Running, ValueJson = JsonConvert.SerializeObject(Source(0, "dept")) });
 

@@ -28,6 +28,7 @@ namespace MelvoZa.Tests.OrgSync
             Assert.Equal((int)SyncType.Db, (int)migrated["SyncType"]);
             Assert.Equal(0, (int)migrated["IsStart"]);
             Assert.Equal(SourceConnection, (string)JObject.Parse((string)migrated["data"])["Connection"]);
+            Assert.Equal((int)SyncType.Ldap, (int)configs.Single(c => (string)c["Title"] == "old-ldap")["SyncType"]);
             Assert.Equal((int)ConfigType.Normal, (int)configs.Single(c => (string)c["Title"] == "stuck")["ConfigType"]);
         }
 
