@@ -30,7 +30,7 @@ namespace MelvoZa.Tests.Data
         }
 
         /// <summary>
-        /// The plain-SQL side (the factory's connection string, the MySqlDataAccess pool) is bound to
+        /// The plain-SQL side (the factory's connection string) is bound to
         /// the database of the first DataProviderManager.Instance in the process; NHibernate follows
         /// the settings, so it is pointed at that database too.
         /// </summary>
