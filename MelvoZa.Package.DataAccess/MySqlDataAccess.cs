@@ -175,10 +175,7 @@ namespace MelvoZa.Package.DataAccess
 
         private void SqlException(MySqlException ex, MySql.Data.MySqlClient.MySqlConnection conn)
         {
-            lock (lockObj)
-            {
-                _mySqlConnectionPools[_connectionString].Release(conn);
-            }
+            ExecuteFinally(null, conn);
             throw ex;
         }
 

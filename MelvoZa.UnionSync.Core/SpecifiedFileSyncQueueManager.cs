@@ -16,11 +16,6 @@ namespace MelvoZa.UnionSync.Core
         private static Dictionary<int, Queue<SyncParameter>> PlanQueue = new Dictionary<int, Queue<SyncParameter>>();
 
         /// <summary>
-        /// 设置线程锁
-        /// </summary>
-        private static readonly object _root = new object();
-
-        /// <summary>
         /// 获取指定方案队列
         /// </summary>
         /// <param name="planId"></param>
